@@ -1,0 +1,1290 @@
+using System;
+using System.Diagnostics;
+using System.Printing;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Windows;
+
+internal partial class Module1
+{
+    internal static unsafe std.awr* AddressOfValue(std.awr* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe void AllocatorConstructNodePtr(std.awv* self, std.awp** _Ptr, std.awp** value)
+    {
+        std.awp** target = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                constructed = true;
+            }
+            else
+            {
+                *_Ptr = *value;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                // This cleanup runs only if the assignment throws. On success, constructed is set
+                // to true and nothing is deleted.
+                Module1.delete((void*)target, (void*)_Ptr);
+            }
+        }
+    }
+
+    internal static unsafe std.awp* AllocateNodes(uint _Count, std.awp* unused)
+    {
+        void* result = null;
+        // A zero count allocates nothing and returns null.
+        if (_Count != 0u)
+        {
+            // 26843545 is the largest node count accepted. At 160 bytes per node it gives
+            // 4294967200 bytes, which still fits in a uint, so the multiplication below cannot
+            // wrap. Larger counts go to gky and return null.
+            if (26843545u < _Count)
+            {
+                Module1.gky();
+                return null;
+            }
+            // Each node takes 160 bytes, so a count of 3 asks for 480 bytes.
+            result = Module1.@new(_Count * 160u);
+            if (result == null)
+            {
+                Module1.gky();
+                return null;
+            }
+        }
+        return (std.awp*)result;
+    }
+
+    internal static unsafe void TraitsDestroyNodePtr(std.aww* _Al, std.awp** _Ptr)
+    {
+    }
+
+    internal static unsafe std.awp** ForwardNodePtr(std.awp** _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void TraitsConstructNodePtr(std.aww* _Al, std.awp** _Ptr, std.awp** value)
+    {
+        std.awp** target = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                constructed = true;
+            }
+            else
+            {
+                *_Ptr = *value;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                Module1.delete((void*)target, (void*)_Ptr);
+            }
+        }
+    }
+
+    internal static unsafe uint GetNodeCount(std.awk* self)
+    {
+        return *(uint*)((byte*)self + 4);
+    }
+
+    internal static unsafe void FreeNode(std.awm* self, std.awp* _Pnode)
+    {
+        Module1.delete((void*)_Pnode);
+    }
+
+    internal static unsafe std.awe* InitializeEmpty(std.awe* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    internal static unsafe std.awe* DestroyBase(std.awe* self)
+    {
+        Module1.fym((std.aws*)self);
+        return self;
+    }
+
+    internal static unsafe std.aws* InitializeEmpty(std.aws* self)
+    {
+        *(int*)self = 0;
+        return self;
+    }
+
+    internal static unsafe std.awr* ForwardValue(std.awr* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe void AllocatorDestroyNodePtr(std.aww* self, std.awp** _Ptr)
+    {
+    }
+
+    internal static unsafe void AllocatorConstructNodePtr(std.aww* self, std.awp** _Ptr, std.awp** value)
+    {
+        std.awp** target = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr == null)
+            {
+                constructed = true;
+            }
+            else
+            {
+                *_Ptr = *value;
+                constructed = true;
+            }
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                Module1.delete((void*)target, (void*)_Ptr);
+            }
+        }
+    }
+
+    internal static unsafe uint TreeMaxSize(std.awk* self)
+    {
+        // This limit must match the one checked in AllocateNodes, so size checks and allocation
+        // agree.
+        return 26843545u;
+    }
+
+    internal static unsafe std.awo* DestroyBase(std.awo* self)
+    {
+        Module1.fym((std.aws*)self);
+        return self;
+    }
+
+    internal static unsafe uint AllocatorMaxSize(std.awv* self)
+    {
+        return 26843545u;
+    }
+
+    internal static unsafe uint TraitsMaxSize(std.aww* _Al)
+    {
+        return 26843545u;
+    }
+
+    internal static unsafe uint AllocatorMaxSize(std.aww* self)
+    {
+        return 26843545u;
+    }
+
+    internal static unsafe std.awp* InitializeNode(std.awk* self, std.awp* _Node, std.awr* unused)
+    {
+        return _Node;
+    }
+
+    internal static unsafe std.awo* ForwardTree(std.awo* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static unsafe std.awo* MoveTree(std.awo* _Arg)
+    {
+        return _Arg;
+    }
+
+    internal static int HRESULT_FROM_WIN32(uint x)
+    {
+        // Zero and values that are negative as int pass through unchanged. Positive Win32 codes
+        // keep their low 16 bits and gain the 0x80070000 failure and Win32 facility bits. For
+        // example, 5 becomes 0x80070005.
+        uint result = ((int)x <= 0) ? x : ((x & 65535u) | 2147942400u);
+        return (int)result;
+    }
+
+    internal static IXVEVO.Interop.ViewerResultMN ConvertViewerResult(Viewing.ViewerResult result)
+    {
+        // This starts as ViewerFailed, so an unrecognised value still returns a failure code after
+        // the default branch logs and asserts.
+        IXVEVO.Interop.ViewerResultMN converted = IXVEVO.Interop.ViewerResultMN.ViewerFailed;
+        switch (result)
+        {
+        case Viewing.ViewerResult.ViewerNoError:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerNoError;
+            break;
+        case Viewing.ViewerResult.ViewerFileNotFound:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerFileNotFound;
+            break;
+        case Viewing.ViewerResult.ViewerFileNoReadAccess:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerFileNoReadAccess;
+            break;
+        case Viewing.ViewerResult.ViewerFileFormatUnknown:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerFileFormatUnknown;
+            break;
+        case Viewing.ViewerResult.ViewerFileCorrupted:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerFileCorrupted;
+            break;
+        case Viewing.ViewerResult.ViewerFileNoTempDir:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerFileNoTempDir;
+            break;
+        case Viewing.ViewerResult.ViewerOutOfMemory:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerOutOfMemory;
+            break;
+        case Viewing.ViewerResult.ViewerOutOfDisk:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerOutOfDisk;
+            break;
+        case Viewing.ViewerResult.ViewerCanceled:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerCanceled;
+            break;
+        case Viewing.ViewerResult.ViewerFileNeedsPassword:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerFileNeedsPassword;
+            break;
+        case Viewing.ViewerResult.ViewerFileNeedsCertificate:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerFileNeedsCertificate;
+            break;
+        case Viewing.ViewerResult.ViewerFailed:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerFailed;
+            break;
+        case Viewing.ViewerResult.ViewerLastAnalysisError:
+            converted = IXVEVO.Interop.ViewerResultMN.ViewerLastAnalysisError;
+            break;
+        default:
+        {
+            // Unknown values are logged before the assert, so they are recorded even when
+            // Trace.Assert shows nothing.
+            string text = "ERROR: ASSERTION FAILED in file Viewing.CPP. Undefined Value of ViewerResult";
+            IXVEVO.Interop.Logger.Log("ASSERT", text);
+            Trace.Assert(false, text);
+            break;
+        }
+        }
+        return converted;
+    }
+
+    internal static unsafe uint VideoBufferWidth(IXVEVO.Interop.VideoBufferII* self)
+    {
+        return *(uint*)((byte*)self + 4);
+    }
+
+    internal static unsafe uint VideoBufferHeight(IXVEVO.Interop.VideoBufferII* self)
+    {
+        return *(uint*)((byte*)self + 8);
+    }
+
+    internal static unsafe IVideoBuffer.VideoOrigin VideoBufferOrigin(IXVEVO.Interop.VideoBufferII* self)
+    {
+        // The origin is always TopLeft, and both offsets are always 0. Lock, Unlock and Release do
+        // nothing.
+        return IVideoBuffer.VideoOrigin.TopLeft;
+    }
+
+    internal static unsafe IVideoBuffer.PixelFormat VideoBufferPixelFormat(IXVEVO.Interop.VideoBufferII* self)
+    {
+        // The pixel format is the int at offset 24, cast to the enum without range checking.
+        return (IVideoBuffer.PixelFormat)(*(int*)((byte*)self + 24));
+    }
+
+    internal static unsafe uint VideoBufferStride(IXVEVO.Interop.VideoBufferII* self)
+    {
+        return *(uint*)((byte*)self + 12);
+    }
+
+    internal static unsafe uint VideoBufferOffsetX(IXVEVO.Interop.VideoBufferII* self)
+    {
+        return 0u;
+    }
+
+    internal static unsafe uint VideoBufferOffsetY(IXVEVO.Interop.VideoBufferII* self)
+    {
+        return 0u;
+    }
+
+    internal static unsafe uint VideoBufferResolutionX(IXVEVO.Interop.VideoBufferII* self)
+    {
+        return *(uint*)((byte*)self + 16);
+    }
+
+    internal static unsafe uint VideoBufferResolutionY(IXVEVO.Interop.VideoBufferII* self)
+    {
+        return *(uint*)((byte*)self + 20);
+    }
+
+    internal static unsafe byte* VideoBufferData(IXVEVO.Interop.VideoBufferII* self)
+    {
+        // The data pointer is stored as a 32-bit value at offset 52.
+        return (byte*)*(int*)((byte*)self + 52);
+    }
+
+    internal static unsafe void VideoBufferLock(IXVEVO.Interop.VideoBufferII* self)
+    {
+    }
+
+    internal static unsafe void VideoBufferUnlock(IXVEVO.Interop.VideoBufferII* self)
+    {
+    }
+
+    internal static unsafe void VideoBufferRelease(IXVEVO.Interop.VideoBufferII* self)
+    {
+    }
+
+    internal static unsafe Size ToSize(tagPOINTS* native)
+    {
+        // Each short is cast to ushort before widening, so negative coordinates come out as large
+        // positive sizes. For example, -1 becomes 65535.
+        Size result = new Size((double)((ushort)(*(short*)native)), (double)((ushort)(*(short*)((byte*)native + 2))));
+        return result;
+    }
+
+    internal static unsafe Size ToSize(tagSIZE* native)
+    {
+        Size result = new Size((double)(*(int*)native), (double)(*(int*)((byte*)native + 4)));
+        return result;
+    }
+
+    internal static unsafe void* DestroyCallbackAdapter(IXVEVO.Native.AgentCallbackAdapter* self, uint flags)
+    {
+        // The printer handle sits at offset 4 in the adapter and is always freed. The adapter
+        // memory itself is deleted only when bit 1 of flags is set.
+        Module1.FreePrinterHandle((ayp*)((byte*)self + 4));
+        if ((flags & 1u) != 0u)
+        {
+            Module1.delete((void*)self);
+        }
+        return (void*)self;
+    }
+
+    internal static unsafe void DisposeCallbackAdapter(IXVEVO.Native.AgentCallbackAdapter* self)
+    {
+        // This releases the same handle as DestroyCallbackAdapter but never deletes the adapter,
+        // so calling both frees the handle twice.
+        Module1.FreePrinterHandle((ayp*)((byte*)self + 4));
+    }
+
+    internal static unsafe void OnAdapterStatusChanged(IXVEVO.Native.AgentCallbackAdapter* self, uint status)
+    {
+        // The native status value is passed through as a PrintQueueStatus flag set without
+        // translation.
+        Module1.GetPrinter((ayp*)((byte*)self + 4)).OnPrinterStatusChanged((PrintQueueStatus)status);
+    }
+
+    internal static unsafe void OnAdapterNameChanged(IXVEVO.Native.AgentCallbackAdapter* self, char* name)
+    {
+        // name must point to a null-terminated UTF-16 string. It is copied into a managed string.
+        Module1.GetPrinter((ayp*)((byte*)self + 4)).OnPrinterNameChanged(new string(name));
+    }
+
+    internal static unsafe std.ayj* ConstructVector(std.ayj* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestructVector(std.ayj* self)
+    {
+        Module1.TidyVector(self);
+    }
+
+    internal static unsafe std.ayk* ConstructVector(std.ayk* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestructVector(std.ayk* self)
+    {
+        Module1.TidyVector(self);
+    }
+
+    internal static unsafe std.ayl* ConstructVector(std.ayl* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestructVector(std.ayl* self)
+    {
+        Module1.TidyVector(self);
+    }
+
+    internal static unsafe std.aym* ConstructVector(std.aym* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestructVector(std.aym* self)
+    {
+        Module1.TidyVector(self);
+    }
+
+    internal static unsafe std.ayn* ConstructVector(std.ayn* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestructVector(std.ayn* self)
+    {
+        Module1.TidyVector(self);
+    }
+
+    /// <summary>
+    /// This allocates a GCHandle that keeps the printer alive and reachable from native memory. The
+    /// handle lives in the first 32-bit field, and it must be released exactly once through
+    /// FreePrinterHandle.
+    /// </summary>
+    internal static unsafe ayp* ConstructPrinterHandle(ayp* self, IXVEVO.Interop.WinspoolerAgent.Printer printer)
+    {
+        IntPtr value = (IntPtr)GCHandle.Alloc(printer);
+        *(int*)self = (int)value.ToPointer();
+        return self;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void FreePrinterHandle(ayp* self)
+    {
+        // This rebuilds the GCHandle from the stored 32-bit value. The slot is zeroed after Free,
+        // so the stored value no longer refers to the released handle.
+        IntPtr value = new IntPtr(*(int*)self);
+        GCHandle handle = (GCHandle)value;
+        handle.Free();
+        *(int*)self = 0;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe IXVEVO.Interop.WinspoolerAgent.Printer GetPrinter(ayp* self)
+    {
+        // This is only valid while the handle from ConstructPrinterHandle has not been freed.
+        IntPtr value = new IntPtr(*(int*)self);
+        GCHandle handle = (GCHandle)value;
+        return (IXVEVO.Interop.WinspoolerAgent.Printer)handle.Target;
+    }
+
+    internal static unsafe void TidyVector(std.ayj* self)
+    {
+        // A null begin pointer means the vector was never allocated, and nothing is freed. After
+        // freeing, all three pointers are reset, so a second call does nothing.
+        if (*(int*)self != 0)
+        {
+            Module1.gkl((std._Container_base0*)self);
+            Module1.delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((byte*)self + 4) = 0;
+            *(int*)((byte*)self + 8) = 0;
+        }
+    }
+
+    internal static unsafe std.ayq* GetAllocator(std.ayq* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ayr* ConstructVectorValue(std.ayr* self, std.ayq* allocator)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void TidyVector(std.ayk* self)
+    {
+        if (*(int*)self != 0)
+        {
+            Module1.gkl((std._Container_base0*)self);
+            Module1.delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((byte*)self + 4) = 0;
+            *(int*)((byte*)self + 8) = 0;
+        }
+    }
+
+    internal static unsafe std.ays* GetAllocator(std.ays* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ayt* ConstructVectorValue(std.ayt* self, std.ays* allocator)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void TidyVector(std.ayl* self)
+    {
+        if (*(int*)self != 0)
+        {
+            Module1.gkl((std._Container_base0*)self);
+            Module1.delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((byte*)self + 4) = 0;
+            *(int*)((byte*)self + 8) = 0;
+        }
+    }
+
+    internal static unsafe std.ayu* GetAllocator(std.ayu* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ayv* ConstructVectorValue(std.ayv* self, std.ayu* allocator)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void TidyVector(std.aym* self)
+    {
+        if (*(int*)self != 0)
+        {
+            Module1.gkl((std._Container_base0*)self);
+            Module1.delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((byte*)self + 4) = 0;
+            *(int*)((byte*)self + 8) = 0;
+        }
+    }
+
+    internal static unsafe std.ayw* GetAllocator(std.ayw* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ayx* ConstructVectorValue(std.ayx* self, std.ayw* allocator)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void TidyVector(std.ayn* self)
+    {
+        if (*(int*)self != 0)
+        {
+            Module1.gkl((std._Container_base0*)self);
+            Module1.delete((void*)*(int*)self);
+            *(int*)self = 0;
+            *(int*)((byte*)self + 4) = 0;
+            *(int*)((byte*)self + 8) = 0;
+        }
+    }
+
+    internal static unsafe std.ayy* GetAllocator(std.ayy* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ayz* ConstructVectorValue(std.ayz* self, std.ayy* allocator)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestroyRange(std.ayj* self, std.azc* _First, std.azc* _Last)
+    {
+    }
+
+    internal static unsafe std.azd* AllocatorOf(std.ayr* self, std.azd* result)
+    {
+        return result;
+    }
+
+    internal static unsafe void Deallocate(std.azd* self, std.azc* _Ptr, uint _Count)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.azg* ConstructVectorValue(std.azg* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestroyRange(std.ayk* self, std.azh* _First, std.azh* _Last)
+    {
+    }
+
+    internal static unsafe std.azi* AllocatorOf(std.ayt* self, std.azi* result)
+    {
+        return result;
+    }
+
+    internal static unsafe void Deallocate(std.azi* self, std.azh* _Ptr, uint _Count)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.azl* ConstructVectorValue(std.azl* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestroyRange(std.ayl* self, std.azm* _First, std.azm* _Last)
+    {
+    }
+
+    internal static unsafe std.azn* AllocatorOf(std.ayv* self, std.azn* result)
+    {
+        return result;
+    }
+
+    internal static unsafe void Deallocate(std.azn* self, std.azm* _Ptr, uint _Count)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.azq* ConstructVectorValue(std.azq* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestroyRange(std.aym* self, std.azr* _First, std.azr* _Last)
+    {
+    }
+
+    internal static unsafe std.azs* AllocatorOf(std.ayx* self, std.azs* result)
+    {
+        return result;
+    }
+
+    internal static unsafe void Deallocate(std.azs* self, std.azr* _Ptr, uint _Count)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.azv* ConstructVectorValue(std.azv* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void DestroyRange(std.ayn* self, tagSIZE* _First, tagSIZE* _Last)
+    {
+    }
+
+    internal static unsafe std.azw* AllocatorOf(std.ayz* self, std.azw* result)
+    {
+        return result;
+    }
+
+    internal static unsafe void Deallocate(std.azw* self, tagSIZE* _Ptr, uint _Count)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.azz* ConstructVectorValue(std.azz* self)
+    {
+        *(int*)self = 0;
+        *(int*)((byte*)self + 4) = 0;
+        *(int*)((byte*)self + 8) = 0;
+        return self;
+    }
+
+    internal static unsafe void Deallocate(std.ayq* self, std.azc* _Ptr, uint unused)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.azd* SelectOnCopy(std.azd* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void Deallocate(std.ays* self, std.azh* _Ptr, uint unused)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.azi* SelectOnCopy(std.azi* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void Deallocate(std.ayu* self, std.azm* _Ptr, uint unused)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.azn* SelectOnCopy(std.azn* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void Deallocate(std.ayw* self, std.azr* _Ptr, uint unused)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.azs* SelectOnCopy(std.azs* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void Deallocate(std.ayy* self, tagSIZE* _Ptr, uint unused)
+    {
+        Module1.delete((void*)_Ptr);
+    }
+
+    internal static unsafe std.azw* SelectOnCopy(std.azw* self)
+    {
+        return self;
+    }
+
+    internal static unsafe string[] ToStringArray(std.ayj* native)
+    {
+        int begin = *(int*)native;
+        // Each element is a 128-byte string record, so the byte span between the begin and end
+        // pointers is shifted right by 7. For example, 384 bytes gives 3 strings.
+        int count = (*(int*)((byte*)native + 4) - begin) >> 7;
+        string[] strings = new string[count];
+        int index = 0;
+        // An empty vector returns a zero-length array.
+        if (index < count)
+        {
+            int offset = 0;
+            do
+            {
+                string value = Module1.ggf((std.azc*)(offset + begin));
+                strings[index] = value;
+                index++;
+                offset += 128;
+                // The begin pointer and the loop bound are read again on every pass, so the loop
+                // follows the vector's current fields rather than the values read at entry.
+                begin = *(int*)native;
+            }
+            while (index < (*(int*)((byte*)native + 4) - begin >> 7));
+        }
+        return strings;
+    }
+
+    internal static unsafe tagPOINTS* GetTupleSecond(std.ayo* _Tuple)
+    {
+        return (tagPOINTS*)((byte*)_Tuple + 4);
+    }
+
+    internal static unsafe tagPOINTS* GetTupleFirst(std.ayo* _Tuple)
+    {
+        return (tagPOINTS*)_Tuple;
+    }
+
+    internal static unsafe void DestroyElements(std.azc* _First, std.azc* _Last, std.azd* _Al)
+    {
+    }
+
+    internal static unsafe void DestroyElements(std.azh* _First, std.azh* _Last, std.azi* _Al)
+    {
+    }
+
+    internal static unsafe void DestroyElements(std.azm* _First, std.azm* _Last, std.azn* _Al)
+    {
+    }
+
+    internal static unsafe void DestroyElements(std.azr* _First, std.azr* _Last, std.azs* _Al)
+    {
+    }
+
+    internal static unsafe void DestroyElements(tagSIZE* _First, tagSIZE* _Last, std.azw* _Al)
+    {
+    }
+
+    internal static unsafe uint VectorSize(std.ayj* self)
+    {
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 7);
+    }
+
+    internal static unsafe std.azc* VectorAt(std.ayj* self, uint _Pos)
+    {
+        // No bounds check is made, so _Pos must be less than VectorSize.
+        return (std.azc*)((int)(_Pos * 128u) + *(int*)self);
+    }
+
+    internal static unsafe uint VectorSize(std.ayk* self)
+    {
+        // Elements here are 132 bytes: a 128-byte name followed by a uint id at offset 128.
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 132);
+    }
+
+    internal static unsafe std.azh* VectorAt(std.ayk* self, uint _Pos)
+    {
+        return (std.azh*)((int)(_Pos * 132u) + *(int*)self);
+    }
+
+    internal static unsafe uint VectorSize(std.ayl* self)
+    {
+        // Elements here are 140 bytes: a tagSIZE at 0, a 128-byte name at 8, and a ushort id at
+        // 136.
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 140);
+    }
+
+    internal static unsafe std.azm* VectorAt(std.ayl* self, uint _Pos)
+    {
+        return (std.azm*)((int)(_Pos * 140u) + *(int*)self);
+    }
+
+    internal static unsafe uint VectorSize(std.aym* self)
+    {
+        // Elements here are 50 bytes: a 48-byte name followed by a ushort id at offset 48.
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 50);
+    }
+
+    internal static unsafe std.azr* VectorAt(std.aym* self, uint _Pos)
+    {
+        return (std.azr*)((int)(_Pos * 50u) + *(int*)self);
+    }
+
+    internal static unsafe uint VectorSize(std.ayn* self)
+    {
+        // The elements are 8-byte tagSIZE values, so the byte span is shifted right by 3.
+        return (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 3);
+    }
+
+    internal static unsafe tagSIZE* VectorAt(std.ayn* self, uint _Pos)
+    {
+        return (tagSIZE*)((int)(_Pos * 8u) + *(int*)self);
+    }
+
+    internal static unsafe string WStringToString(std.azc* native)
+    {
+        return Module1.ggf(native);
+    }
+
+    internal static unsafe Size MarshalSize(tagSIZE* native)
+    {
+        Size result = new Size((double)(*(int*)native), (double)(*(int*)((byte*)native + 4)));
+        return result;
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.azc* first, std.azc* last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal static unsafe void DestroyElements(std.azc* _First, std.azc* _Last, std.azd* _Al, std._Nonscalar_ptr_iterator_tag category)
+    {
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.azh* first, std.azh* last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal static unsafe void DestroyElements(std.azh* _First, std.azh* _Last, std.azi* _Al, std._Nonscalar_ptr_iterator_tag category)
+    {
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.azm* first, std.azm* last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal static unsafe void DestroyElements(std.azm* _First, std.azm* _Last, std.azn* _Al, std._Nonscalar_ptr_iterator_tag category)
+    {
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.azr* first, std.azr* last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal static unsafe void DestroyElements(std.azr* _First, std.azr* _Last, std.azs* _Al, std._Nonscalar_ptr_iterator_tag category)
+    {
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(tagSIZE* first, tagSIZE* last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal static unsafe void DestroyElements(tagSIZE* _First, tagSIZE* _Last, std.azw* _Al, std._Nonscalar_ptr_iterator_tag category)
+    {
+    }
+
+    internal static unsafe IXVEVO.Interop.WinspoolerAgent.SizedItem ToSizedItem(std.azm* native, std.ayd tag)
+    {
+        IXVEVO.Interop.WinspoolerAgent.SizedItem result;
+        // The size comes from the two ints of the leading tagSIZE. The layout must match
+        // TupleSize, TupleName and TupleId for this element type.
+        Size size = new Size((double)(*(int*)native), (double)(*(int*)((byte*)native + 4)));
+        result.Id = *(ushort*)((byte*)native + 136);
+        result.Name = Module1.ggf((std.azc*)((byte*)native + 8));
+        result.Size = size;
+        return result;
+    }
+
+    internal static unsafe IXVEVO.Interop.WinspoolerAgent.NamedItem ToNamedItem(std.azh* native, std.ayf tag)
+    {
+        IXVEVO.Interop.WinspoolerAgent.NamedItem result;
+        result.Id = *(uint*)((byte*)native + 128);
+        result.Name = Module1.ggf((std.azc*)native);
+        return result;
+    }
+
+    internal static unsafe IXVEVO.Interop.WinspoolerAgent.NamedItem ToNamedItem(std.azr* native, std.ayf tag)
+    {
+        IXVEVO.Interop.WinspoolerAgent.NamedItem result;
+        // The ushort id is widened to uint so that both NamedItem sources share one field type.
+        result.Id = (uint)(*(ushort*)((byte*)native + 48));
+        result.Name = Module1.ghd((std.baa*)native);
+        return result;
+    }
+
+    internal static unsafe void DestroyElement(std.azd* self, std.azc* _Ptr)
+    {
+    }
+
+    internal static unsafe void DestroyElement(std.azi* self, std.azh* _Ptr)
+    {
+    }
+
+    internal static unsafe void DestroyElement(std.azn* self, std.azm* _Ptr)
+    {
+    }
+
+    internal static unsafe void DestroyElement(std.azs* self, std.azr* _Ptr)
+    {
+    }
+
+    internal static unsafe void DestroyElement(std.azw* self, tagSIZE* _Ptr)
+    {
+    }
+
+    internal static unsafe std.ayh* StringBegin(std.azc* self, std.ayh* result)
+    {
+        *(int*)result = (int)self;
+        return result;
+    }
+
+    internal static unsafe std.ayh* StringEnd(std.azc* self, std.ayh* result)
+    {
+        *(int*)result = (int)((byte*)self + 128);
+        return result;
+    }
+
+    internal static unsafe char* StringData(std.azc* self)
+    {
+        return (char*)self;
+    }
+
+    internal static unsafe int IteratorDifference(std.ayh* self, std.ayh* _Right)
+    {
+        // Iterators hold byte addresses, so the byte difference is halved to count characters.
+        return (*(int*)self - *(int*)_Right) / 2;
+    }
+
+    internal static unsafe std.ayh* ConstructIterator(std.ayh* self, char* _Parg, uint _Off)
+    {
+        *(int*)self = (int)((byte*)_Parg + (int)_Off * 2);
+        return self;
+    }
+
+    internal static unsafe ushort* TupleId(std.azm* _Tuple)
+    {
+        return (ushort*)((byte*)_Tuple + 136);
+    }
+
+    internal static ushort MarshalId(ushort native)
+    {
+        return native;
+    }
+
+    internal static unsafe std.azc* TupleName(std.azm* _Tuple)
+    {
+        return (std.azc*)((byte*)_Tuple + 8);
+    }
+
+    internal static unsafe tagSIZE* TupleSize(std.azm* _Tuple)
+    {
+        return (tagSIZE*)_Tuple;
+    }
+
+    internal static unsafe uint* TupleId(std.azh* _Tuple)
+    {
+        return (uint*)((byte*)_Tuple + 128);
+    }
+
+    internal static uint MarshalId(uint native)
+    {
+        return native;
+    }
+
+    internal static unsafe std.azc* TupleName(std.azh* _Tuple)
+    {
+        return (std.azc*)_Tuple;
+    }
+
+    internal static unsafe ushort* TupleId(std.azr* _Tuple)
+    {
+        return (ushort*)((byte*)_Tuple + 48);
+    }
+
+    internal static unsafe std.baa* TupleName(std.azr* _Tuple)
+    {
+        return (std.baa*)_Tuple;
+    }
+
+    internal static unsafe void TraitsDestroyElement(std.ayq* _Al, std.azc* _Ptr)
+    {
+    }
+
+    internal static unsafe void TraitsDestroyElement(std.ays* _Al, std.azh* _Ptr)
+    {
+    }
+
+    internal static unsafe void TraitsDestroyElement(std.ayu* _Al, std.azm* _Ptr)
+    {
+    }
+
+    internal static unsafe void TraitsDestroyElement(std.ayw* _Al, std.azr* _Ptr)
+    {
+    }
+
+    internal static unsafe void TraitsDestroyElement(std.ayy* _Al, tagSIZE* _Ptr)
+    {
+    }
+
+    internal static unsafe char* ForwardChars(char* _Val)
+    {
+        return _Val;
+    }
+
+    internal static unsafe std.ayi* StringBegin(std.baa* self, std.ayi* result)
+    {
+        *(int*)result = (int)self;
+        return result;
+    }
+
+    internal static unsafe std.ayi* StringEnd(std.baa* self, std.ayi* result)
+    {
+        *(int*)result = (int)((byte*)self + 48);
+        return result;
+    }
+
+    internal static unsafe char* StringData(std.baa* self)
+    {
+        return (char*)self;
+    }
+
+    internal static unsafe int IteratorDifference(std.ayi* self, std.ayi* _Right)
+    {
+        return (*(int*)self - *(int*)_Right) / 2;
+    }
+
+    internal static unsafe std.ayi* ConstructIterator(std.ayi* self, char* _Parg, uint _Off)
+    {
+        *(int*)self = (int)((byte*)_Parg + (int)_Off * 2);
+        return self;
+    }
+
+    internal static unsafe char* FindChar(char* _First, char* _Last, int* _Val)
+    {
+        char* current = _First;
+        // This returns _Last when the character is not found and also when the range is empty. The
+        // caller must compare the result with _Last.
+        if (_First != _Last)
+        {
+            int value = *_Val;
+            // Only the low 16 bits of a character are compared with *_Val, so values outside the
+            // ushort range never match.
+            while (*(ushort*)current != value)
+            {
+                current = (char*)((byte*)current + 2);
+                if (current == _Last)
+                {
+                    break;
+                }
+            }
+        }
+        return current;
+    }
+
+    internal static unsafe std.ayh* RewrapIterator(std.ayh* _Iter, char* _Right)
+    {
+        *(int*)_Iter = (int)_Right;
+        return _Iter;
+    }
+
+    internal static unsafe void AllocatorDestroyElement(std.ayq* self, std.azc* _Ptr)
+    {
+    }
+
+    internal static unsafe void AllocatorDestroyElement(std.ays* self, std.azh* _Ptr)
+    {
+    }
+
+    internal static unsafe void AllocatorDestroyElement(std.ayu* self, std.azm* _Ptr)
+    {
+    }
+
+    internal static unsafe void AllocatorDestroyElement(std.ayw* self, std.azr* _Ptr)
+    {
+    }
+
+    internal static unsafe void AllocatorDestroyElement(std.ayy* self, tagSIZE* _Ptr)
+    {
+    }
+
+    internal static unsafe std.ayh* SetIteratorPointer(std.ayh* self, char* _Right)
+    {
+        *(int*)self = (int)_Right;
+        return self;
+    }
+
+    internal static unsafe char* UnwrapIterator(std.ayh* self)
+    {
+        return (char*)*(int*)self;
+    }
+
+    internal static unsafe char* FindChar(char* _First, char* _Last, int* _Val, std.uw category)
+    {
+        if (_First != _Last)
+        {
+            int value = *_Val;
+            while (*(ushort*)_First != value)
+            {
+                _First = (char*)((byte*)_First + 2);
+                if (_First == _Last)
+                {
+                    break;
+                }
+            }
+        }
+        return _First;
+    }
+
+    internal static unsafe std.ayi* RewrapIterator(std.ayi* _Iter, char* _Right)
+    {
+        *(int*)_Iter = (int)_Right;
+        return _Iter;
+    }
+
+    internal static unsafe std.ayi* SetIteratorPointer(std.ayi* self, char* _Right)
+    {
+        *(int*)self = (int)_Right;
+        return self;
+    }
+
+    internal static unsafe char* UnwrapIterator(std.ayi* self)
+    {
+        return (char*)*(int*)self;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsDllMainReasonKnown()
+    {
+        int known;
+        // 4294967295 (uint.MaxValue) means no DllMain reason has been recorded.
+        if (Module1.__native_dllmain_reason != 4294967295u)
+        {
+            known = 1;
+        }
+        else
+        {
+            known = 0;
+        }
+        byte value = (byte)known;
+        return value != 0;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsProcessAttach()
+    {
+        return Module1.__native_dllmain_reason == 1u;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsProcessDetach()
+    {
+        return Module1.__native_dllmain_reason == 0u;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsSafeForManagedCode()
+    {
+        bool unknownReason = Module1.__native_dllmain_reason == 4294967295u;
+        bool result;
+        if (unknownReason)
+        {
+            result = true;
+        }
+        else
+        {
+            int safe;
+            // Managed code is allowed only outside process attach (1) and detach (0), or when no
+            // reason is recorded.
+            if (Module1.__native_dllmain_reason != 1u && Module1.__native_dllmain_reason != 0u)
+            {
+                safe = 1;
+            }
+            else
+            {
+                safe = 0;
+            }
+            byte value = (byte)safe;
+            result = (value != 0);
+        }
+        return result;
+    }
+
+    internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
+    {
+        throw new e.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+    }
+
+    internal static void ThrowModuleLoadException(string errorMessage)
+    {
+        throw new e.ModuleLoadException(errorMessage);
+    }
+
+    internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
+    {
+        throw new e.ModuleLoadException(errorMessage, innerException);
+    }
+
+    internal static void RegisterModuleUninitializer(EventHandler handler)
+    {
+        e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+    }
+}
