@@ -21,7 +21,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = czi((std.aco*)self);
+        *(int*)self = (int)czi((std.aco*)self);
         return self;
     }
 
@@ -59,8 +59,8 @@ internal partial class Module1
 
     internal static unsafe std.age* BuyHeadNode(std.afy* self)
     {
-        // Zero is passed for both link arguments when the head node is created.
-        return czb(self, 0, 0);
+        // Null is passed for both link arguments when the head node is created.
+        return czb(self, null, null);
     }
 
     internal static unsafe std.agg* GetAllocator(std.afy* self, std.agg* result)
@@ -105,7 +105,7 @@ internal partial class Module1
 
     internal static unsafe std.agc* BuyHeadNode(std.aga* self)
     {
-        return czf(self, 0, 0);
+        return czf(self, null, null);
     }
 
     internal static unsafe std.agh* GetAllocator(std.aga* self, std.agh* result)
@@ -146,7 +146,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = czi(self);
+        *(int*)self = (int)czi(self);
         return self;
     }
 
@@ -345,9 +345,9 @@ internal partial class Module1
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool StringEquals(std.ef* _Left, sbyte* _Right)
     {
-        // cue yields 0 only for matching strings. Any other value, negative or positive, means
+        // CompareToCString yields 0 only for matching strings. Any other value, negative or positive, means
         // they differ.
-        return cue(_Left, _Right) == 0;
+        return CompareToCString(_Left, _Right) == 0;
     }
 
     internal static unsafe std.afn* ConstructPair(std.afn* self, std.afm* _Right)

@@ -26,8 +26,8 @@ namespace IXVEVO.Interop
         /// </summary>
         internal unsafe void JobProgressChangedMarshall(JobTicket.SurfaceStatus status, ulong pauseReason, double progress, double remainingTime, uint lastPagePrinted, uint lastCopyPrinted)
         {
-            SurfaceStatus surfaceStatus = EnumConvert.GetSurfaceStatus(status);
-            PrintAlerts printAlerts = EnumConvert.GetPrintAlerts(pauseReason);
+            SurfaceStatus surfaceStatus = Module1.GetSurfaceStatus(status);
+            PrintAlerts printAlerts = Module1.GetPrintAlerts(pauseReason);
             // The page and copy counters arrive unsigned. Values above int.MaxValue wrap to
             // negative numbers in this cast.
             m_jobProgressChangedCallback(surfaceStatus, printAlerts, progress, remainingTime, (int)lastPagePrinted, (int)lastCopyPrinted);
@@ -37,7 +37,7 @@ namespace IXVEVO.Interop
         /// </summary>
         internal unsafe void JobCompleteMarshall(JobTicket.IJobTicket* ticketUM, JobManager.JobResult resultMN)
         {
-            JobResult jobResult = EnumConvert.GetJobResult(resultMN);
+            JobResult jobResult = Module1.GetJobResult(resultMN);
             m_jobCompleteCallback(jobResult);
         }
         /// <summary>
@@ -46,8 +46,8 @@ namespace IXVEVO.Interop
         /// </summary>
         internal void JobStatusChangedMarshall(JobManager.JobStates newJobStatus, JobManager.HoldReason holdReason)
         {
-            JobStatus jobStatus = EnumConvert.GetJobStatus(newJobStatus);
-            HoldReason holdReason2 = EnumConvert.GetHoldReasonStatus(holdReason);
+            JobStatus jobStatus = Module1.GetJobStatus(newJobStatus);
+            HoldReason holdReason2 = Module1.GetHoldReasonStatus(holdReason);
             m_jobStatusChangedCallback(jobStatus, holdReason2);
         }
 

@@ -19,8 +19,8 @@ namespace IXVEVO.Interop
         /// </summary>
         internal unsafe void OperationResultMarshall(JobManager.JobOperation* operation, JobManager.JobOperationParams* operationParameters, JobManager.JobOperationResult* opResult)
         {
-            JobManagerOperationResult jobManagerOperationResult = EnumConvert.GetJobManagerOperationResult(*opResult);
-            JobManagerOperation jobManagerOperation = EnumConvert.GetJobManagerOperation(*operation);
+            JobManagerOperationResult jobManagerOperationResult = Module1.GetJobManagerOperationResult(*opResult);
+            JobManagerOperation jobManagerOperation = Module1.GetJobManagerOperation(*operation);
             // Treats the parameter block as at least two consecutive ints. For example, a block
             // holding 3 then 7 yields firstParam 3 and secondParam 7.
             int firstParam = *(int*)operationParameters;

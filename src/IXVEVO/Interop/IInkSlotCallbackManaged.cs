@@ -1,0 +1,9 @@
+namespace IXVEVO.Interop
+{
+    /// <summary>
+    /// The application's receiver of ink slot notifications, handed to InkSystemMN.
+    /// </summary>
+    public interface IInkSlotCallbackManaged
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace IXVEVO.Interop
+{
+    public interface ILinkTicketManaged : IDisposable
+    {
+        unsafe void AssignLinkTicketUM(JobTicket.ILinkTicket* linkTicketUM);
+        unsafe JobTicket.ILinkTicket* RetrieveLinkTicketUM();
+    }
+}

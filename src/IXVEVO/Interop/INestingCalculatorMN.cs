@@ -1,0 +1,8 @@
+using System;
+
+namespace IXVEVO.Interop.NestingCalculatorAssociations
+{
+    public interface INestingCalculatorMN : IDisposable
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace IXVEVO.Interop
+{
+    public interface IPrintingJob : IDisposable
+    {
+        unsafe void AssignJobUM(JobManager.IJob* jobUM);
+        unsafe JobManager.IJob* RetrieveJobUM();
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace IXVEVO.Interop
+{
+    public interface ISurfaceTicketManaged : IDisposable
+    {
+        unsafe void AssignSurfaceTicketUM(JobTicket.ISurfaceTicket* surfaceTicketUM);
+        unsafe JobTicket.ISurfaceTicket* RetrieveSurfaceTicketUM();
+    }
+}
