@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
 using System.Runtime.InteropServices;
 using Xunit;
 
@@ -72,6 +74,14 @@ namespace IXVEVO.Interop.Tests
             job.Dispose();
             Assert.Equal(1, jobUM->m_references);
             JobManager.IJob.Release(jobUM);
+
+            // The job manager that GetInstance keeps is private; read it as the class itself does.
+            var read = new DynamicMethod("ReadJobManager", typeof(IntPtr), Type.EmptyTypes, typeof(PrintingJobManager), true);
+            ILGenerator il = read.GetILGenerator();
+            il.Emit(OpCodes.Ldsfld, typeof(PrintingJobManager).GetField("s_jobManagerInstance", BindingFlags.NonPublic | BindingFlags.Static));
+            il.Emit(OpCodes.Ret);
+            PrintingJobManager.GetInstance();
+            Assert.Equal((IntPtr)NativeMethods.GetJobManager(), ((Func<IntPtr>)read.CreateDelegate(typeof(Func<IntPtr>)))());
         }
 
         [Fact]
