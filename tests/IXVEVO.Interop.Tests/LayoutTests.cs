@@ -114,6 +114,11 @@ namespace IXVEVO.Interop.Tests
             Assert.True(whole.IsTopLeftCornerDefined() && whole.IsWidthDefined() && whole.IsHeightDefined() && whole.IsBoxDefined());
             Assert.Equal(new Point(1, 2), whole.TopLeftCorner);
             Assert.False(new SurfaceMN().IsTopLeftCornerDefined());
+
+            var rejected = new SurfaceMN();
+            Assert.Throws<ArgumentException>(() => rejected.Width = -1);
+            Assert.Throws<ArgumentException>(() => rejected.Height = -1);
+            Assert.False(rejected.IsWidthDefined() || rejected.IsHeightDefined());
         }
 
         [Fact]

@@ -50,10 +50,12 @@ namespace IXVEVO.Interop.Tests
             var withoutInk = new InkSystemMN(new PrinterConnectionMN(&printer), new InkSlotCallback());
             withoutInk.UpdateSystemData();
             Assert.False(withoutInk.IsConnected());
-            Assert.False(new InkSystemMN(new PrinterConnectionMN(null), new InkSlotCallback()).IsConnected());
-            Assert.False(new InkSystemMN(new PrinterConnectionMN(&printer), null).IsConnected());
-            Assert.False(new InkSystemMN(null, new InkSlotCallback()).IsConnected());
-            Assert.False(new InkSystemMN().IsConnected());
+            foreach (var unconnected in new[] { new InkSystemMN(new PrinterConnectionMN(null), new InkSlotCallback()),
+                new InkSystemMN(new PrinterConnectionMN(&printer), null), new InkSystemMN(null, new InkSlotCallback()), new InkSystemMN() })
+            {
+                unconnected.UpdateSystemData();
+                Assert.False(unconnected.IsConnected());
+            }
         }
 
         [Fact]

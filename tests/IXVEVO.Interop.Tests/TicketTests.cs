@@ -51,6 +51,8 @@ namespace IXVEVO.Interop.Tests
                 (long)watermarkSettings.RetrieveWatermarkSettingsUM(), (long)jobSettings.RetrieveJobSettingsUM()
             });
             Assert.Equal(1, analyzer.Disposed);
+            document.Dispose();
+            Assert.Equal(1, analyzer.Disposed);
             new DocumentTicket().Dispose();
         }
 

@@ -56,9 +56,10 @@ namespace IXVEVO.Interop
 
     private unsafe void DisposeManaged()
     {
-      // The null-conditional call lets a ticket with no analyzer be disposed, and disposing twice
-      // calls the analyzer's Dispose twice.
+      // The null-conditional call lets a ticket with no analyzer be disposed. The analyzer is
+      // forgotten once disposed, so disposing twice disposes it once.
       m_analyzerMN?.Dispose();
+      m_analyzerMN = null;
       m_documentTicketUM = null;
     }
 

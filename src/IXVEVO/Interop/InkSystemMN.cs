@@ -101,12 +101,15 @@ namespace IXVEVO.Interop
         }
 
         /// <summary>
-        /// This reads through m_device without a null check. It must only be called when the
-        /// constructor received a connection with a device.
+        /// Without a device, as when the constructor got no connection, device or callback, nothing
+        /// is read and IsConnected stays false.
         /// </summary>
         public virtual unsafe void UpdateSystemData()
         {
-            m_inkSystemStatus = m_device->m_inkSystem;
+            if (m_device != null)
+            {
+                m_inkSystemStatus = m_device->m_inkSystem;
+            }
         }
 
         /// <summary>

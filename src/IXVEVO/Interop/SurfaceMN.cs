@@ -279,11 +279,10 @@ namespace IXVEVO.Interop
 
             set
             {
-                // Rect.Width rejects a negative value with an ArgumentException. Because the flag
-                // is set first, a rejected value still leaves IsWidthDefined true while the old
-                // width stays in place.
-                this.m_isBoxWidthDefined = true;
+                // Rect.Width rejects a negative value with an ArgumentException. The flag is set
+                // after the write, so a rejected value leaves IsWidthDefined as it was.
                 this.m_box.Width = value;
+                this.m_isBoxWidthDefined = true;
             }
         }
 
@@ -329,10 +328,10 @@ namespace IXVEVO.Interop
 
             set
             {
-                // Rect.Height rejects a negative value. The flag is set before the write, so a
-                // rejected value still leaves IsHeightDefined true.
-                this.m_isBoxHeightDefined = true;
+                // Rect.Height rejects a negative value. The flag is set after the write, so a
+                // rejected value leaves IsHeightDefined as it was.
                 this.m_box.Height = value;
+                this.m_isBoxHeightDefined = true;
             }
         }
 
