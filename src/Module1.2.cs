@@ -242,17 +242,17 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static void DestroyWideString(std.fz* self)
+	internal static void DestroyWideString(std.WideString* self)
 	{
 		cpe(self, true, 0U);
 	}
 
-	internal static std.kt* InitWideCharAllocator(std.kt* self)
+	internal static std.WideCharWrapAllocator* InitWideCharAllocator(std.WideCharWrapAllocator* self)
 	{
 		return self;
 	}
 
-	internal static std.kv* GetWideCharAllocator(std.ku* self, std.kv* result)
+	internal static std.WideCharAllocator* GetWideCharAllocator(std.WideStringValue* self, std.WideCharAllocator* result)
 	{
 		return result;
 	}
@@ -261,7 +261,7 @@ internal unsafe partial class Module1
 	/// Stores the new length at offset 16 and writes a terminating zero char after it, so the
 	/// buffer must already hold at least _Newsize + 1 chars.
 	/// </summary>
-	internal static void SetWideStringEnd(std.fz* self, uint _Newsize)
+	internal static void SetWideStringEnd(std.WideString* self, uint _Newsize)
 	{
 		*(int*)(((byte*)self) + 16) = (int)_Newsize;
 		char* _Ptr;
@@ -279,22 +279,22 @@ internal unsafe partial class Module1
 		*(short*)((((byte*)_Ptr) + ((int)((_Newsize) * 2U)))) = 0;
 	}
 
-	internal static std.kv* InitWideCharAllocator(std.kv* self)
+	internal static std.WideCharAllocator* InitWideCharAllocator(std.WideCharAllocator* self)
 	{
 		return self;
 	}
 
-	internal static void DeallocateWideChars(std.kv* self, char* _Ptr, uint _Count)
+	internal static void DeallocateWideChars(std.WideCharAllocator* self, char* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
 
-	internal static void DeallocateWideChars(std.kt* self, char* _Ptr, uint count)
+	internal static void DeallocateWideChars(std.WideCharWrapAllocator* self, char* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
 
-	internal static void DestroyWideChar(std.kv* self, char* *_Ptr)
+	internal static void DestroyWideChar(std.WideCharAllocator* self, char* *_Ptr)
 	{
 	}
 
@@ -303,11 +303,11 @@ internal unsafe partial class Module1
 		return _Val;
 	}
 
-	internal static void DestroyWideCharWithAllocator(std.kt* _Al, char* *_Ptr)
+	internal static void DestroyWideCharWithAllocator(std.WideCharWrapAllocator* _Al, char* *_Ptr)
 	{
 	}
 
-	internal static void DestroyWideChar(std.kt* self, char* *_Ptr)
+	internal static void DestroyWideChar(std.WideCharWrapAllocator* self, char* *_Ptr)
 	{
 	}
 
@@ -355,7 +355,7 @@ internal unsafe partial class Module1
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static std.adi* AssignEmptyObject(std.adi* self, std.adi* other)
+	internal static std.UIntTreeNodeWrapAllocator* AssignEmptyObject(std.UIntTreeNodeWrapAllocator* self, std.UIntTreeNodeWrapAllocator* other)
 	{
 		return self;
 	}
@@ -435,7 +435,7 @@ internal unsafe partial class Module1
 		return converted;
 	}
 
-	internal static std.aeq* InitUIntVector(std.aeq* self)
+	internal static std.UIntVector* InitUIntVector(std.UIntVector* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
@@ -443,65 +443,65 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static void DestroyUIntVector(std.aeq* self)
+	internal static void DestroyUIntVector(std.UIntVector* self)
 	{
 		TidyUIntVector(self);
 	}
 
-	internal static uint GetUIntVectorSize(std.aeq* self)
+	internal static uint GetUIntVectorSize(std.UIntVector* self)
 	{
 		// The vector holds begin at offset 0, end at 4 and capacity end at 8; the size is the byte
 		// span over 4, e.g. 40 bytes gives 10 elements.
 		return ((uint)(((*(int*)(((byte*)self) + 4)) - (*(int*)(((byte*)self) + 0))) >> (int)(2U)));
 	}
 
-	internal static uint* GetUIntVectorElement(std.aeq* self, uint _Pos)
+	internal static uint* GetUIntVectorElement(std.UIntVector* self, uint _Pos)
 	{
 		// No range check is done; _Pos must be below the current size.
 		return (uint*)(((*(int*)(((byte*)self) + 0))) + (int)(((_Pos) * 4U)));
 	}
 
-	internal static uint* GetUIntVectorElementReadOnly(std.aeq* self, uint _Pos)
+	internal static uint* GetUIntVectorElementReadOnly(std.UIntVector* self, uint _Pos)
 	{
 		return (uint*)(((*(int*)(((byte*)self) + 0))) + (int)(((_Pos) * 4U)));
 	}
 
-	internal static std.aew* GetChangeListBegin(std.aer* self, std.aew* result)
+	internal static std.ChangeListIterator* GetChangeListBegin(std.ChangeList* self, std.ChangeListIterator* result)
 	{
 		*(int*)(((byte*)result) + 0) = *(int*)(((byte*)self) + 0);
 		return result;
 	}
 
-	internal static uint GetChangeListSize(std.aer* self)
+	internal static uint GetChangeListSize(std.ChangeList* self)
 	{
 		return ((uint)(*(int*)(((byte*)self) + 4)));
 	}
 
-	internal static std.aew* InitChangeListIterator(std.aew* self)
+	internal static std.ChangeListIterator* InitChangeListIterator(std.ChangeListIterator* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ChangeListIteratorsDiffer(std.aew* self, std.aew* _Right)
+	internal static bool ChangeListIteratorsDiffer(std.ChangeListIterator* self, std.ChangeListIterator* _Right)
 	{
 		// True when the two iterators point at different nodes; node identity alone is compared.
 		return (((byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) == (0)) ? (1) : (0)) != 0;
 	}
 
-	internal static JobManager.IJobQueueChangesCallback.JobQueueChange* GetChangeListIteratorPointer(std.aex* self)
+	internal static JobManager.IJobQueueChangesCallback.JobQueueChange* GetChangeListIteratorPointer(std.ChangeListConstIterator* self)
 	{
 		// The stored change lies 8 bytes into a list node, after its next and previous links.
 		return (JobManager.IJobQueueChangesCallback.JobQueueChange*)(((*(int*)(((byte*)self) + 0))) + 8);
 	}
 
-	internal static std.acl* InitUIntAllocator(std.acl* self)
+	internal static std.UIntWrapAllocator* InitUIntAllocator(std.UIntWrapAllocator* self)
 	{
 		return self;
 	}
 
-	internal static void TidyUIntVector(std.aeq* self)
+	internal static void TidyUIntVector(std.UIntVector* self)
 	{
 		// A zero begin pointer means no storage was ever allocated, so there is nothing to free
 		// and the fields already read zero.
@@ -517,7 +517,7 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.aey* InitUIntVectorStorage(std.aey* self, std.acl* allocator)
+	internal static std.UIntVectorValue* InitUIntVectorValue(std.UIntVectorValue* self, std.UIntWrapAllocator* allocator)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
@@ -525,30 +525,30 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static std.afa* *GetChangeListNodeNext(std.afa* _Pnode)
+	internal static std.ChangeListNode* *GetChangeListNodeNext(std.ChangeListNode* _Pnode)
 	{
-		return (std.afa**)_Pnode;
+		return (std.ChangeListNode**)_Pnode;
 	}
 
-	internal static std.aew* InitChangeListIterator(std.aew* self, std.afa* _Pnode, std.aez* _Plist)
+	internal static std.ChangeListIterator* InitChangeListIterator(std.ChangeListIterator* self, std.ChangeListNode* _Pnode, std.ChangeListReference* _Plist)
 	{
 		*(int*)(((byte*)self) + 0) = (int)_Pnode;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool ChangeListIteratorsEqual(std.aew* self, std.aew* _Right)
+	internal static bool ChangeListIteratorsEqual(std.ChangeListIterator* self, std.ChangeListIterator* _Right)
 	{
 		return (byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) != 0;
 	}
 
-	internal static std.aex* InitChangeListConstIterator(std.aex* self)
+	internal static std.ChangeListConstIterator* InitChangeListConstIterator(std.ChangeListConstIterator* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		return self;
 	}
 
-	internal static JobManager.IJobQueueChangesCallback.JobQueueChange* GetChangeListIteratorValue(std.aex* self)
+	internal static JobManager.IJobQueueChangesCallback.JobQueueChange* GetChangeListIteratorValue(std.ChangeListConstIterator* self)
 	{
 		return (JobManager.IJobQueueChangesCallback.JobQueueChange*)(((*(int*)(((byte*)self) + 0))) + 8);
 	}
@@ -558,12 +558,12 @@ internal unsafe partial class Module1
 		return _Val;
 	}
 
-	internal static void DeallocateUInts(std.afc* self, uint* _Ptr, uint _Count)
+	internal static void DeallocateUInts(std.UIntAllocator* self, uint* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
 
-	internal static std.afg* InitEmptyVectorStorage(std.afg* self)
+	internal static std.UIntVectorStorage* InitEmptyVectorStorage(std.UIntVectorStorage* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
@@ -571,32 +571,32 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static void DestroyUIntRange(std.aeq* self, uint* _First, uint* _Last)
+	internal static void DestroyUIntRange(std.UIntVector* self, uint* _First, uint* _Last)
 	{
 	}
 
-	internal static std.afc* GetUIntAllocator(std.aey* self, std.afc* result)
+	internal static std.UIntAllocator* GetUIntAllocator(std.UIntVectorValue* self, std.UIntAllocator* result)
 	{
 		return result;
 	}
 
-	internal static JobManager.IJobQueueChangesCallback.JobQueueChange* GetChangeListNodeValue(std.afa* _Pnode)
+	internal static JobManager.IJobQueueChangesCallback.JobQueueChange* GetChangeListNodeValue(std.ChangeListNode* _Pnode)
 	{
 		return (JobManager.IJobQueueChangesCallback.JobQueueChange*)(((byte*)_Pnode) + 8);
 	}
 
-	internal static std.aex* InitChangeListConstIterator(std.aex* self, std.afa* _Pnode, std.aez* _Plist)
+	internal static std.ChangeListConstIterator* InitChangeListConstIterator(std.ChangeListConstIterator* self, std.ChangeListNode* _Pnode, std.ChangeListReference* _Plist)
 	{
 		*(int*)(((byte*)self) + 0) = (int)_Pnode;
 		return self;
 	}
 
-	internal static std.afc* InitUIntAllocator(std.afc* self)
+	internal static std.UIntAllocator* InitUIntAllocator(std.UIntAllocator* self)
 	{
 		return self;
 	}
 
-	internal static void DeallocateUInts(std.acl* self, uint* _Ptr, uint count)
+	internal static void DeallocateUInts(std.UIntWrapAllocator* self, uint* _Ptr, uint count)
 	{
 		delete(_Ptr);
 	}
@@ -606,7 +606,7 @@ internal unsafe partial class Module1
 		return _Val;
 	}
 
-	internal static void DestroyUIntRange(uint* _First, uint* _Last, std.afc* _Al)
+	internal static void DestroyUIntRange(uint* _First, uint* _Last, std.UIntAllocator* _Al)
 	{
 	}
 
@@ -616,21 +616,21 @@ internal unsafe partial class Module1
 		return tag;
 	}
 
-	internal static void DestroyUIntRange(uint* _First, uint* _Last, std.afc* _Al, std._Scalar_ptr_iterator_tag tag)
+	internal static void DestroyUIntRange(uint* _First, uint* _Last, std.UIntAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
 	{
 	}
 
-	internal static void DestroyPairString(std.afm* self)
-	{
-		glj((DjString*)(((byte*)self) + 4));
-	}
-
-	internal static void DestroyPairString(std.afn* self)
+	internal static void DestroyPairString(std.IdStringPairSource* self)
 	{
 		glj((DjString*)(((byte*)self) + 4));
 	}
 
-	internal static int CompareToCString(std.ef* self, sbyte* _Ptr)
+	internal static void DestroyPairString(std.IdStringPair* self)
+	{
+		glj((DjString*)(((byte*)self) + 4));
+	}
+
+	internal static int CompareToCString(std.NarrowString* self, sbyte* _Ptr)
 	{
 		uint length;
 		if (0 == (*_Ptr))
@@ -653,51 +653,51 @@ internal unsafe partial class Module1
 		return cue(self, 0U, ((uint)(*(int*)(((byte*)self) + 16))), _Ptr, length);
 	}
 
-	internal static std.vd* InitUIntSet(std.vd* self)
+	internal static std.UIntSet* InitUIntSet(std.UIntSet* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czi((std.aco*)self);
+		*(int*)(((byte*)self) + 0) = (int)czi((std.UIntTreeNodes*)self);
 		return self;
 	}
 
-	internal static std.vd* AssignUIntSet(std.vd* self, std.vd* _Right)
+	internal static std.UIntSet* AssignUIntSet(std.UIntSet* self, std.UIntSet* _Right)
 	{
-		cvo((std.acc*)self, (std.acc*)_Right);
+		cvo((std.UIntTree*)self, (std.UIntTree*)_Right);
 		return self;
 	}
 
-	internal static std.acb* InsertIntoUIntSet(std.vd* self, std.acb* result, uint* _Val)
+	internal static std.UIntTreeInsertResult* InsertIntoUIntSet(std.UIntSet* self, std.UIntTreeInsertResult* result, uint* _Val)
 	{
 		// The false flag and bhm are passed straight through to dab along with the value.
-		dab((std.acc*)self, result, false, _Val, bhm);
+		dab((std.UIntTree*)self, result, false, _Val, bhm);
 		return result;
 	}
 
-	internal static std.ux* GetTreeBegin(std.acc* self, std.ux* result)
+	internal static std.UIntTreeIterator* GetTreeBegin(std.UIntTree* self, std.UIntTreeIterator* result)
 	{
 		*(int*)(result) = *(int*)(self);
 		return result;
 	}
 
-	internal static uint GetTreeSize(std.acc* self)
+	internal static uint GetTreeSize(std.UIntTree* self)
 	{
 		return ((uint)(*(int*)(((byte*)self) + 4)));
 	}
 
-	internal static std.ux* IncrementTreeIterator(std.ux* self)
+	internal static std.UIntTreeIterator* IncrementTreeIterator(std.UIntTreeIterator* self)
 	{
-		cwb((std.acq*)self);
+		cwb((std.UIntTreeConstIterator*)self);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TreeIteratorsDiffer(std.ux* self, std.ux* _Right)
+	internal static bool TreeIteratorsDiffer(std.UIntTreeIterator* self, std.UIntTreeIterator* _Right)
 	{
 		return (((byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) == (0)) ? (1) : (0)) != 0;
 	}
 
-	internal static std.acd* InitStringVector(std.acd* self)
+	internal static std.StringVector* InitStringVector(std.StringVector* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
@@ -705,125 +705,125 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static void DestroyStringVector(std.acd* self)
+	internal static void DestroyStringVector(std.StringVector* self)
 	{
 		TidyStringVector(self);
 	}
 
-	internal static std.ace* GetStringVectorBegin(std.acd* self, std.ace* result)
+	internal static std.StringVectorIterator* GetStringVectorBegin(std.StringVector* self, std.StringVectorIterator* result)
 	{
 		*(int*)(((byte*)result) + 0) = *(int*)(((byte*)self) + 0);
 		return result;
 	}
 
-	internal static std.ace* GetStringVectorEnd(std.acd* self, std.ace* result)
+	internal static std.StringVectorIterator* GetStringVectorEnd(std.StringVector* self, std.StringVectorIterator* result)
 	{
 		*(int*)(((byte*)result) + 0) = *(int*)(((byte*)self) + 4);
 		return result;
 	}
 
-	internal static std.ace* InitStringVectorIterator(std.ace* self)
+	internal static std.StringVectorIterator* InitStringVectorIterator(std.StringVectorIterator* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		return self;
 	}
 
-	internal static std.ef* GetStringVectorIteratorPointer(std.ace* self)
+	internal static std.NarrowString* GetStringVectorIteratorPointer(std.StringVectorIterator* self)
 	{
-		return (std.ef*)*(int*)self;
+		return (std.NarrowString*)*(int*)self;
 	}
 
-	internal static std.ef* GetStringVectorIteratorValue(std.ace* self)
+	internal static std.NarrowString* GetStringVectorIteratorValue(std.StringVectorIterator* self)
 	{
-		return (std.ef*)*(int*)self;
+		return (std.NarrowString*)*(int*)self;
 	}
 
 	/// <summary>
 	/// Each string element is 24 bytes wide, so stepping adds 24 to the stored address.
 	/// </summary>
-	internal static std.ace* IncrementStringVectorIterator(std.ace* self)
+	internal static std.StringVectorIterator* IncrementStringVectorIterator(std.StringVectorIterator* self)
 	{
 		*(int*)(((byte*)self) + 0) = (((*(int*)(((byte*)self) + 0))) + 24);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool StringVectorConstIteratorsDiffer(std.acf* self, std.acf* _Right)
+	internal static bool StringVectorConstIteratorsDiffer(std.StringVectorConstIterator* self, std.StringVectorConstIterator* _Right)
 	{
 		return (((byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) == (0)) ? (1) : (0)) != 0;
 	}
 
-	internal static std.afp* InitAuxList(std.afp* self)
+	internal static std.AuxList* InitAuxList(std.AuxList* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czb((std.afy*)self, null, null);
+		*(int*)(((byte*)self) + 0) = (int)czb((std.AuxListNodes*)self, null, null);
 		return self;
 	}
 
-	internal static std.afq* InitFontList(std.afq* self)
+	internal static std.FontList* InitFontList(std.FontList* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czf((std.aga*)self, null, null);
+		*(int*)(((byte*)self) + 0) = (int)czf((std.FontListNodes*)self, null, null);
 		return self;
 	}
 
-	internal static std.afr* GetFontListBegin(std.afq* self, std.afr* result)
+	internal static std.FontListIterator* GetFontListBegin(std.FontList* self, std.FontListIterator* result)
 	{
 		*(int*)(result) = *(int*)(self);
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool FontIteratorsDiffer(std.afs* self, std.afs* _Right)
+	internal static bool FontIteratorsDiffer(std.FontListConstIterator* self, std.FontListConstIterator* _Right)
 	{
 		return (((byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) == (0)) ? (1) : (0)) != 0;
 	}
 
-	internal static IAnalysisManager.SysFontAttrib* GetFontIteratorPointer(std.aft* self)
+	internal static IAnalysisManager.SysFontAttrib* GetFontIteratorPointer(std.FontListUncheckedIterator* self)
 	{
 		// Font attributes are stored 8 bytes into each list node, after its two links.
 		return (IAnalysisManager.SysFontAttrib*)(((*(int*)(((byte*)self) + 0))) + 8);
 	}
 
-	internal static void FreeTreeValueStorage(std.acj* self)
+	internal static void FreeTreeValueStorage(std.UIntTreeValue* self)
 	{
 		delete((void*)*(int*)(((byte*)self) + 0));
 	}
 
-	internal static void FreeAuxListStorage(std.afu* self)
+	internal static void FreeAuxListStorage(std.AuxListValue* self)
 	{
 		delete((void*)*(int*)(((byte*)self) + 0));
 	}
 
-	internal static void FreeFontListStorage(std.afv* self)
+	internal static void FreeFontListStorage(std.FontListValue* self)
 	{
 		delete((void*)*(int*)(((byte*)self) + 0));
 	}
 
-	internal static void FreeTreeStorage(std.ack* self)
+	internal static void FreeTreeStorage(std.UIntTreeStorage* self)
 	{
 		delete((void*)*(int*)(((byte*)self) + 0));
 	}
 
-	internal static std.acc* InitTree(std.acc* self, std.acm* _Parg, std.acl* _Al)
+	internal static std.UIntTree* InitTree(std.UIntTree* self, std.UIntLess* _Parg, std.UIntWrapAllocator* _Al)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czi((std.aco*)self);
+		*(int*)(((byte*)self) + 0) = (int)czi((std.UIntTreeNodes*)self);
 		return self;
 	}
 
-	internal static std.acb* InsertIntoTree(std.acc* self, std.acb* result, uint* _Val)
+	internal static std.UIntTreeInsertResult* InsertIntoTree(std.UIntTree* self, std.UIntTreeInsertResult* result, uint* _Val)
 	{
 		dab(self, result, false, _Val, bhm);
 		return result;
 	}
 
-	internal static void EraseTreeNodes(std.acc* self, std.acn* _Rootnode)
+	internal static void EraseTreeNodes(std.UIntTree* self, std.UIntTreeNode* _Rootnode)
 	{
-		std.acn* _Pnode = _Rootnode;
+		std.UIntTreeNode* _Pnode = _Rootnode;
 		// Byte 13 of a node is its nil flag; recursion descends the right link at offset 8 and the
 		// loop walks the left link at offset 0, so only right subtrees deepen the call stack.
 		if (0 == (*(sbyte*)(((byte*)_Rootnode) + 13))
@@ -831,8 +831,8 @@ internal unsafe partial class Module1
 		{
 			do
 			{
-				EraseTreeNodes(self, (std.acn*)*(int*)(((byte*)_Pnode) + 8));
-				_Pnode = (std.acn*)*(int*)_Pnode;
+				EraseTreeNodes(self, (std.UIntTreeNode*)*(int*)(((byte*)_Pnode) + 8));
+				_Pnode = (std.UIntTreeNode*)*(int*)_Pnode;
 				// The node is deleted only after its left link has been read into _Pnode, because
 				// the link lives inside the freed memory.
 				delete(_Rootnode);
@@ -843,77 +843,77 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.acn* *GetTreeLeftmost(std.acc* self)
+	internal static std.UIntTreeNode* *GetTreeLeftmost(std.UIntTree* self)
 	{
 		// The head node's left link, at offset 0 of the head, holds the leftmost node.
-		return (std.acn**)*(int*)self;
+		return (std.UIntTreeNode**)*(int*)self;
 	}
 
-	internal static std.acn* *GetTreeRightmost(std.acc* self)
+	internal static std.UIntTreeNode* *GetTreeRightmost(std.UIntTree* self)
 	{
 		// The head node's right link, at offset 8, holds the rightmost node.
-		return (std.acn**)(((*(int*)(((byte*)self) + 0))) + 8);
+		return (std.UIntTreeNode**)(((*(int*)(((byte*)self) + 0))) + 8);
 	}
 
-	internal static std.acn* *GetTreeRoot(std.acc* self)
+	internal static std.UIntTreeNode* *GetTreeRoot(std.UIntTree* self)
 	{
 		// The head node's parent link, at offset 4, holds the root.
-		return (std.acn**)(((*(int*)(((byte*)self) + 0))) + 4);
+		return (std.UIntTreeNode**)(((*(int*)(((byte*)self) + 0))) + 4);
 	}
 
-	internal static uint* GetTreeNodeKey(std.acc* self, std.acn* _Pnode)
+	internal static uint* GetTreeNodeKey(std.UIntTree* self, std.UIntTreeNode* _Pnode)
 	{
 		// Node keys start at offset 16, after the three links and the color and nil bytes.
 		return (uint*)(((byte*)_Pnode) + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool IsLess(std.acm* self, uint* _Left, uint* _Right)
+	internal static bool IsLess(std.UIntLess* self, uint* _Left, uint* _Right)
 	{
 		// Strict less-than orders the keys, so equal keys never compare as less either way.
 		return (byte)((((*_Left) < (*_Right))) ? (1) : (0)) != 0;
 	}
 
-	internal static std.acm* GetTreeComparer(std.acj* self, std.acm* result)
+	internal static std.UIntLess* GetTreeComparer(std.UIntTreeValue* self, std.UIntLess* result)
 	{
 		return result;
 	}
 
-	internal static void FreeTreeHeadNode(std.aco* self)
+	internal static void FreeTreeHeadNode(std.UIntTreeNodes* self)
 	{
 		delete((void*)*(int*)(((byte*)self) + 0));
 	}
 
-	internal static uint* GetNodeKey(std.acn* _Pnode)
+	internal static uint* GetNodeKey(std.UIntTreeNode* _Pnode)
 	{
 		return (uint*)(((byte*)_Pnode) + 16);
 	}
 
-	internal static std.ux* InitTreeIterator(std.ux* self, std.acn* _Pnode, std.acp* _Plist)
+	internal static std.UIntTreeIterator* InitTreeIterator(std.UIntTreeIterator* self, std.UIntTreeNode* _Pnode, std.UIntTreeReference* _Plist)
 	{
 		*(int*)(((byte*)self) + 0) = (int)_Pnode;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool TreeIteratorsEqual(std.ux* self, std.ux* _Right)
+	internal static bool TreeIteratorsEqual(std.UIntTreeIterator* self, std.UIntTreeIterator* _Right)
 	{
 		return (byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) != 0;
 	}
 
-	internal static std.acn* GetIteratorNode(std.acq* self)
+	internal static std.UIntTreeNode* GetIteratorNode(std.UIntTreeConstIterator* self)
 	{
-		return (std.acn*)*(int*)self;
+		return (std.UIntTreeNode*)*(int*)self;
 	}
 
-	internal static void TidyStringVector(std.acd* self)
+	internal static void TidyStringVector(std.StringVector* self)
 	{
 		if (0 != (*(int*)self))
 		{
 			gkl((std._Container_base0*)self);
 			// The strings are destroyed before their block is deleted, since each may own its own
 			// heap buffer.
-			DestroyStrings(self, (std.ef*)*(int*)(((byte*)self) + 0), (std.ef*)*(int*)(((byte*)self) + 4));
+			DestroyStrings(self, (std.NarrowString*)*(int*)(((byte*)self) + 0), (std.NarrowString*)*(int*)(((byte*)self) + 4));
 			delete((void*)*(int*)(((byte*)self) + 0));
 			*(int*)(((byte*)self) + 0) = 0;
 			*(int*)(((byte*)self) + 4) = 0;
@@ -921,12 +921,12 @@ internal unsafe partial class Module1
 		}
 	}
 
-	internal static std.acr* InitStringAllocator(std.acr* self)
+	internal static std.StringWrapAllocator* InitStringAllocator(std.StringWrapAllocator* self)
 	{
 		return self;
 	}
 
-	internal static std.acs* InitStringVectorStorage(std.acs* self, std.acr* allocator)
+	internal static std.StringVectorValue* InitStringVectorValue(std.StringVectorValue* self, std.StringWrapAllocator* allocator)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
@@ -934,110 +934,110 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static std.ace* InitStringVectorIterator(std.ace* self, std.ef* _Parg, std._Container_base0* _Pvector)
+	internal static std.StringVectorIterator* InitStringVectorIterator(std.StringVectorIterator* self, std.NarrowString* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)(((byte*)self) + 0) = (int)_Parg;
 		return self;
 	}
 
-	internal static std.acf* InitStringVectorConstIterator(std.acf* self)
+	internal static std.StringVectorConstIterator* InitStringVectorConstIterator(std.StringVectorConstIterator* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		return self;
 	}
 
-	internal static std.ef* GetStringVectorConstIteratorValue(std.acf* self)
+	internal static std.NarrowString* GetStringVectorConstIteratorValue(std.StringVectorConstIterator* self)
 	{
-		return (std.ef*)*(int*)self;
+		return (std.NarrowString*)*(int*)self;
 	}
 
-	internal static std.acf* IncrementStringVectorConstIterator(std.acf* self)
+	internal static std.StringVectorConstIterator* IncrementStringVectorConstIterator(std.StringVectorConstIterator* self)
 	{
 		*(int*)(((byte*)self) + 0) = (((*(int*)(((byte*)self) + 0))) + 24);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool StringVectorConstIteratorsEqual(std.acf* self, std.acf* _Right)
+	internal static bool StringVectorConstIteratorsEqual(std.StringVectorConstIterator* self, std.StringVectorConstIterator* _Right)
 	{
 		return (byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) != 0;
 	}
 
-	internal static std.afw* GetAuxListBegin(std.afp* self, std.afw* result)
+	internal static std.AuxListIterator* GetAuxListBegin(std.AuxList* self, std.AuxListIterator* result)
 	{
 		*(int*)(result) = *(int*)(self);
 		return result;
 	}
 
-	internal static void DestroyAuxList(std.afp* self)
+	internal static void DestroyAuxList(std.AuxList* self)
 	{
 		cxs(self);
 	}
 
-	internal static std.afu* InitAuxListValue(std.afu* self, std.afx* _Al)
+	internal static std.AuxListValue* InitAuxListValue(std.AuxListValue* self, std.AuxListAllocator* _Al)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czb((std.afy*)self, null, null);
+		*(int*)(((byte*)self) + 0) = (int)czb((std.AuxListNodes*)self, null, null);
 		return self;
 	}
 
-	internal static std.afx* InitAuxListAllocator(std.afx* self)
+	internal static std.AuxListAllocator* InitAuxListAllocator(std.AuxListAllocator* self)
 	{
 		return self;
 	}
 
-	internal static void FreeAuxListHead(std.afy* self)
+	internal static void FreeAuxListHead(std.AuxListNodes* self)
 	{
 		delete((void*)*(int*)(((byte*)self) + 0));
 	}
 
-	internal static void DestroyFontList(std.afq* self)
+	internal static void DestroyFontList(std.FontList* self)
 	{
 		cxv(self);
 	}
 
-	internal static std.afv* InitFontListValue(std.afv* self, std.afz* _Al)
+	internal static std.FontListValue* InitFontListValue(std.FontListValue* self, std.FontListAllocator* _Al)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czf((std.aga*)self, null, null);
+		*(int*)(((byte*)self) + 0) = (int)czf((std.FontListNodes*)self, null, null);
 		return self;
 	}
 
-	internal static std.afz* InitFontAllocator(std.afz* self)
+	internal static std.FontListAllocator* InitFontAllocator(std.FontListAllocator* self)
 	{
 		return self;
 	}
 
-	internal static void FreeFontListHead(std.aga* self)
+	internal static void FreeFontListHead(std.FontListNodes* self)
 	{
 		delete((void*)*(int*)(((byte*)self) + 0));
 	}
 
-	internal static std.agc* *GetFontNodeNext(std.agc* _Pnode)
+	internal static std.FontListNode* *GetFontNodeNext(std.FontListNode* _Pnode)
 	{
-		return (std.agc**)_Pnode;
+		return (std.FontListNode**)_Pnode;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool FontIteratorsEqual(std.afs* self, std.afs* _Right)
+	internal static bool FontIteratorsEqual(std.FontListConstIterator* self, std.FontListConstIterator* _Right)
 	{
 		return (byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) != 0;
 	}
 
-	internal static IAnalysisManager.SysFontAttrib* GetFontIteratorValue(std.aft* self)
+	internal static IAnalysisManager.SysFontAttrib* GetFontIteratorValue(std.FontListUncheckedIterator* self)
 	{
 		return (IAnalysisManager.SysFontAttrib*)(((*(int*)(((byte*)self) + 0))) + 8);
 	}
 
-	internal static std.afr* InitFontIterator(std.afr* self, std.agc* _Pnode, std.agb* _Plist)
+	internal static std.FontListIterator* InitFontIterator(std.FontListIterator* self, std.FontListNode* _Pnode, std.FontListReference* _Plist)
 	{
 		*(int*)(((byte*)self) + 0) = (int)_Pnode;
 		return self;
 	}
 
-	internal static std.ef* ForwardString(std.ef* _Val)
+	internal static std.NarrowString* ForwardString(std.NarrowString* _Val)
 	{
 		return _Val;
 	}
@@ -1047,38 +1047,38 @@ internal unsafe partial class Module1
 		return _Val;
 	}
 
-	internal static uint* ForwardTreeKey(std.acc* self, uint* _Val)
+	internal static uint* ForwardTreeKey(std.UIntTree* self, uint* _Val)
 	{
 		return _Val;
 	}
 
-	internal static std.acj* InitTreeValue(std.acj* self, std.acm* comparer, std.acl* _Al)
+	internal static std.UIntTreeValue* InitTreeValue(std.UIntTreeValue* self, std.UIntLess* comparer, std.UIntWrapAllocator* _Al)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czi((std.aco*)self);
+		*(int*)(((byte*)self) + 0) = (int)czi((std.UIntTreeNodes*)self);
 		return self;
 	}
 
-	internal static void DestroyTreeComparer(std.acj* self, std.acm* comparer)
+	internal static void DestroyTreeComparer(std.UIntTreeValue* self, std.UIntLess* comparer)
 	{
 	}
 
-	internal static void DestroyTreeNodeAllocator(std.aco* self, std.acz* allocator)
+	internal static void DestroyTreeNodeAllocator(std.UIntTreeNodes* self, std.UIntTreeNodeAllocator* allocator)
 	{
 	}
 
-	internal static void FreeTreeNode(std.aco* self, std.acn* _Pnode)
+	internal static void FreeTreeNode(std.UIntTreeNodes* self, std.UIntTreeNode* _Pnode)
 	{
 		delete(_Pnode);
 	}
 
-	internal static std.acz* GetTreeNodeAllocator(std.aco* self, std.acz* result)
+	internal static std.UIntTreeNodeAllocator* GetTreeNodeAllocator(std.UIntTreeNodes* self, std.UIntTreeNodeAllocator* result)
 	{
 		return result;
 	}
 
-	internal static void DeallocateTreeNodes(std.acz* self, std.acn* _Ptr, uint _Count)
+	internal static void DeallocateTreeNodes(std.UIntTreeNodeAllocator* self, std.UIntTreeNode* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
@@ -1086,35 +1086,35 @@ internal unsafe partial class Module1
 	/// <summary>
 	/// A nonzero byte at offset 13 marks the head or sentinel node; the tree walks stop there.
 	/// </summary>
-	internal static sbyte* GetNodeIsNil(std.acn* _Pnode)
+	internal static sbyte* GetNodeIsNil(std.UIntTreeNode* _Pnode)
 	{
 		return (sbyte*)(((byte*)_Pnode) + 13);
 	}
 
-	internal static std.acn* *GetNodeLeft(std.acn* _Pnode)
+	internal static std.UIntTreeNode* *GetNodeLeft(std.UIntTreeNode* _Pnode)
 	{
-		return (std.acn**)_Pnode;
+		return (std.UIntTreeNode**)_Pnode;
 	}
 
-	internal static std.acn* *GetNodeParent(std.acn* _Pnode)
+	internal static std.UIntTreeNode* *GetNodeParent(std.UIntTreeNode* _Pnode)
 	{
-		return (((std.acn**)_Pnode) + 1);
+		return (((std.UIntTreeNode**)_Pnode) + 1);
 	}
 
-	internal static std.acn* *GetNodeRight(std.acn* _Pnode)
+	internal static std.UIntTreeNode* *GetNodeRight(std.UIntTreeNode* _Pnode)
 	{
-		return (((std.acn**)_Pnode) + 2);
+		return (((std.UIntTreeNode**)_Pnode) + 2);
 	}
 
-	internal static std.acq* InitTreeConstIterator(std.acq* self, std.acn* _Pnode, std.acp* _Plist)
+	internal static std.UIntTreeConstIterator* InitTreeConstIterator(std.UIntTreeConstIterator* self, std.UIntTreeNode* _Pnode, std.UIntTreeReference* _Plist)
 	{
 		*(int*)(((byte*)self) + 0) = (int)_Pnode;
 		return self;
 	}
 
-	internal static void DestroyStrings(std.acd* self, std.ef* _First, std.ef* _Last)
+	internal static void DestroyStrings(std.StringVector* self, std.NarrowString* _First, std.NarrowString* _Last)
 	{
-		std.ef* current = _First;
+		std.NarrowString* current = _First;
 		if (current != _Last)
 		{
 			do
@@ -1122,23 +1122,23 @@ internal unsafe partial class Module1
 				cfj(current, true, 0U);
 				// Steps by the 24-byte element size; _First and _Last must belong to the same
 				// block so the loop reaches _Last exactly.
-				current = ((std.ef*)(((byte*)current) + 24));
+				current = ((std.NarrowString*)(((byte*)current) + 24));
 			}
 			while (current != _Last);
 		}
 	}
 
-	internal static std.ada* GetStringAllocator(std.acs* self, std.ada* result)
+	internal static std.StringAllocator* GetStringAllocator(std.StringVectorValue* self, std.StringAllocator* result)
 	{
 		return result;
 	}
 
-	internal static void DeallocateStrings(std.ada* self, std.ef* _Ptr, uint _Count)
+	internal static void DeallocateStrings(std.StringAllocator* self, std.NarrowString* _Ptr, uint _Count)
 	{
 		delete(_Ptr);
 	}
 
-	internal static std.ade* InitEmptyVectorStorage(std.ade* self)
+	internal static std.StringVectorStorage* InitEmptyVectorStorage(std.StringVectorStorage* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
@@ -1146,17 +1146,17 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static std.acf* InitStringVectorConstIterator(std.acf* self, std.ef* _Parg, std._Container_base0* _Pvector)
+	internal static std.StringVectorConstIterator* InitStringVectorConstIterator(std.StringVectorConstIterator* self, std.NarrowString* _Parg, std._Container_base0* _Pvector)
 	{
 		*(int*)(((byte*)self) + 0) = (int)_Parg;
 		return self;
 	}
 
-	internal static void VerifyStringVectorIterators(std.acf* self, std.acf* other)
+	internal static void VerifyStringVectorIterators(std.StringVectorConstIterator* self, std.StringVectorConstIterator* other)
 	{
 	}
 
-	internal static std.afy* InitAuxListNodes(std.afy* self, std.afx* allocator)
+	internal static std.AuxListNodes* InitAuxListNodes(std.AuxListNodes* self, std.AuxListAllocator* allocator)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
@@ -1164,12 +1164,12 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static void FreeAuxListNode(std.afy* self, std.age* _Pnode)
+	internal static void FreeAuxListNode(std.AuxListNodes* self, std.AuxListNode* _Pnode)
 	{
 		delete(_Pnode);
 	}
 
-	internal static std.aga* InitFontListNodes(std.aga* self, std.afz* allocator)
+	internal static std.FontListNodes* InitFontListNodes(std.FontListNodes* self, std.FontListAllocator* allocator)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
@@ -1177,12 +1177,12 @@ internal unsafe partial class Module1
 		return self;
 	}
 
-	internal static void FreeFontListNode(std.aga* self, std.agc* _Pnode)
+	internal static void FreeFontListNode(std.FontListNodes* self, std.FontListNode* _Pnode)
 	{
 		delete(_Pnode);
 	}
 
-	internal static IAnalysisManager.SysFontAttrib* GetFontNodeValue(std.agc* _Pnode)
+	internal static IAnalysisManager.SysFontAttrib* GetFontNodeValue(std.FontListNode* _Pnode)
 	{
 		return (IAnalysisManager.SysFontAttrib*)(((byte*)_Pnode) + 8);
 	}

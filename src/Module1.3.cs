@@ -1,14 +1,14 @@
 internal partial class Module1
 {
-    internal static unsafe std.afs* MakeIterator(std.afs* self, std.agc* _Pnode, std.agb* _Plist)
+    internal static unsafe std.FontListConstIterator* MakeIterator(std.FontListConstIterator* self, std.FontListNode* _Pnode, std.FontListReference* _Plist)
     {
-        *(std.agc**)self = _Pnode;
+        *(std.FontListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe std.afw* MakeIterator(std.afw* self, std.age* _Pnode, std.agf* _Plist)
+    internal static unsafe std.AuxListIterator* MakeIterator(std.AuxListIterator* self, std.AuxListNode* _Pnode, std.AuxListReference* _Plist)
     {
-        *(std.age**)self = _Pnode;
+        *(std.AuxListNode**)self = _Pnode;
         return self;
     }
 
@@ -17,53 +17,53 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.ack* InitTree(std.ack* self, std.acl* _Al)
+    internal static unsafe std.UIntTreeStorage* InitTree(std.UIntTreeStorage* self, std.UIntWrapAllocator* _Al)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = (int)czi((std.aco*)self);
+        *(int*)self = (int)czi((std.UIntTreeNodes*)self);
         return self;
     }
 
-    internal static unsafe std.acz* ConstructAllocator(std.acz* self)
+    internal static unsafe std.UIntTreeNodeAllocator* ConstructAllocator(std.UIntTreeNodeAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void Deallocate(std.adi* self, std.acn* _Ptr, uint count)
+    internal static unsafe void Deallocate(std.UIntTreeNodeWrapAllocator* self, std.UIntTreeNode* _Ptr, uint count)
     {
         // The count is ignored; the whole block is freed in one call.
         delete((void*)_Ptr);
     }
 
-    internal static unsafe void Deallocate(std.acr* self, std.ef* _Ptr, uint count)
+    internal static unsafe void Deallocate(std.StringWrapAllocator* self, std.NarrowString* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.ada* ConstructAllocator(std.ada* self)
+    internal static unsafe std.StringAllocator* ConstructAllocator(std.StringAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void FreeNode(std.afu* self, std.age* _Pnode)
+    internal static unsafe void FreeNode(std.AuxListValue* self, std.AuxListNode* _Pnode)
     {
         // The pair's int comes first, so its string lies 4 bytes further, at offset 12 in the
         // node.
-        std.afn* value = (std.afn*)((nint)_Pnode + 8);
+        std.IdStringPair* value = (std.IdStringPair*)((nint)_Pnode + 8);
         // The string is destroyed before the node memory is freed. Reversing these two calls would
         // read freed memory.
         glj((DjString*)((nint)value + 4));
         delete((void*)_Pnode);
     }
 
-    internal static unsafe std.age* BuyHeadNode(std.afy* self)
+    internal static unsafe std.AuxListNode* BuyHeadNode(std.AuxListNodes* self)
     {
         // Null is passed for both link arguments when the head node is created.
         return czb(self, null, null);
     }
 
-    internal static unsafe std.agg* GetAllocator(std.afy* self, std.agg* result)
+    internal static unsafe std.AuxListNodeAllocator* GetAllocator(std.AuxListNodes* self, std.AuxListNodeAllocator* result)
     {
         return result;
     }
@@ -71,31 +71,31 @@ internal partial class Module1
     /// <summary>
     /// The count is ignored here too, so callers may pass any value.
     /// </summary>
-    internal static unsafe void Deallocate(std.agg* self, std.age* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.AuxListNodeAllocator* self, std.AuxListNode* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.agf* InitList(std.agf* self)
+    internal static unsafe std.AuxListReference* InitList(std.AuxListReference* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe std.age** NextNode(std.age* _Pnode)
+    internal static unsafe std.AuxListNode** NextNode(std.AuxListNode* _Pnode)
     {
         // The next link is the node's first word. PrevNode reads the word at offset 4, and
         // NodeValue starts at offset 8.
-        return (std.age**)_Pnode;
+        return (std.AuxListNode**)_Pnode;
     }
 
-    internal static unsafe std.age** PrevNode(std.age* _Pnode)
+    internal static unsafe std.AuxListNode** PrevNode(std.AuxListNode* _Pnode)
     {
-        return (std.age**)((nint)_Pnode + 4);
+        return (std.AuxListNode**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe void FreeNode(std.afv* self, std.agc* _Pnode)
+    internal static unsafe void FreeNode(std.FontListValue* self, std.FontListNode* _Pnode)
     {
         // The font attribute at offset 8 is torn down with flag 0, so ddh is not asked to free it.
         // The node block itself is freed on the next line.
@@ -103,46 +103,46 @@ internal partial class Module1
         delete((void*)_Pnode);
     }
 
-    internal static unsafe std.agc* BuyHeadNode(std.aga* self)
+    internal static unsafe std.FontListNode* BuyHeadNode(std.FontListNodes* self)
     {
         return czf(self, null, null);
     }
 
-    internal static unsafe std.agh* GetAllocator(std.aga* self, std.agh* result)
+    internal static unsafe std.FontListNodeAllocator* GetAllocator(std.FontListNodes* self, std.FontListNodeAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe void Deallocate(std.agh* self, std.agc* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.FontListNodeAllocator* self, std.FontListNode* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.agb* InitList(std.agb* self)
+    internal static unsafe std.FontListReference* InitList(std.FontListReference* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe std.agc** PrevNode(std.agc* _Pnode)
+    internal static unsafe std.FontListNode** PrevNode(std.FontListNode* _Pnode)
     {
-        return (std.agc**)((nint)_Pnode + 4);
+        return (std.FontListNode**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe std.aft* MakeIterator(std.aft* self, std.agc* _Pnode, std.agb* _Plist)
+    internal static unsafe std.FontListUncheckedIterator* MakeIterator(std.FontListUncheckedIterator* self, std.FontListNode* _Pnode, std.FontListReference* _Plist)
     {
-        *(std.agc**)self = _Pnode;
+        *(std.FontListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe std.afi* MakeIterator(std.afi* self, std.age* _Pnode, std.agf* _Plist)
+    internal static unsafe std.AuxListUncheckedIterator* MakeIterator(std.AuxListUncheckedIterator* self, std.AuxListNode* _Pnode, std.AuxListReference* _Plist)
     {
-        *(std.age**)self = _Pnode;
+        *(std.AuxListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe std.aco* InitTree(std.aco* self, std.acl* allocator)
+    internal static unsafe std.UIntTreeNodes* InitTree(std.UIntTreeNodes* self, std.UIntWrapAllocator* allocator)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
@@ -150,24 +150,24 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.adi* ConstructAllocator(std.adi* self)
+    internal static unsafe std.UIntTreeNodeWrapAllocator* ConstructAllocator(std.UIntTreeNodeWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe sbyte* NodeKey(std.acn* _Pnode)
+    internal static unsafe sbyte* NodeKey(std.UIntTreeNode* _Pnode)
     {
-        // In the 20-byte acn node the byte at offset 12 is the key. The uint that CopyNode reads
+        // In the 20-byte UIntTreeNode the byte at offset 12 is the key. The uint that CopyNode reads
         // sits at offset 16, the last 4 bytes of the node.
         return (sbyte*)((nint)_Pnode + 12);
     }
 
-    internal static unsafe std.agg* ConstructAllocator(std.agg* self)
+    internal static unsafe std.AuxListNodeAllocator* ConstructAllocator(std.AuxListNodeAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void Deallocate(std.agi* self, std.age* _Ptr, uint count)
+    internal static unsafe void Deallocate(std.AuxListNodeWrapAllocator* self, std.AuxListNode* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
@@ -175,29 +175,29 @@ internal partial class Module1
     /// <summary>
     /// The value starts right after the two 4-byte links.
     /// </summary>
-    internal static unsafe std.afn* NodeValue(std.age* _Pnode)
+    internal static unsafe std.IdStringPair* NodeValue(std.AuxListNode* _Pnode)
     {
-        return (std.afn*)((nint)_Pnode + 8);
+        return (std.IdStringPair*)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.agh* ConstructAllocator(std.agh* self)
+    internal static unsafe std.FontListNodeAllocator* ConstructAllocator(std.FontListNodeAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void Deallocate(std.agj* self, std.agc* _Ptr, uint count)
+    internal static unsafe void Deallocate(std.FontListNodeWrapAllocator* self, std.FontListNode* _Ptr, uint count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.acp* InitList(std.acp* self)
+    internal static unsafe std.UIntTreeReference* InitList(std.UIntTreeReference* self)
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
         return self;
     }
 
-    internal static unsafe std.age* Allocate(std.agg* self, uint _Count)
+    internal static unsafe std.AuxListNode* Allocate(std.AuxListNodeAllocator* self, uint _Count)
     {
         // A zero count returns null without calling @new. Null also comes back after gky on an
         // oversize count or a failed @new, so only the count tells the two cases apart.
@@ -220,15 +220,15 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.age*)memory;
+        return (std.AuxListNode*)memory;
     }
 
-    internal static unsafe std.agi* ConstructAllocator(std.agi* self)
+    internal static unsafe std.AuxListNodeWrapAllocator* ConstructAllocator(std.AuxListNodeWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.agc* Allocate(std.agh* self, uint _Count)
+    internal static unsafe std.FontListNode* Allocate(std.FontListNodeAllocator* self, uint _Count)
     {
         void* memory = null;
         if (_Count != 0u)
@@ -248,15 +248,15 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.agc*)memory;
+        return (std.FontListNode*)memory;
     }
 
-    internal static unsafe std.agj* ConstructAllocator(std.agj* self)
+    internal static unsafe std.FontListNodeWrapAllocator* ConstructAllocator(std.FontListNodeWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.acn* Allocate(std.acz* self, uint _Count)
+    internal static unsafe std.UIntTreeNode* Allocate(std.UIntTreeNodeAllocator* self, uint _Count)
     {
         void* memory = null;
         if (_Count != 0u)
@@ -276,15 +276,15 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.acn*)memory;
+        return (std.UIntTreeNode*)memory;
     }
 
-    internal static unsafe std.age* Allocate(std.agi* self, uint _Count)
+    internal static unsafe std.AuxListNode* Allocate(std.AuxListNodeWrapAllocator* self, uint _Count)
     {
         void* memory = null;
         if (_Count != 0u)
         {
-            // Same 16-byte bound as the other age allocators.
+            // Same 16-byte bound as the other AuxListNode allocators.
             if (_Count > 268435455u)
             {
                 gky();
@@ -297,15 +297,15 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.age*)memory;
+        return (std.AuxListNode*)memory;
     }
 
-    internal static unsafe std.agc* Allocate(std.agj* self, uint _Count)
+    internal static unsafe std.FontListNode* Allocate(std.FontListNodeWrapAllocator* self, uint _Count)
     {
         void* memory = null;
         if (_Count != 0u)
         {
-            // Same 32-byte bound as the other agc allocators.
+            // Same 32-byte bound as the other FontListNode allocators.
             if (_Count > 134217727u)
             {
                 gky();
@@ -318,15 +318,15 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.agc*)memory;
+        return (std.FontListNode*)memory;
     }
 
-    internal static unsafe std.acn* Allocate(std.adi* self, uint _Count)
+    internal static unsafe std.UIntTreeNode* Allocate(std.UIntTreeNodeWrapAllocator* self, uint _Count)
     {
         void* memory = null;
         if (_Count != 0u)
         {
-            // Same 20-byte bound as the other acn allocators.
+            // Same 20-byte bound as the other UIntTreeNode allocators.
             if (_Count > 214748364u)
             {
                 gky();
@@ -339,25 +339,25 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.acn*)memory;
+        return (std.UIntTreeNode*)memory;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool StringEquals(std.ef* _Left, sbyte* _Right)
+    internal static unsafe bool StringEquals(std.NarrowString* _Left, sbyte* _Right)
     {
         // CompareToCString yields 0 only for matching strings. Any other value, negative or positive, means
         // they differ.
         return CompareToCString(_Left, _Right) == 0;
     }
 
-    internal static unsafe std.afn* ConstructPair(std.afn* self, std.afm* _Right)
+    internal static unsafe std.IdStringPair* ConstructPair(std.IdStringPair* self, std.IdStringPairSource* _Right)
     {
         *(int*)self = *(int*)_Right;
         gli((DjString*)((nint)self + 4), (DjString*)((nint)_Right + 4));
         return self;
     }
 
-    internal static unsafe std.ef* Move(std.ef* _Val)
+    internal static unsafe std.NarrowString* Move(std.NarrowString* _Val)
     {
         return _Val;
     }
@@ -368,7 +368,7 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.acz* _Left, std.acz* _Right)
+    internal static unsafe bool NotEqual(std.UIntTreeNodeAllocator* _Left, std.UIntTreeNodeAllocator* _Right)
     {
         // Allocators of this kind hold no state, so two instances never differ. Memory from one
         // may be released through another.
@@ -380,7 +380,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void Destroy(std.acz* self, uint* _Ptr)
+    internal static unsafe void Destroy(std.UIntTreeNodeAllocator* self, uint* _Ptr)
     {
     }
 
@@ -389,42 +389,42 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.acn** AddressOf(std.acn** _Val)
+    internal static unsafe std.UIntTreeNode** AddressOf(std.UIntTreeNode** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void Destroy(std.acz* self, std.acn** _Ptr)
+    internal static unsafe void Destroy(std.UIntTreeNodeAllocator* self, std.UIntTreeNode** _Ptr)
     {
     }
 
-    internal static unsafe void DestroyRange(std.ef* _First, std.ef* _Last, std.ada* _Al)
+    internal static unsafe void DestroyRange(std.NarrowString* _First, std.NarrowString* _Last, std.StringAllocator* _Al)
     {
-        std.ef* current = _First;
+        std.NarrowString* current = _First;
         // Elements are 24 bytes apart, so _Last must equal _First plus a multiple of 24 or the
         // loop steps past it. Equal pointers form an empty range and nothing is destroyed.
         while ((nint)current != (nint)_Last)
         {
             cfj(current, true, 0u);
-            current = (std.ef*)((nint)current + 24);
+            current = (std.NarrowString*)((nint)current + 24);
         }
     }
 
-    internal static unsafe std.age** AddressOf(std.age** _Val)
+    internal static unsafe std.AuxListNode** AddressOf(std.AuxListNode** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void Destroy(std.agg* self, std.age** _Ptr)
+    internal static unsafe void Destroy(std.AuxListNodeAllocator* self, std.AuxListNode** _Ptr)
     {
     }
 
-    internal static unsafe std.agc** AddressOf(std.agc** _Val)
+    internal static unsafe std.FontListNode** AddressOf(std.FontListNode** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void Destroy(std.agh* self, std.agc** _Ptr)
+    internal static unsafe void Destroy(std.FontListNodeAllocator* self, std.FontListNode** _Ptr)
     {
     }
 
@@ -437,7 +437,7 @@ internal partial class Module1
         *_Right = saved;
     }
 
-    internal static unsafe std.afn* AddressOf(std.afn* _Val)
+    internal static unsafe std.IdStringPair* AddressOf(std.IdStringPair* _Val)
     {
         return _Val;
     }
@@ -445,7 +445,7 @@ internal partial class Module1
     /// <summary>
     /// Only the string part of the pair needs teardown; the int at offset 0 has none.
     /// </summary>
-    internal static unsafe void Destroy(std.agg* self, std.afn* _Ptr)
+    internal static unsafe void Destroy(std.AuxListNodeAllocator* self, std.IdStringPair* _Ptr)
     {
         glj((DjString*)((nint)_Ptr + 4));
     }
@@ -455,14 +455,14 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void Destroy(std.agh* self, IAnalysisManager.SysFontAttrib* _Ptr)
+    internal static unsafe void Destroy(std.FontListNodeAllocator* self, IAnalysisManager.SysFontAttrib* _Ptr)
     {
         // Flag 0 tears the attribute down without freeing its storage. The storage belongs to the
         // node.
         ddh(_Ptr, 0u);
     }
 
-    internal static unsafe void Construct(std.agg* self, std.age** _Ptr, std.age** value)
+    internal static unsafe void Construct(std.AuxListNodeAllocator* self, std.AuxListNode** _Ptr, std.AuxListNode** value)
     {
         // The flag is set only after the copy. If the write throws, the finally runs the
         // two-argument delete on the slot; on normal completion nothing is undone. A null slot
@@ -485,7 +485,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Construct(std.agh* self, std.agc** _Ptr, std.agc** value)
+    internal static unsafe void Construct(std.FontListNodeAllocator* self, std.FontListNode** _Ptr, std.FontListNode** value)
     {
         bool constructed = false;
         try
@@ -505,7 +505,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Construct(std.acz* self, std.acn** _Ptr, std.acn** value)
+    internal static unsafe void Construct(std.UIntTreeNodeAllocator* self, std.UIntTreeNode** _Ptr, std.UIntTreeNode** value)
     {
         bool constructed = false;
         try
@@ -525,7 +525,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.age* Allocate(uint _Count, std.age* hint)
+    internal static unsafe std.AuxListNode* Allocate(uint _Count, std.AuxListNode* hint)
     {
         void* memory = null;
         if (_Count != 0u)
@@ -542,10 +542,10 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.age*)memory;
+        return (std.AuxListNode*)memory;
     }
 
-    internal static unsafe std.agc* Allocate(uint _Count, std.agc* hint)
+    internal static unsafe std.FontListNode* Allocate(uint _Count, std.FontListNode* hint)
     {
         void* memory = null;
         if (_Count != 0u)
@@ -562,10 +562,10 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.agc*)memory;
+        return (std.FontListNode*)memory;
     }
 
-    internal static unsafe std.acn* Allocate(uint _Count, std.acn* hint)
+    internal static unsafe std.UIntTreeNode* Allocate(uint _Count, std.UIntTreeNode* hint)
     {
         void* memory = null;
         if (_Count != 0u)
@@ -582,44 +582,44 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.acn*)memory;
+        return (std.UIntTreeNode*)memory;
     }
 
-    internal static unsafe void Init(std.acc* self, std._Nil nil)
+    internal static unsafe void Init(std.UIntTree* self, std._Nil nil)
     {
     }
 
-    internal static unsafe std.ux* InitBase(std.ux* self)
+    internal static unsafe std.UIntTreeIterator* InitBase(std.UIntTreeIterator* self)
     {
-        dbg((std.acq*)self);
+        dbg((std.UIntTreeConstIterator*)self);
         return self;
     }
 
-    internal static unsafe std.age* GetNode(std.afi* self)
+    internal static unsafe std.AuxListNode* GetNode(std.AuxListUncheckedIterator* self)
     {
-        return *(std.age**)self;
+        return *(std.AuxListNode**)self;
     }
 
     /// <summary>
     /// Must stay equal to the bound checked in the 16-byte Allocate overloads. A larger value would
     /// let callers request counts that Allocate rejects.
     /// </summary>
-    internal static unsafe uint MaxSize(std.afp* self)
+    internal static unsafe uint MaxSize(std.AuxList* self)
     {
         return 268435455u;
     }
 
-    internal static unsafe uint MaxSize(std.agg* self)
+    internal static unsafe uint MaxSize(std.AuxListNodeAllocator* self)
     {
         return 268435455u;
     }
 
-    internal static unsafe uint TraitsMaxSize(std.agi* _Al)
+    internal static unsafe uint TraitsMaxSize(std.AuxListNodeWrapAllocator* _Al)
     {
         return 268435455u;
     }
 
-    internal static unsafe uint MaxSize(std.agi* self)
+    internal static unsafe uint MaxSize(std.AuxListNodeWrapAllocator* self)
     {
         return 268435455u;
     }
@@ -634,54 +634,54 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.afm* ConstructPair(std.afm* self, int* _Val1, DjString* _Val2)
+    internal static unsafe std.IdStringPairSource* ConstructPair(std.IdStringPairSource* self, int* _Val1, DjString* _Val2)
     {
         *(int*)self = *_Val1;
         gli((DjString*)((nint)self + 4), _Val2);
         return self;
     }
 
-    internal static unsafe std.afn* Forward(std.afn* _Arg)
+    internal static unsafe std.IdStringPair* Forward(std.IdStringPair* _Arg)
     {
         return _Arg;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool Equal(std.acz* _Left, std.acz* _Right)
+    internal static unsafe bool Equal(std.UIntTreeNodeAllocator* _Left, std.UIntTreeNodeAllocator* _Right)
     {
         // Always true, matching NotEqual for the same allocator type.
         return true;
     }
 
-    internal static unsafe void TraitsDestroy(std.adi* _Al, uint* _Ptr)
+    internal static unsafe void TraitsDestroy(std.UIntTreeNodeWrapAllocator* _Al, uint* _Ptr)
     {
     }
 
-    internal static unsafe void TraitsDestroy(std.adi* _Al, std.acn** _Ptr)
+    internal static unsafe void TraitsDestroy(std.UIntTreeNodeWrapAllocator* _Al, std.UIntTreeNode** _Ptr)
     {
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.ef* first, std.ef* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.NarrowString* first, std.NarrowString* last)
     {
         // This tag selects the overload that destroys each element in turn.
         return default(std._Nonscalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void DestroyRange(std.ef* _First, std.ef* _Last, std.ada* _Al, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyRange(std.NarrowString* _First, std.NarrowString* _Last, std.StringAllocator* _Al, std._Nonscalar_ptr_iterator_tag category)
     {
         // Same 24-byte stride and exact-end rule as the three-argument overload.
         while ((nint)_First != (nint)_Last)
         {
             cfj(_First, true, 0u);
-            _First = (std.ef*)((nint)_First + 24);
+            _First = (std.NarrowString*)((nint)_First + 24);
         }
     }
 
-    internal static unsafe void TraitsDestroy(std.agi* _Al, std.age** _Ptr)
+    internal static unsafe void TraitsDestroy(std.AuxListNodeWrapAllocator* _Al, std.AuxListNode** _Ptr)
     {
     }
 
-    internal static unsafe void TraitsDestroy(std.agj* _Al, std.agc** _Ptr)
+    internal static unsafe void TraitsDestroy(std.FontListNodeWrapAllocator* _Al, std.FontListNode** _Ptr)
     {
     }
 
@@ -690,22 +690,22 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void TraitsDestroy(std.agi* _Al, std.afn* _Ptr)
+    internal static unsafe void TraitsDestroy(std.AuxListNodeWrapAllocator* _Al, std.IdStringPair* _Ptr)
     {
         glj((DjString*)((nint)_Ptr + 4));
     }
 
-    internal static unsafe void TraitsDestroy(std.agj* _Al, IAnalysisManager.SysFontAttrib* _Ptr)
+    internal static unsafe void TraitsDestroy(std.FontListNodeWrapAllocator* _Al, IAnalysisManager.SysFontAttrib* _Ptr)
     {
         ddh(_Ptr, 0u);
     }
 
-    internal static unsafe std.age** Forward(std.age** _Arg)
+    internal static unsafe std.AuxListNode** Forward(std.AuxListNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void TraitsConstruct(std.agi* _Al, std.age** _Ptr, std.age** value)
+    internal static unsafe void TraitsConstruct(std.AuxListNodeWrapAllocator* _Al, std.AuxListNode** _Ptr, std.AuxListNode** value)
     {
         bool constructed = false;
         try
@@ -725,12 +725,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.agc** Forward(std.agc** _Arg)
+    internal static unsafe std.FontListNode** Forward(std.FontListNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void TraitsConstruct(std.agj* _Al, std.agc** _Ptr, std.agc** value)
+    internal static unsafe void TraitsConstruct(std.FontListNodeWrapAllocator* _Al, std.FontListNode** _Ptr, std.FontListNode** value)
     {
         bool constructed = false;
         try
@@ -750,12 +750,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.acn** Forward(std.acn** _Arg)
+    internal static unsafe std.UIntTreeNode** Forward(std.UIntTreeNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void TraitsConstruct(std.adi* _Al, std.acn** _Ptr, std.acn** value)
+    internal static unsafe void TraitsConstruct(std.UIntTreeNodeWrapAllocator* _Al, std.UIntTreeNode** _Ptr, std.UIntTreeNode** value)
     {
         bool constructed = false;
         try
@@ -776,29 +776,29 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Must match the 20-byte bound checked in the acn Allocate overloads.
+    /// Must match the 20-byte bound checked in the UIntTreeNode Allocate overloads.
     /// </summary>
-    internal static unsafe uint MaxSize(std.acc* self)
+    internal static unsafe uint MaxSize(std.UIntTree* self)
     {
         return 214748364u;
     }
 
-    internal static unsafe uint MaxSize(std.acz* self)
+    internal static unsafe uint MaxSize(std.UIntTreeNodeAllocator* self)
     {
         return 214748364u;
     }
 
-    internal static unsafe uint TraitsMaxSize(std.adi* _Al)
+    internal static unsafe uint TraitsMaxSize(std.UIntTreeNodeWrapAllocator* _Al)
     {
         return 214748364u;
     }
 
-    internal static unsafe uint MaxSize(std.adi* self)
+    internal static unsafe uint MaxSize(std.UIntTreeNodeWrapAllocator* self)
     {
         return 214748364u;
     }
 
-    internal static unsafe void Construct(std.agg* self, std.afn* _Ptr, std.afn* value)
+    internal static unsafe void Construct(std.AuxListNodeAllocator* self, std.IdStringPair* _Ptr, std.IdStringPair* value)
     {
         // The int is written before gli copies the string. If gli throws, the int is already in
         // place when the finally runs.
@@ -821,12 +821,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.acn* BuyNode(std.acc* self, std._Nil nil, uint* _Val)
+    internal static unsafe std.UIntTreeNode* BuyNode(std.UIntTree* self, std._Nil nil, uint* _Val)
     {
-        return ddj((std.ack*)self, _Val);
+        return ddj((std.UIntTreeStorage*)self, _Val);
     }
 
-    internal static unsafe std.ux* Forward(std.ux* _Arg)
+    internal static unsafe std.UIntTreeIterator* Forward(std.UIntTreeIterator* _Arg)
     {
         return _Arg;
     }
@@ -836,59 +836,59 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ux* Move(std.ux* _Arg)
+    internal static unsafe std.UIntTreeIterator* Move(std.UIntTreeIterator* _Arg)
     {
         return _Arg;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool Equal(std.adi* left, std.adi* right)
+    internal static unsafe bool Equal(std.UIntTreeNodeWrapAllocator* left, std.UIntTreeNodeWrapAllocator* right)
     {
         // Stateless allocator, so any two compare equal.
         return true;
     }
 
-    internal static unsafe std.acn* CopyNode(std.acc* self, std.acn* _Rootnode, std.uw copyTag, std.uv firstTag, std.uv secondTag, int unused)
+    internal static unsafe std.UIntTreeNode* CopyNode(std.UIntTree* self, std.UIntTreeNode* _Rootnode, std.DispatchTag copyTag, std.FlagTag firstTag, std.FlagTag secondTag, int unused)
     {
         // Only the uint at offset 16 of the source node is passed on. The tags and the int
         // argument are ignored.
-        return ddk((std.ack*)self, (uint*)((nint)_Rootnode + 16));
+        return ddk((std.UIntTreeStorage*)self, (uint*)((nint)_Rootnode + 16));
     }
 
-    internal static unsafe void Destroy(std.adi* self, uint* _Ptr)
+    internal static unsafe void Destroy(std.UIntTreeNodeWrapAllocator* self, uint* _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.adi* self, std.acn** _Ptr)
+    internal static unsafe void Destroy(std.UIntTreeNodeWrapAllocator* self, std.UIntTreeNode** _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.ada* self, std.ef* _Ptr)
+    internal static unsafe void Destroy(std.StringAllocator* self, std.NarrowString* _Ptr)
     {
         // cfj is passed true and 0. The element's own memory is not freed here; DestroyRange
         // relies on that when it walks an array.
         cfj(_Ptr, true, 0u);
     }
 
-    internal static unsafe void Destroy(std.agi* self, std.age** _Ptr)
+    internal static unsafe void Destroy(std.AuxListNodeWrapAllocator* self, std.AuxListNode** _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.agj* self, std.agc** _Ptr)
+    internal static unsafe void Destroy(std.FontListNodeWrapAllocator* self, std.FontListNode** _Ptr)
     {
     }
 
-    internal static unsafe void Destroy(std.agi* self, std.afn* _Ptr)
+    internal static unsafe void Destroy(std.AuxListNodeWrapAllocator* self, std.IdStringPair* _Ptr)
     {
         glj((DjString*)((nint)_Ptr + 4));
     }
 
-    internal static unsafe void Destroy(std.agj* self, IAnalysisManager.SysFontAttrib* _Ptr)
+    internal static unsafe void Destroy(std.FontListNodeWrapAllocator* self, IAnalysisManager.SysFontAttrib* _Ptr)
     {
         ddh(_Ptr, 0u);
     }
 
-    internal static unsafe void Construct(std.agi* self, std.age** _Ptr, std.age** value)
+    internal static unsafe void Construct(std.AuxListNodeWrapAllocator* self, std.AuxListNode** _Ptr, std.AuxListNode** value)
     {
         bool constructed = false;
         try
@@ -908,7 +908,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Construct(std.agj* self, std.agc** _Ptr, std.agc** value)
+    internal static unsafe void Construct(std.FontListNodeWrapAllocator* self, std.FontListNode** _Ptr, std.FontListNode** value)
     {
         bool constructed = false;
         try
@@ -928,7 +928,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Construct(std.adi* self, std.acn** _Ptr, std.acn** value)
+    internal static unsafe void Construct(std.UIntTreeNodeWrapAllocator* self, std.UIntTreeNode** _Ptr, std.UIntTreeNode** value)
     {
         bool constructed = false;
         try
@@ -948,7 +948,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void* DeletingDestructor(std.afn* self, uint flags)
+    internal static unsafe void* DeletingDestructor(std.IdStringPair* self, uint flags)
     {
         glj((DjString*)((nint)self + 4));
         // Only bit 0 of flags decides whether the memory is released, and the string is destroyed
@@ -960,7 +960,7 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal static unsafe void TraitsConstruct(std.agi* _Al, std.afn* _Ptr, std.afn* value)
+    internal static unsafe void TraitsConstruct(std.AuxListNodeWrapAllocator* _Al, std.IdStringPair* _Ptr, std.IdStringPair* value)
     {
         bool constructed = false;
         try
@@ -981,17 +981,17 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void TraitsDestroy(std.acr* _Al, std.ef* _Ptr)
+    internal static unsafe void TraitsDestroy(std.StringWrapAllocator* _Al, std.NarrowString* _Ptr)
     {
         cfj(_Ptr, true, 0u);
     }
 
-    internal static unsafe void FreeNode(std.ack* self, std.acn* _Pnode)
+    internal static unsafe void FreeNode(std.UIntTreeStorage* self, std.UIntTreeNode* _Pnode)
     {
         delete((void*)_Pnode);
     }
 
-    internal static unsafe void Construct(std.agi* self, std.afn* _Ptr, std.afn* value)
+    internal static unsafe void Construct(std.AuxListNodeWrapAllocator* self, std.IdStringPair* _Ptr, std.IdStringPair* value)
     {
         bool constructed = false;
         try
@@ -1012,7 +1012,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Construct(std.acz* self, uint* _Ptr, uint* value)
+    internal static unsafe void Construct(std.UIntTreeNodeAllocator* self, uint* _Ptr, uint* value)
     {
         bool constructed = false;
         try
@@ -1037,7 +1037,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructValue(std.acz* self, uint* _Ptr, uint* value)
+    internal static unsafe void ConstructValue(std.UIntTreeNodeAllocator* self, uint* _Ptr, uint* value)
     {
         bool constructed = false;
         try
@@ -1057,20 +1057,20 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Destroy(std.acr* self, std.ef* _Ptr)
+    internal static unsafe void Destroy(std.StringWrapAllocator* self, std.NarrowString* _Ptr)
     {
         cfj(_Ptr, true, 0u);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static unsafe std.afn* ConstructPair(std.afn* self, std.afn* source)
+    internal static unsafe std.IdStringPair* ConstructPair(std.IdStringPair* self, std.IdStringPair* source)
     {
         *(int*)self = *(int*)source;
         gli((DjString*)((nint)self + 4), (DjString*)((nint)source + 4));
         return self;
     }
 
-    internal static unsafe void* DeletingDestructor(std.ef* self, uint flags)
+    internal static unsafe void* DeletingDestructor(std.NarrowString* self, uint flags)
     {
         cfj(self, true, 0u);
         // cfj always runs, and bit 0 alone decides whether the block is also freed. Other flag
@@ -1082,7 +1082,7 @@ internal partial class Module1
         return (void*)self;
     }
 
-    internal static unsafe void TraitsConstruct(std.adi* _Al, uint* _Ptr, uint* value)
+    internal static unsafe void TraitsConstruct(std.UIntTreeNodeWrapAllocator* _Al, uint* _Ptr, uint* value)
     {
         bool constructed = false;
         try
@@ -1102,7 +1102,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void TraitsConstructValue(std.adi* _Al, uint* _Ptr, uint* value)
+    internal static unsafe void TraitsConstructValue(std.UIntTreeNodeWrapAllocator* _Al, uint* _Ptr, uint* value)
     {
         bool constructed = false;
         try
@@ -1122,7 +1122,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void Construct(std.adi* self, uint* _Ptr, uint* value)
+    internal static unsafe void Construct(std.UIntTreeNodeWrapAllocator* self, uint* _Ptr, uint* value)
     {
         bool constructed = false;
         try
@@ -1142,7 +1142,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ConstructValue(std.adi* self, uint* _Ptr, uint* value)
+    internal static unsafe void ConstructValue(std.UIntTreeNodeWrapAllocator* self, uint* _Ptr, uint* value)
     {
         bool constructed = false;
         try
@@ -1239,19 +1239,19 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.ahu* CopyIterator(std.aho* self, std.ahu* result)
+    internal static unsafe std.DjStringListIterator* CopyIterator(std.DjStringList* self, std.DjStringListIterator* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static unsafe std.ahv* CopyIterator(std.ahp* self, std.ahv* result)
+    internal static unsafe std.AnalyzerListIterator* CopyIterator(std.AnalyzerList* self, std.AnalyzerListIterator* result)
     {
         *(int*)result = *(int*)self;
         return result;
     }
 
-    internal static unsafe DjString* Dereference(std.ahu* self)
+    internal static unsafe DjString* Dereference(std.DjStringListIterator* self)
     {
         // The iterator's first word holds the node address as a 32-bit int. The value sits 8 bytes
         // in, after the next and previous links, so this read depends on 4-byte pointers.
@@ -1259,14 +1259,14 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.ahw* self, std.ahw* _Right)
+    internal static unsafe bool NotEqual(std.DjStringListConstIterator* self, std.DjStringListConstIterator* _Right)
     {
         // Iterators compare by node address alone, so two iterators on different lists are equal
         // only if they point at the same node.
         return *(int*)self != *(int*)_Right;
     }
 
-    internal static unsafe IAnalyzer** Dereference(std.ahv* self)
+    internal static unsafe IAnalyzer** Dereference(std.AnalyzerListIterator* self)
     {
         // Same layout as the string list: node address in the iterator's first word, value at
         // offset 8.
@@ -1274,89 +1274,89 @@ internal partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool NotEqual(std.ahx* self, std.ahx* _Right)
+    internal static unsafe bool NotEqual(std.AnalyzerListConstIterator* self, std.AnalyzerListConstIterator* _Right)
     {
         return *(int*)self != *(int*)_Right;
     }
 
-    internal static unsafe void FreeHead(std.ahy* self)
+    internal static unsafe void FreeHead(std.DjStringListValue* self)
     {
         // The head node address sits in the first word as a 32-bit int and is freed directly.
         // Element nodes must already be gone.
         delete((void*)*(int*)self);
     }
 
-    internal static unsafe void FreeHead(std.ahz* self)
+    internal static unsafe void FreeHead(std.AnalyzerListValue* self)
     {
         delete((void*)*(int*)self);
     }
 
-    internal static unsafe void DestroyList(std.aho* self)
+    internal static unsafe void DestroyList(std.DjStringList* self)
     {
         // diu receives the whole list object. Its head is not freed here.
         diu(self);
     }
 
-    internal static unsafe void FreeHead(std.aia* self)
+    internal static unsafe void FreeHead(std.DjStringListNodes* self)
     {
         delete((void*)*(int*)self);
     }
 
-    internal static unsafe std.aic** NextNode(std.aic* _Pnode)
+    internal static unsafe std.DjStringListNode** NextNode(std.DjStringListNode* _Pnode)
     {
-        return (std.aic**)_Pnode;
+        return (std.DjStringListNode**)_Pnode;
     }
 
-    internal static unsafe void DestroyList(std.ahp* self)
+    internal static unsafe void DestroyList(std.AnalyzerList* self)
     {
         dix(self);
     }
 
-    internal static unsafe void FreeHead(std.aid* self)
+    internal static unsafe void FreeHead(std.AnalyzerListNodes* self)
     {
         delete((void*)*(int*)self);
     }
 
-    internal static unsafe std.aif** NextNode(std.aif* _Pnode)
+    internal static unsafe std.AnalyzerListNode** NextNode(std.AnalyzerListNode* _Pnode)
     {
-        return (std.aif**)_Pnode;
+        return (std.AnalyzerListNode**)_Pnode;
     }
 
-    internal static unsafe std.ahu* MakeIterator(std.ahu* self, std.aic* _Pnode, std.aib* _Plist)
+    internal static unsafe std.DjStringListIterator* MakeIterator(std.DjStringListIterator* self, std.DjStringListNode* _Pnode, std.DjStringListReference* _Plist)
     {
-        *(std.aic**)self = _Pnode;
+        *(std.DjStringListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe DjString* Dereference(std.ahw* self)
+    internal static unsafe DjString* Dereference(std.DjStringListConstIterator* self)
     {
         return (DjString*)(*(int*)self + 8);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool Equal(std.ahw* self, std.ahw* _Right)
+    internal static unsafe bool Equal(std.DjStringListConstIterator* self, std.DjStringListConstIterator* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
-    internal static unsafe std.ahv* MakeIterator(std.ahv* self, std.aif* _Pnode, std.aie* _Plist)
+    internal static unsafe std.AnalyzerListIterator* MakeIterator(std.AnalyzerListIterator* self, std.AnalyzerListNode* _Pnode, std.AnalyzerListReference* _Plist)
     {
-        *(std.aif**)self = _Pnode;
+        *(std.AnalyzerListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe IAnalyzer** Dereference(std.ahx* self)
+    internal static unsafe IAnalyzer** Dereference(std.AnalyzerListConstIterator* self)
     {
         return (IAnalyzer**)(*(int*)self + 8);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static unsafe bool Equal(std.ahx* self, std.ahx* _Right)
+    internal static unsafe bool Equal(std.AnalyzerListConstIterator* self, std.AnalyzerListConstIterator* _Right)
     {
         return *(int*)self == *(int*)_Right;
     }
 
-    internal static unsafe uint* Allocate(std.afc* self, uint _Count)
+    internal static unsafe uint* Allocate(std.UIntAllocator* self, uint _Count)
     {
         void* memory = null;
         if (_Count != 0u)
@@ -1382,56 +1382,56 @@ internal partial class Module1
     /// <summary>
     /// Must match the 1073741823 bound checked in the uint Allocate overloads.
     /// </summary>
-    internal static unsafe uint MaxSize(std.aeq* self)
+    internal static unsafe uint MaxSize(std.UIntVector* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe void FreeNode(std.aia* self, std.aic* _Pnode)
+    internal static unsafe void FreeNode(std.DjStringListNodes* self, std.DjStringListNode* _Pnode)
     {
         delete((void*)_Pnode);
     }
 
-    internal static unsafe DjString* NodeValue(std.aic* _Pnode)
+    internal static unsafe DjString* NodeValue(std.DjStringListNode* _Pnode)
     {
         // String value at offset 8, after the next and previous links.
         return (DjString*)((nint)_Pnode + 8);
     }
 
-    internal static unsafe void FreeNode(std.aid* self, std.aif* _Pnode)
+    internal static unsafe void FreeNode(std.AnalyzerListNodes* self, std.AnalyzerListNode* _Pnode)
     {
         delete((void*)_Pnode);
     }
 
-    internal static unsafe IAnalyzer** NodeValue(std.aif* _Pnode)
+    internal static unsafe IAnalyzer** NodeValue(std.AnalyzerListNode* _Pnode)
     {
         // The analyzer pointer is stored at offset 8, after the two links.
         return (IAnalyzer**)((nint)_Pnode + 8);
     }
 
-    internal static unsafe std.ahw* MakeIterator(std.ahw* self, std.aic* _Pnode, std.aib* _Plist)
+    internal static unsafe std.DjStringListConstIterator* MakeIterator(std.DjStringListConstIterator* self, std.DjStringListNode* _Pnode, std.DjStringListReference* _Plist)
     {
-        *(std.aic**)self = _Pnode;
+        *(std.DjStringListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe std.ahx* MakeIterator(std.ahx* self, std.aif* _Pnode, std.aie* _Plist)
+    internal static unsafe std.AnalyzerListConstIterator* MakeIterator(std.AnalyzerListConstIterator* self, std.AnalyzerListNode* _Pnode, std.AnalyzerListReference* _Plist)
     {
-        *(std.aif**)self = _Pnode;
+        *(std.AnalyzerListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe uint MaxSize(std.afc* self)
+    internal static unsafe uint MaxSize(std.UIntAllocator* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe uint* Allocate(std.acl* self, uint _Count)
+    internal static unsafe uint* Allocate(std.UIntWrapAllocator* self, uint _Count)
     {
         void* memory = null;
         if (_Count != 0u)
         {
-            // Same 4-byte element bound as the afc allocator.
+            // Same 4-byte element bound as the UIntAllocator.
             if (_Count > 1073741823u)
             {
                 gky();
@@ -1447,45 +1447,45 @@ internal partial class Module1
         return (uint*)memory;
     }
 
-    internal static unsafe void FreeNode(std.ahy* self, std.aic* _Pnode)
+    internal static unsafe void FreeNode(std.DjStringListValue* self, std.DjStringListNode* _Pnode)
     {
         // The string value at offset 8 must be destroyed before its node is deleted.
         glj((DjString*)((nint)_Pnode + 8));
         delete((void*)_Pnode);
     }
 
-    internal static unsafe std.aih* GetAllocator(std.aia* self, std.aih* result)
+    internal static unsafe std.DjStringListNodeAllocator* GetAllocator(std.DjStringListNodes* self, std.DjStringListNodeAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe void Deallocate(std.aih* self, std.aic* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.DjStringListNodeAllocator* self, std.DjStringListNode* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.aic** PrevNode(std.aic* _Pnode)
+    internal static unsafe std.DjStringListNode** PrevNode(std.DjStringListNode* _Pnode)
     {
-        return (std.aic**)((nint)_Pnode + 4);
+        return (std.DjStringListNode**)((nint)_Pnode + 4);
     }
 
-    internal static unsafe void FreeNode(std.ahz* self, std.aif* _Pnode)
+    internal static unsafe void FreeNode(std.AnalyzerListValue* self, std.AnalyzerListNode* _Pnode)
     {
         delete((void*)_Pnode);
     }
 
-    internal static unsafe std.aii* GetAllocator(std.aid* self, std.aii* result)
+    internal static unsafe std.AnalyzerListNodeAllocator* GetAllocator(std.AnalyzerListNodes* self, std.AnalyzerListNodeAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe void Deallocate(std.aii* self, std.aif* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNode* _Ptr, uint _Count)
     {
         delete((void*)_Ptr);
     }
 
-    internal static unsafe std.aif** PrevNode(std.aif* _Pnode)
+    internal static unsafe std.AnalyzerListNode** PrevNode(std.AnalyzerListNode* _Pnode)
     {
-        return (std.aif**)((nint)_Pnode + 4);
+        return (std.AnalyzerListNode**)((nint)_Pnode + 4);
     }
 }

@@ -10,74 +10,74 @@ internal partial class Module1
     /// <summary>
     /// Stores the node pointer as the iterator's only word. The list argument is not used.
     /// </summary>
-    internal static unsafe std.aij* djm(std.aij* self, std.aic* _Pnode, std.aib* _Plist)
+    internal static unsafe std.DjStringListUncheckedIterator* djm(std.DjStringListUncheckedIterator* self, std.DjStringListNode* _Pnode, std.DjStringListReference* _Plist)
     {
-        *(std.aic**)self = _Pnode;
+        *(std.DjStringListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe std.aik* djn(std.aik* self, std.aif* _Pnode, std.aie* _Plist)
+    internal static unsafe std.AnalyzerListUncheckedIterator* djn(std.AnalyzerListUncheckedIterator* self, std.AnalyzerListNode* _Pnode, std.AnalyzerListReference* _Plist)
     {
-        *(std.aif**)self = _Pnode;
+        *(std.AnalyzerListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe uint djo(std.acl* _Al)
+    internal static unsafe uint djo(std.UIntWrapAllocator* _Al)
     {
         // Same 4-byte element limit that dke enforces.
         return 1073741823u;
     }
 
-    internal static unsafe std.aih* djp(std.aih* self)
+    internal static unsafe std.DjStringListNodeAllocator* djp(std.DjStringListNodeAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void djq(std.aim* self, std.aic* _Ptr, uint unused)
+    internal static unsafe void djq(std.DjStringListNodeWrapAllocator* self, std.DjStringListNode* _Ptr, uint unused)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.aii* djr(std.aii* self)
+    internal static unsafe std.AnalyzerListNodeAllocator* djr(std.AnalyzerListNodeAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void djs(std.ain* self, std.aif* _Ptr, uint unused)
+    internal static unsafe void djs(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNode* _Ptr, uint unused)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe uint djt(std.acl* self)
+    internal static unsafe uint djt(std.UIntWrapAllocator* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe std.aim* dju(std.aim* self)
+    internal static unsafe std.DjStringListNodeWrapAllocator* dju(std.DjStringListNodeWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.ain* djv(std.ain* self)
+    internal static unsafe std.AnalyzerListNodeWrapAllocator* djv(std.AnalyzerListNodeWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.aic** dka(std.aic** _Val)
+    internal static unsafe std.DjStringListNode** dka(std.DjStringListNode** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void dkb(std.aih* self, std.aic** _Ptr)
+    internal static unsafe void dkb(std.DjStringListNodeAllocator* self, std.DjStringListNode** _Ptr)
     {
     }
 
-    internal static unsafe std.aif** dkc(std.aif** _Val)
+    internal static unsafe std.AnalyzerListNode** dkc(std.AnalyzerListNode** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void dkd(std.aii* self, std.aif** _Ptr)
+    internal static unsafe void dkd(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNode** _Ptr)
     {
     }
 
@@ -112,7 +112,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void dkg(std.aih* self, DjString* _Ptr)
+    internal static unsafe void dkg(std.DjStringListNodeAllocator* self, DjString* _Ptr)
     {
         glj(_Ptr);
     }
@@ -122,7 +122,7 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe void dki(std.aii* self, IAnalyzer** _Ptr)
+    internal static unsafe void dki(std.AnalyzerListNodeAllocator* self, IAnalyzer** _Ptr)
     {
     }
 
@@ -131,20 +131,20 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe void dkq(std.aim* _Al, std.aic** _Ptr)
+    internal static unsafe void dkq(std.DjStringListNodeWrapAllocator* _Al, std.DjStringListNode** _Ptr)
     {
     }
 
-    internal static unsafe void dkr(std.ain* _Al, std.aif** _Ptr)
+    internal static unsafe void dkr(std.AnalyzerListNodeWrapAllocator* _Al, std.AnalyzerListNode** _Ptr)
     {
     }
 
-    internal static unsafe void dks(std.aim* _Al, DjString* _Ptr)
+    internal static unsafe void dks(std.DjStringListNodeWrapAllocator* _Al, DjString* _Ptr)
     {
         glj(_Ptr);
     }
 
-    internal static unsafe void dkt(std.ain* _Al, IAnalyzer** _Ptr)
+    internal static unsafe void dkt(std.AnalyzerListNodeWrapAllocator* _Al, IAnalyzer** _Ptr)
     {
     }
 
@@ -163,20 +163,20 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe void dkv(std.aim* self, std.aic** _Ptr)
+    internal static unsafe void dkv(std.DjStringListNodeWrapAllocator* self, std.DjStringListNode** _Ptr)
     {
     }
 
-    internal static unsafe void dkw(std.ain* self, std.aif** _Ptr)
+    internal static unsafe void dkw(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNode** _Ptr)
     {
     }
 
-    internal static unsafe void dkx(std.aim* self, DjString* _Ptr)
+    internal static unsafe void dkx(std.DjStringListNodeWrapAllocator* self, DjString* _Ptr)
     {
         glj(_Ptr);
     }
 
-    internal static unsafe void dky(std.ain* self, IAnalyzer** _Ptr)
+    internal static unsafe void dky(std.AnalyzerListNodeWrapAllocator* self, IAnalyzer** _Ptr)
     {
     }
 
@@ -199,7 +199,7 @@ internal partial class Module1
         return null;
     }
 
-    internal static unsafe std.ahw* dhq(std.aho* self, std.ahw* result)
+    internal static unsafe std.DjStringListConstIterator* dhq(std.DjStringList* self, std.DjStringListConstIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
@@ -209,20 +209,20 @@ internal partial class Module1
     /// Zeroes both words before dma runs, so the head is never read uninitialized. The node dma
     /// returns then becomes word 0.
     /// </summary>
-    internal static unsafe std.ahy* dlm(std.ahy* self, std.aiv* _Al)
+    internal static unsafe std.DjStringListValue* dlm(std.DjStringListValue* self, std.DjStringListAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
-        *(std.aic**)self = dma((std.aia*)self, null, null);
+        *(std.DjStringListNode**)self = dma((std.DjStringListNodes*)self, null, null);
         return self;
     }
 
-    internal static unsafe std.aih* dln(std.aih* self, std.aih* result)
+    internal static unsafe std.DjStringListNodeAllocator* dln(std.DjStringListNodeAllocator* self, std.DjStringListNodeAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe std.ahx* dht(std.ahp* self, std.ahx* result)
+    internal static unsafe std.AnalyzerListConstIterator* dht(std.AnalyzerList* self, std.AnalyzerListConstIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
@@ -231,66 +231,66 @@ internal partial class Module1
     /// <summary>
     /// Same two-step setup as dlm, using dmb for the second node type.
     /// </summary>
-    internal static unsafe std.ahz* dlo(std.ahz* self, std.aiw* _Al)
+    internal static unsafe std.AnalyzerListValue* dlo(std.AnalyzerListValue* self, std.AnalyzerListAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
-        *(std.aif**)self = dmb((std.aid*)self, null, null);
+        *(std.AnalyzerListNode**)self = dmb((std.AnalyzerListNodes*)self, null, null);
         return self;
     }
 
-    internal static unsafe std.aii* dlp(std.aii* self, std.aii* result)
+    internal static unsafe std.AnalyzerListNodeAllocator* dlp(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNodeAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe std.aia* dlq(std.aia* self, std.aiv* _Al)
+    internal static unsafe std.DjStringListNodes* dlq(std.DjStringListNodes* self, std.DjStringListAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
-        *(std.aic**)self = dma(self, null, null);
+        *(std.DjStringListNode**)self = dma(self, null, null);
         return self;
     }
 
-    internal static unsafe std.aih* djp(std.aih* self, std.aim* _Right)
+    internal static unsafe std.DjStringListNodeAllocator* djp(std.DjStringListNodeAllocator* self, std.DjStringListNodeWrapAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe std.aim* dlr(std.aim* self, std.aim* _Al)
+    internal static unsafe std.DjStringListNodeWrapAllocator* dlr(std.DjStringListNodeWrapAllocator* self, std.DjStringListNodeWrapAllocator* _Al)
     {
         return self;
     }
 
-    internal static unsafe std.aid* dls(std.aid* self, std.aiw* _Al)
+    internal static unsafe std.AnalyzerListNodes* dls(std.AnalyzerListNodes* self, std.AnalyzerListAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
-        *(std.aif**)self = dmb(self, null, null);
+        *(std.AnalyzerListNode**)self = dmb(self, null, null);
         return self;
     }
 
-    internal static unsafe std.aii* djr(std.aii* self, std.ain* _Right)
+    internal static unsafe std.AnalyzerListNodeAllocator* djr(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNodeWrapAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe std.ain* dlt(std.ain* self, std.ain* _Al)
+    internal static unsafe std.AnalyzerListNodeWrapAllocator* dlt(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNodeWrapAllocator* _Al)
     {
         return self;
     }
 
-    internal static unsafe std.aic* dlu(std.aia* self)
+    internal static unsafe std.DjStringListNode* dlu(std.DjStringListNodes* self)
     {
         return dma(self, null, null);
     }
 
-    internal static unsafe std.aim* dlv(std.aim* self, std.aim* result)
+    internal static unsafe std.DjStringListNodeWrapAllocator* dlv(std.DjStringListNodeWrapAllocator* self, std.DjStringListNodeWrapAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe std.aim* dju(std.aim* self, std.aim* other)
+    internal static unsafe std.DjStringListNodeWrapAllocator* dju(std.DjStringListNodeWrapAllocator* self, std.DjStringListNodeWrapAllocator* other)
     {
         return self;
     }
@@ -298,29 +298,29 @@ internal partial class Module1
     /// <summary>
     /// Empty state for a two-word object: both words are null, and no node is allocated.
     /// </summary>
-    internal static unsafe std.aib* dlw(std.aib* self)
+    internal static unsafe std.DjStringListReference* dlw(std.DjStringListReference* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
         return self;
     }
 
-    internal static unsafe std.aif* dlx(std.aid* self)
+    internal static unsafe std.AnalyzerListNode* dlx(std.AnalyzerListNodes* self)
     {
         return dmb(self, null, null);
     }
 
-    internal static unsafe std.ain* dly(std.ain* self, std.ain* result)
+    internal static unsafe std.AnalyzerListNodeWrapAllocator* dly(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNodeWrapAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe std.ain* djv(std.ain* self, std.ain* other)
+    internal static unsafe std.AnalyzerListNodeWrapAllocator* djv(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNodeWrapAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.aie* dlz(std.aie* self)
+    internal static unsafe std.AnalyzerListReference* dlz(std.AnalyzerListReference* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -331,7 +331,7 @@ internal partial class Module1
     /// Allocates room for _Count elements of 12 bytes each. dmd, dme, dmf, dmp and dmq repeat the
     /// same bound and size, so a change to the element size must be made in all six.
     /// </summary>
-    internal static unsafe std.aic* dmc(std.aih* self, uint _Count)
+    internal static unsafe std.DjStringListNode* dmc(std.DjStringListNodeAllocator* self, uint _Count)
     {
         void* _Ptr = null;
 
@@ -357,10 +357,10 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.aic*)_Ptr;
+        return (std.DjStringListNode*)_Ptr;
     }
 
-    internal static unsafe std.aif* dmd(std.aii* self, uint _Count)
+    internal static unsafe std.AnalyzerListNode* dmd(std.AnalyzerListNodeAllocator* self, uint _Count)
     {
         void* _Ptr = null;
 
@@ -378,10 +378,10 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.aif*)_Ptr;
+        return (std.AnalyzerListNode*)_Ptr;
     }
 
-    internal static unsafe std.aic* dme(std.aim* self, uint _Count)
+    internal static unsafe std.DjStringListNode* dme(std.DjStringListNodeWrapAllocator* self, uint _Count)
     {
         void* _Ptr = null;
 
@@ -399,10 +399,10 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.aic*)_Ptr;
+        return (std.DjStringListNode*)_Ptr;
     }
 
-    internal static unsafe std.aif* dmf(std.ain* self, uint _Count)
+    internal static unsafe std.AnalyzerListNode* dmf(std.AnalyzerListNodeWrapAllocator* self, uint _Count)
     {
         void* _Ptr = null;
 
@@ -420,15 +420,15 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.aif*)_Ptr;
+        return (std.AnalyzerListNode*)_Ptr;
     }
 
-    internal static unsafe std.aiv* dmj(std.aiv* self, std.aim* other)
+    internal static unsafe std.DjStringListAllocator* dmj(std.DjStringListAllocator* self, std.DjStringListNodeWrapAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.aiw* dml(std.aiw* self, std.ain* other)
+    internal static unsafe std.AnalyzerListAllocator* dml(std.AnalyzerListAllocator* self, std.AnalyzerListNodeWrapAllocator* other)
     {
         return self;
     }
@@ -438,9 +438,9 @@ internal partial class Module1
     /// The flag is set only after the store, so the finally block frees the slot only when the copy
     /// throws.
     /// </summary>
-    internal static unsafe void dmn(std.aih* self, std.aic** _Ptr, std.aic** value)
+    internal static unsafe void dmn(std.DjStringListNodeAllocator* self, std.DjStringListNode** _Ptr, std.DjStringListNode** value)
     {
-        std.aic** place = _Ptr;
+        std.DjStringListNode** place = _Ptr;
         bool constructed = false;
         try
         {
@@ -461,9 +461,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dmo(std.aii* self, std.aif** _Ptr, std.aif** value)
+    internal static unsafe void dmo(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNode** _Ptr, std.AnalyzerListNode** value)
     {
-        std.aif** place = _Ptr;
+        std.AnalyzerListNode** place = _Ptr;
         bool constructed = false;
         try
         {
@@ -484,7 +484,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.aic* dmp(uint _Count, std.aic* unused)
+    internal static unsafe std.DjStringListNode* dmp(uint _Count, std.DjStringListNode* unused)
     {
         void* _Ptr = null;
 
@@ -502,10 +502,10 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.aic*)_Ptr;
+        return (std.DjStringListNode*)_Ptr;
     }
 
-    internal static unsafe std.aif* dmq(uint _Count, std.aif* unused)
+    internal static unsafe std.AnalyzerListNode* dmq(uint _Count, std.AnalyzerListNode* unused)
     {
         void* _Ptr = null;
 
@@ -523,39 +523,39 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.aif*)_Ptr;
+        return (std.AnalyzerListNode*)_Ptr;
     }
 
-    internal static unsafe std.aij* dmx(std.ahw* self, std.aij* result)
+    internal static unsafe std.DjStringListUncheckedIterator* dmx(std.DjStringListConstIterator* self, std.DjStringListUncheckedIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static unsafe std.aik* dmz(std.ahx* self, std.aik* result)
+    internal static unsafe std.AnalyzerListUncheckedIterator* dmz(std.AnalyzerListConstIterator* self, std.AnalyzerListUncheckedIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static unsafe std.bidirectional_iterator_tag* dne(std.bidirectional_iterator_tag* self, std.ahw* other)
+    internal static unsafe std.bidirectional_iterator_tag* dne(std.bidirectional_iterator_tag* self, std.DjStringListConstIterator* other)
     {
         return self;
     }
 
-    internal static unsafe std.bidirectional_iterator_tag* dng(std.bidirectional_iterator_tag* self, std.ahx* other)
+    internal static unsafe std.bidirectional_iterator_tag* dng(std.bidirectional_iterator_tag* self, std.AnalyzerListConstIterator* other)
     {
         return self;
     }
 
-    internal static unsafe std.aic** dni(std.aic** _Arg)
+    internal static unsafe std.DjStringListNode** dni(std.DjStringListNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void dnj(std.aim* _Al, std.aic** _Ptr, std.aic** value)
+    internal static unsafe void dnj(std.DjStringListNodeWrapAllocator* _Al, std.DjStringListNode** _Ptr, std.DjStringListNode** value)
     {
-        std.aic** place = _Ptr;
+        std.DjStringListNode** place = _Ptr;
         bool constructed = false;
         try
         {
@@ -576,14 +576,14 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.aif** dnk(std.aif** _Arg)
+    internal static unsafe std.AnalyzerListNode** dnk(std.AnalyzerListNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void dnl(std.ain* _Al, std.aif** _Ptr, std.aif** value)
+    internal static unsafe void dnl(std.AnalyzerListNodeWrapAllocator* _Al, std.AnalyzerListNode** _Ptr, std.AnalyzerListNode** value)
     {
-        std.aif** place = _Ptr;
+        std.AnalyzerListNode** place = _Ptr;
         bool constructed = false;
         try
         {
@@ -607,19 +607,19 @@ internal partial class Module1
     /// <summary>
     /// Reads the node pointer back out of an iterator built by djm.
     /// </summary>
-    internal static unsafe std.aic* dnq(std.aij* self)
+    internal static unsafe std.DjStringListNode* dnq(std.DjStringListUncheckedIterator* self)
     {
-        return *(std.aic**)self;
+        return *(std.DjStringListNode**)self;
     }
 
-    internal static unsafe std.aif* dnr(std.aik* self)
+    internal static unsafe std.AnalyzerListNode* dnr(std.AnalyzerListUncheckedIterator* self)
     {
-        return *(std.aif**)self;
+        return *(std.AnalyzerListNode**)self;
     }
 
-    internal static unsafe void dnu(std.aim* self, std.aic** _Ptr, std.aic** value)
+    internal static unsafe void dnu(std.DjStringListNodeWrapAllocator* self, std.DjStringListNode** _Ptr, std.DjStringListNode** value)
     {
-        std.aic** place = _Ptr;
+        std.DjStringListNode** place = _Ptr;
         bool constructed = false;
         try
         {
@@ -640,9 +640,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dnv(std.ain* self, std.aif** _Ptr, std.aif** value)
+    internal static unsafe void dnv(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNode** _Ptr, std.AnalyzerListNode** value)
     {
-        std.aif** place = _Ptr;
+        std.AnalyzerListNode** place = _Ptr;
         bool constructed = false;
         try
         {
@@ -667,42 +667,42 @@ internal partial class Module1
     /// Returns the element limit for 12-byte nodes, matching the bound checked in dmc and its
     /// siblings.
     /// </summary>
-    internal static unsafe uint dny(std.aho* self)
+    internal static unsafe uint dny(std.DjStringList* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint dnz(std.ahp* self)
+    internal static unsafe uint dnz(std.AnalyzerList* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint doa(std.aih* self)
+    internal static unsafe uint doa(std.DjStringListNodeAllocator* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint dob(std.aii* self)
+    internal static unsafe uint dob(std.AnalyzerListNodeAllocator* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint doc(std.aim* _Al)
+    internal static unsafe uint doc(std.DjStringListNodeWrapAllocator* _Al)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint dod(std.ain* _Al)
+    internal static unsafe uint dod(std.AnalyzerListNodeWrapAllocator* _Al)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint doe(std.aim* self)
+    internal static unsafe uint doe(std.DjStringListNodeWrapAllocator* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint dof(std.ain* self)
+    internal static unsafe uint dof(std.AnalyzerListNodeWrapAllocator* self)
     {
         return 357913941u;
     }
@@ -721,7 +721,7 @@ internal partial class Module1
     /// Same guarded construct as dmn, but copies a DjString through gli. If gli throws, the flag
     /// stays false and the slot is released.
     /// </summary>
-    internal static unsafe void dok(std.aih* self, DjString* _Ptr, DjString* value)
+    internal static unsafe void dok(std.DjStringListNodeAllocator* self, DjString* _Ptr, DjString* value)
     {
         DjString* place = _Ptr;
         bool constructed = false;
@@ -744,7 +744,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dol(std.aii* self, IAnalyzer** _Ptr, IAnalyzer** value)
+    internal static unsafe void dol(std.AnalyzerListNodeAllocator* self, IAnalyzer** _Ptr, IAnalyzer** value)
     {
         IAnalyzer** place = _Ptr;
         bool constructed = false;
@@ -767,7 +767,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dom(std.aim* _Al, DjString* _Ptr, DjString* value)
+    internal static unsafe void dom(std.DjStringListNodeWrapAllocator* _Al, DjString* _Ptr, DjString* value)
     {
         DjString* place = _Ptr;
         bool constructed = false;
@@ -790,7 +790,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void don(std.ain* _Al, IAnalyzer** _Ptr, IAnalyzer** value)
+    internal static unsafe void don(std.AnalyzerListNodeWrapAllocator* _Al, IAnalyzer** _Ptr, IAnalyzer** value)
     {
         IAnalyzer** place = _Ptr;
         bool constructed = false;
@@ -813,7 +813,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void doo(std.aim* self, DjString* _Ptr, DjString* value)
+    internal static unsafe void doo(std.DjStringListNodeWrapAllocator* self, DjString* _Ptr, DjString* value)
     {
         DjString* place = _Ptr;
         bool constructed = false;
@@ -836,7 +836,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dop(std.ain* self, IAnalyzer** _Ptr, IAnalyzer** value)
+    internal static unsafe void dop(std.AnalyzerListNodeWrapAllocator* self, IAnalyzer** _Ptr, IAnalyzer** value)
     {
         IAnalyzer** place = _Ptr;
         bool constructed = false;
@@ -901,7 +901,7 @@ internal partial class Module1
     /// <summary>
     /// An empty vector is three null words: first, last and end of storage.
     /// </summary>
-    internal static unsafe std.ajc* dow(std.ajc* self)
+    internal static unsafe std.SlotGroupVector* dow(std.SlotGroupVector* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -909,7 +909,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void dox(std.ajc* self)
+    internal static unsafe void dox(std.SlotGroupVector* self)
     {
         dpl(self);
     }
@@ -917,7 +917,7 @@ internal partial class Module1
     /// <summary>
     /// Begin iterator, taken from word 0.
     /// </summary>
-    internal static unsafe std.ajd* doy(std.ajc* self, std.ajd* result)
+    internal static unsafe std.SlotGroupVectorIterator* doy(std.SlotGroupVector* self, std.SlotGroupVectorIterator* result)
     {
         *(void**)result = ((void**)self)[0];
         return result;
@@ -926,13 +926,13 @@ internal partial class Module1
     /// <summary>
     /// End iterator, taken from word 1.
     /// </summary>
-    internal static unsafe std.ajd* doz(std.ajc* self, std.ajd* result)
+    internal static unsafe std.SlotGroupVectorIterator* doz(std.SlotGroupVector* self, std.SlotGroupVectorIterator* result)
     {
         *(void**)result = ((void**)self)[1];
         return result;
     }
 
-    internal static unsafe IInkSystemStatus.ISlotGroup** dpa(std.ajd* self)
+    internal static unsafe IInkSystemStatus.ISlotGroup** dpa(std.SlotGroupVectorIterator* self)
     {
         return *(IInkSystemStatus.ISlotGroup***)self;
     }
@@ -940,20 +940,20 @@ internal partial class Module1
     /// <summary>
     /// Steps 4 bytes, one pointer width, so this iterator assumes 32-bit pointers.
     /// </summary>
-    internal static unsafe std.ajd* dpb(std.ajd* self)
+    internal static unsafe std.SlotGroupVectorIterator* dpb(std.SlotGroupVectorIterator* self)
     {
         *(byte**)self += 4;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpc(std.aje* self, std.aje* _Right)
+    internal static unsafe bool dpc(std.SlotGroupVectorConstIterator* self, std.SlotGroupVectorConstIterator* _Right)
     {
         // Iterators are unequal when their raw pointers differ. Only the position is compared.
         return *(void**)self != *(void**)_Right;
     }
 
-    internal static unsafe std.ajf* dpd(std.ajf* self)
+    internal static unsafe std.SlotVector* dpd(std.SlotVector* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -961,18 +961,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void dpe(std.ajf* self)
+    internal static unsafe void dpe(std.SlotVector* self)
     {
         dpt(self);
     }
 
-    internal static unsafe std.ajg* dpf(std.ajf* self, std.ajg* result)
+    internal static unsafe std.SlotVectorIterator* dpf(std.SlotVector* self, std.SlotVectorIterator* result)
     {
         *(void**)result = ((void**)self)[0];
         return result;
     }
 
-    internal static unsafe std.ajg* dpg(std.ajf* self, std.ajg* result)
+    internal static unsafe std.SlotVectorIterator* dpg(std.SlotVector* self, std.SlotVectorIterator* result)
     {
         *(void**)result = ((void**)self)[1];
         return result;
@@ -982,25 +982,25 @@ internal partial class Module1
     /// Clears the vector by setting last equal to first. The storage is kept, so capacity is
     /// unchanged.
     /// </summary>
-    internal static unsafe void dph(std.ajf* self)
+    internal static unsafe void dph(std.SlotVector* self)
     {
         gkl((std._Container_base0*)self);
         ((void**)self)[1] = ((void**)self)[0];
     }
 
-    internal static unsafe IInkSystemStatus.ISlot** dpi(std.ajg* self)
+    internal static unsafe IInkSystemStatus.ISlot** dpi(std.SlotVectorIterator* self)
     {
         return *(IInkSystemStatus.ISlot***)self;
     }
 
-    internal static unsafe std.ajg* dpj(std.ajg* self)
+    internal static unsafe std.SlotVectorIterator* dpj(std.SlotVectorIterator* self)
     {
         *(byte**)self += 4;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpk(std.ajh* self, std.ajh* _Right)
+    internal static unsafe bool dpk(std.SlotVectorConstIterator* self, std.SlotVectorConstIterator* _Right)
     {
         return *(void**)self != *(void**)_Right;
     }
@@ -1009,7 +1009,7 @@ internal partial class Module1
     /// Frees the buffer only when it is non-null, then nulls all three words so that a second call
     /// does nothing.
     /// </summary>
-    internal static unsafe void dpl(std.ajc* self)
+    internal static unsafe void dpl(std.SlotGroupVector* self)
     {
         if (*(void**)self != null)
         {
@@ -1021,12 +1021,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.aji* dpm(std.aji* self)
+    internal static unsafe std.SlotGroupWrapAllocator* dpm(std.SlotGroupWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.ajj* dpn(std.ajj* self, std.aji* _Al)
+    internal static unsafe std.SlotGroupVectorValue* dpn(std.SlotGroupVectorValue* self, std.SlotGroupWrapAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -1034,34 +1034,34 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ajd* dpo(std.ajd* self, IInkSystemStatus.ISlotGroup** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.SlotGroupVectorIterator* dpo(std.SlotGroupVectorIterator* self, IInkSystemStatus.ISlotGroup** _Parg, std._Container_base0* _Pvector)
     {
         *(IInkSystemStatus.ISlotGroup***)self = _Parg;
         return self;
     }
 
-    internal static unsafe IInkSystemStatus.ISlotGroup** dpp(std.aje* self)
+    internal static unsafe IInkSystemStatus.ISlotGroup** dpp(std.SlotGroupVectorConstIterator* self)
     {
         return *(IInkSystemStatus.ISlotGroup***)self;
     }
 
-    internal static unsafe std.aje* dpq(std.aje* self)
+    internal static unsafe std.SlotGroupVectorConstIterator* dpq(std.SlotGroupVectorConstIterator* self)
     {
         *(byte**)self += 4;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpr(std.aje* self, std.aje* _Right)
+    internal static unsafe bool dpr(std.SlotGroupVectorConstIterator* self, std.SlotGroupVectorConstIterator* _Right)
     {
         return *(void**)self == *(void**)_Right;
     }
 
-    internal static unsafe void dps(std.ajf* self, IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last)
+    internal static unsafe void dps(std.SlotVector* self, IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last)
     {
     }
 
-    internal static unsafe void dpt(std.ajf* self)
+    internal static unsafe void dpt(std.SlotVector* self)
     {
         if (*(void**)self != null)
         {
@@ -1073,12 +1073,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ajk* dpu(std.ajk* self)
+    internal static unsafe std.SlotWrapAllocator* dpu(std.SlotWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.ajl* dpv(std.ajl* self, std.ajk* _Al)
+    internal static unsafe std.SlotVectorValue* dpv(std.SlotVectorValue* self, std.SlotWrapAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -1086,34 +1086,34 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ajg* dpw(std.ajg* self, IInkSystemStatus.ISlot** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.SlotVectorIterator* dpw(std.SlotVectorIterator* self, IInkSystemStatus.ISlot** _Parg, std._Container_base0* _Pvector)
     {
         *(IInkSystemStatus.ISlot***)self = _Parg;
         return self;
     }
 
-    internal static unsafe IInkSystemStatus.ISlot** dpx(std.ajh* self)
+    internal static unsafe IInkSystemStatus.ISlot** dpx(std.SlotVectorConstIterator* self)
     {
         return *(IInkSystemStatus.ISlot***)self;
     }
 
-    internal static unsafe std.ajh* dpy(std.ajh* self)
+    internal static unsafe std.SlotVectorConstIterator* dpy(std.SlotVectorConstIterator* self)
     {
         *(byte**)self += 4;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpz(std.ajh* self, std.ajh* _Right)
+    internal static unsafe bool dpz(std.SlotVectorConstIterator* self, std.SlotVectorConstIterator* _Right)
     {
         return *(void**)self == *(void**)_Right;
     }
 
-    internal static unsafe void dqa(std.ajc* self, IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last)
+    internal static unsafe void dqa(std.SlotGroupVector* self, IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last)
     {
     }
 
-    internal static unsafe std.ajm* dqb(std.ajj* self, std.ajm* result)
+    internal static unsafe std.SlotGroupAllocator* dqb(std.SlotGroupVectorValue* self, std.SlotGroupAllocator* result)
     {
         return result;
     }
@@ -1121,12 +1121,12 @@ internal partial class Module1
     /// <summary>
     /// Frees the block. The count is accepted but plays no part in the release.
     /// </summary>
-    internal static unsafe void dqc(std.ajm* self, IInkSystemStatus.ISlotGroup** _Ptr, uint _Count)
+    internal static unsafe void dqc(std.SlotGroupAllocator* self, IInkSystemStatus.ISlotGroup** _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.ajp* dqd(std.ajp* self)
+    internal static unsafe std.SlotGroupVectorStorage* dqd(std.SlotGroupVectorStorage* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -1134,27 +1134,27 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.aje* dqe(std.aje* self, IInkSystemStatus.ISlotGroup** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.SlotGroupVectorConstIterator* dqe(std.SlotGroupVectorConstIterator* self, IInkSystemStatus.ISlotGroup** _Parg, std._Container_base0* _Pvector)
     {
         *(IInkSystemStatus.ISlotGroup***)self = _Parg;
         return self;
     }
 
-    internal static unsafe void dqf(std.aje* self, std.aje* other)
+    internal static unsafe void dqf(std.SlotGroupVectorConstIterator* self, std.SlotGroupVectorConstIterator* other)
     {
     }
 
-    internal static unsafe std.ajq* dqg(std.ajl* self, std.ajq* result)
+    internal static unsafe std.SlotAllocator* dqg(std.SlotVectorValue* self, std.SlotAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe void dqh(std.ajq* self, IInkSystemStatus.ISlot** _Ptr, uint _Count)
+    internal static unsafe void dqh(std.SlotAllocator* self, IInkSystemStatus.ISlot** _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.ajt* dqi(std.ajt* self)
+    internal static unsafe std.SlotVectorStorage* dqi(std.SlotVectorStorage* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -1162,41 +1162,41 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ajh* dqj(std.ajh* self, IInkSystemStatus.ISlot** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.SlotVectorConstIterator* dqj(std.SlotVectorConstIterator* self, IInkSystemStatus.ISlot** _Parg, std._Container_base0* _Pvector)
     {
         *(IInkSystemStatus.ISlot***)self = _Parg;
         return self;
     }
 
-    internal static unsafe void dqk(std.ajh* self, std.ajh* other)
+    internal static unsafe void dqk(std.SlotVectorConstIterator* self, std.SlotVectorConstIterator* other)
     {
     }
 
-    internal static unsafe void dql(std.aji* self, IInkSystemStatus.ISlotGroup** _Ptr, uint unused)
-    {
-        delete(_Ptr);
-    }
-
-    internal static unsafe std.ajm* dqm(std.ajm* self)
-    {
-        return self;
-    }
-
-    internal static unsafe void dqn(std.ajk* self, IInkSystemStatus.ISlot** _Ptr, uint unused)
+    internal static unsafe void dql(std.SlotGroupWrapAllocator* self, IInkSystemStatus.ISlotGroup** _Ptr, uint unused)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.ajq* dqo(std.ajq* self)
+    internal static unsafe std.SlotGroupAllocator* dqm(std.SlotGroupAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void dqs(IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last, std.ajq* _Al)
+    internal static unsafe void dqn(std.SlotWrapAllocator* self, IInkSystemStatus.ISlot** _Ptr, uint unused)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe std.SlotAllocator* dqo(std.SlotAllocator* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void dqs(IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last, std.SlotAllocator* _Al)
     {
     }
 
-    internal static unsafe void dqt(IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last, std.ajm* _Al)
+    internal static unsafe void dqt(IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last, std.SlotGroupAllocator* _Al)
     {
     }
 
@@ -1208,7 +1208,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void dqs(IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last, std.ajq* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void dqs(IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last, std.SlotAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -1217,7 +1217,7 @@ internal partial class Module1
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void dqt(IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last, std.ajm* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void dqt(IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last, std.SlotGroupAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 

@@ -7,14 +7,14 @@ using System.Windows;
 
 internal partial class Module1
 {
-    internal static unsafe std.awr* AddressOfValue(std.awr* _Val)
+    internal static unsafe std.TreeElement* AddressOfValue(std.TreeElement* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void AllocatorConstructNodePtr(std.awv* self, std.awp** _Ptr, std.awp** value)
+    internal static unsafe void AllocatorConstructNodePtr(std.TreeNodeAllocator* self, std.TreeNode** _Ptr, std.TreeNode** value)
     {
-        std.awp** target = _Ptr;
+        std.TreeNode** target = _Ptr;
         bool constructed = false;
         try
         {
@@ -39,7 +39,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.awp* AllocateNodes(uint _Count, std.awp* unused)
+    internal static unsafe std.TreeNode* AllocateNodes(uint _Count, std.TreeNode* unused)
     {
         void* result = null;
         // A zero count allocates nothing and returns null.
@@ -61,21 +61,21 @@ internal partial class Module1
                 return null;
             }
         }
-        return (std.awp*)result;
+        return (std.TreeNode*)result;
     }
 
-    internal static unsafe void TraitsDestroyNodePtr(std.aww* _Al, std.awp** _Ptr)
+    internal static unsafe void TraitsDestroyNodePtr(std.TreeNodeWrapAllocator* _Al, std.TreeNode** _Ptr)
     {
     }
 
-    internal static unsafe std.awp** ForwardNodePtr(std.awp** _Arg)
+    internal static unsafe std.TreeNode** ForwardNodePtr(std.TreeNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void TraitsConstructNodePtr(std.aww* _Al, std.awp** _Ptr, std.awp** value)
+    internal static unsafe void TraitsConstructNodePtr(std.TreeNodeWrapAllocator* _Al, std.TreeNode** _Ptr, std.TreeNode** value)
     {
-        std.awp** target = _Ptr;
+        std.TreeNode** target = _Ptr;
         bool constructed = false;
         try
         {
@@ -98,46 +98,46 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint GetNodeCount(std.awk* self)
+    internal static unsafe uint GetNodeCount(std.Tree* self)
     {
         return *(uint*)((byte*)self + 4);
     }
 
-    internal static unsafe void FreeNode(std.awm* self, std.awp* _Pnode)
+    internal static unsafe void FreeNode(std.TreeNodeStorage* self, std.TreeNode* _Pnode)
     {
         Module1.delete((void*)_Pnode);
     }
 
-    internal static unsafe std.awe* InitializeEmpty(std.awe* self)
+    internal static unsafe std.TreeHolder* InitializeEmpty(std.TreeHolder* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static unsafe std.awe* DestroyBase(std.awe* self)
+    internal static unsafe std.TreeHolder* DestroyBase(std.TreeHolder* self)
     {
-        Module1.fym((std.aws*)self);
+        Module1.fym((std.TreeBase*)self);
         return self;
     }
 
-    internal static unsafe std.aws* InitializeEmpty(std.aws* self)
+    internal static unsafe std.TreeBase* InitializeEmpty(std.TreeBase* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    internal static unsafe std.awr* ForwardValue(std.awr* _Arg)
+    internal static unsafe std.TreeElement* ForwardValue(std.TreeElement* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void AllocatorDestroyNodePtr(std.aww* self, std.awp** _Ptr)
+    internal static unsafe void AllocatorDestroyNodePtr(std.TreeNodeWrapAllocator* self, std.TreeNode** _Ptr)
     {
     }
 
-    internal static unsafe void AllocatorConstructNodePtr(std.aww* self, std.awp** _Ptr, std.awp** value)
+    internal static unsafe void AllocatorConstructNodePtr(std.TreeNodeWrapAllocator* self, std.TreeNode** _Ptr, std.TreeNode** value)
     {
-        std.awp** target = _Ptr;
+        std.TreeNode** target = _Ptr;
         bool constructed = false;
         try
         {
@@ -160,45 +160,45 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe uint TreeMaxSize(std.awk* self)
+    internal static unsafe uint TreeMaxSize(std.Tree* self)
     {
         // This limit must match the one checked in AllocateNodes, so size checks and allocation
         // agree.
         return 26843545u;
     }
 
-    internal static unsafe std.awo* DestroyBase(std.awo* self)
+    internal static unsafe std.TreeOwner* DestroyBase(std.TreeOwner* self)
     {
-        Module1.fym((std.aws*)self);
+        Module1.fym((std.TreeBase*)self);
         return self;
     }
 
-    internal static unsafe uint AllocatorMaxSize(std.awv* self)
+    internal static unsafe uint AllocatorMaxSize(std.TreeNodeAllocator* self)
     {
         return 26843545u;
     }
 
-    internal static unsafe uint TraitsMaxSize(std.aww* _Al)
+    internal static unsafe uint TraitsMaxSize(std.TreeNodeWrapAllocator* _Al)
     {
         return 26843545u;
     }
 
-    internal static unsafe uint AllocatorMaxSize(std.aww* self)
+    internal static unsafe uint AllocatorMaxSize(std.TreeNodeWrapAllocator* self)
     {
         return 26843545u;
     }
 
-    internal static unsafe std.awp* InitializeNode(std.awk* self, std.awp* _Node, std.awr* unused)
+    internal static unsafe std.TreeNode* InitializeNode(std.Tree* self, std.TreeNode* _Node, std.TreeElement* unused)
     {
         return _Node;
     }
 
-    internal static unsafe std.awo* ForwardTree(std.awo* _Arg)
+    internal static unsafe std.TreeOwner* ForwardTree(std.TreeOwner* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.awo* MoveTree(std.awo* _Arg)
+    internal static unsafe std.TreeOwner* MoveTree(std.TreeOwner* _Arg)
     {
         return _Arg;
     }
@@ -383,7 +383,7 @@ internal partial class Module1
         Module1.GetPrinter((ayp*)((byte*)self + 4)).OnPrinterNameChanged(new string(name));
     }
 
-    internal static unsafe std.ayj* ConstructVector(std.ayj* self)
+    internal static unsafe std.WideChars64Vector* ConstructVector(std.WideChars64Vector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -391,12 +391,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestructVector(std.ayj* self)
+    internal static unsafe void DestructVector(std.WideChars64Vector* self)
     {
         Module1.TidyVector(self);
     }
 
-    internal static unsafe std.ayk* ConstructVector(std.ayk* self)
+    internal static unsafe std.NameIdTupleVector* ConstructVector(std.NameIdTupleVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -404,12 +404,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestructVector(std.ayk* self)
+    internal static unsafe void DestructVector(std.NameIdTupleVector* self)
     {
         Module1.TidyVector(self);
     }
 
-    internal static unsafe std.ayl* ConstructVector(std.ayl* self)
+    internal static unsafe std.SizeNameIdTupleVector* ConstructVector(std.SizeNameIdTupleVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -417,12 +417,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestructVector(std.ayl* self)
+    internal static unsafe void DestructVector(std.SizeNameIdTupleVector* self)
     {
         Module1.TidyVector(self);
     }
 
-    internal static unsafe std.aym* ConstructVector(std.aym* self)
+    internal static unsafe std.ShortNameIdTupleVector* ConstructVector(std.ShortNameIdTupleVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -430,12 +430,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestructVector(std.aym* self)
+    internal static unsafe void DestructVector(std.ShortNameIdTupleVector* self)
     {
         Module1.TidyVector(self);
     }
 
-    internal static unsafe std.ayn* ConstructVector(std.ayn* self)
+    internal static unsafe std.SizeVector* ConstructVector(std.SizeVector* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -443,7 +443,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestructVector(std.ayn* self)
+    internal static unsafe void DestructVector(std.SizeVector* self)
     {
         Module1.TidyVector(self);
     }
@@ -481,7 +481,7 @@ internal partial class Module1
         return (IXVEVO.Interop.WinspoolerAgent.Printer)handle.Target;
     }
 
-    internal static unsafe void TidyVector(std.ayj* self)
+    internal static unsafe void TidyVector(std.WideChars64Vector* self)
     {
         // A null begin pointer means the vector was never allocated, and nothing is freed. After
         // freeing, all three pointers are reset, so a second call does nothing.
@@ -495,12 +495,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ayq* GetAllocator(std.ayq* self)
+    internal static unsafe std.WideChars64WrapAllocator* GetAllocator(std.WideChars64WrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.ayr* ConstructVectorValue(std.ayr* self, std.ayq* allocator)
+    internal static unsafe std.WideChars64VectorValue* ConstructVectorValue(std.WideChars64VectorValue* self, std.WideChars64WrapAllocator* allocator)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -508,7 +508,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void TidyVector(std.ayk* self)
+    internal static unsafe void TidyVector(std.NameIdTupleVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -520,12 +520,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ays* GetAllocator(std.ays* self)
+    internal static unsafe std.NameIdTupleWrapAllocator* GetAllocator(std.NameIdTupleWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.ayt* ConstructVectorValue(std.ayt* self, std.ays* allocator)
+    internal static unsafe std.NameIdTupleVectorValue* ConstructVectorValue(std.NameIdTupleVectorValue* self, std.NameIdTupleWrapAllocator* allocator)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -533,7 +533,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void TidyVector(std.ayl* self)
+    internal static unsafe void TidyVector(std.SizeNameIdTupleVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -545,12 +545,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ayu* GetAllocator(std.ayu* self)
+    internal static unsafe std.SizeNameIdTupleWrapAllocator* GetAllocator(std.SizeNameIdTupleWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.ayv* ConstructVectorValue(std.ayv* self, std.ayu* allocator)
+    internal static unsafe std.SizeNameIdTupleVectorValue* ConstructVectorValue(std.SizeNameIdTupleVectorValue* self, std.SizeNameIdTupleWrapAllocator* allocator)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -558,7 +558,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void TidyVector(std.aym* self)
+    internal static unsafe void TidyVector(std.ShortNameIdTupleVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -570,12 +570,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ayw* GetAllocator(std.ayw* self)
+    internal static unsafe std.ShortNameIdTupleWrapAllocator* GetAllocator(std.ShortNameIdTupleWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.ayx* ConstructVectorValue(std.ayx* self, std.ayw* allocator)
+    internal static unsafe std.ShortNameIdTupleVectorValue* ConstructVectorValue(std.ShortNameIdTupleVectorValue* self, std.ShortNameIdTupleWrapAllocator* allocator)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -583,7 +583,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void TidyVector(std.ayn* self)
+    internal static unsafe void TidyVector(std.SizeVector* self)
     {
         if (*(int*)self != 0)
         {
@@ -595,12 +595,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.ayy* GetAllocator(std.ayy* self)
+    internal static unsafe std.SizeWrapAllocator* GetAllocator(std.SizeWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.ayz* ConstructVectorValue(std.ayz* self, std.ayy* allocator)
+    internal static unsafe std.SizeVectorValue* ConstructVectorValue(std.SizeVectorValue* self, std.SizeWrapAllocator* allocator)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -608,21 +608,21 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyRange(std.ayj* self, std.azc* _First, std.azc* _Last)
+    internal static unsafe void DestroyRange(std.WideChars64Vector* self, std.WideChars64* _First, std.WideChars64* _Last)
     {
     }
 
-    internal static unsafe std.azd* AllocatorOf(std.ayr* self, std.azd* result)
+    internal static unsafe std.WideChars64Allocator* AllocatorOf(std.WideChars64VectorValue* self, std.WideChars64Allocator* result)
     {
         return result;
     }
 
-    internal static unsafe void Deallocate(std.azd* self, std.azc* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.WideChars64Allocator* self, std.WideChars64* _Ptr, uint _Count)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.azg* ConstructVectorValue(std.azg* self)
+    internal static unsafe std.WideChars64VectorStorage* ConstructVectorValue(std.WideChars64VectorStorage* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -630,21 +630,21 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyRange(std.ayk* self, std.azh* _First, std.azh* _Last)
+    internal static unsafe void DestroyRange(std.NameIdTupleVector* self, std.NameIdTuple* _First, std.NameIdTuple* _Last)
     {
     }
 
-    internal static unsafe std.azi* AllocatorOf(std.ayt* self, std.azi* result)
+    internal static unsafe std.NameIdTupleAllocator* AllocatorOf(std.NameIdTupleVectorValue* self, std.NameIdTupleAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe void Deallocate(std.azi* self, std.azh* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.NameIdTupleAllocator* self, std.NameIdTuple* _Ptr, uint _Count)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.azl* ConstructVectorValue(std.azl* self)
+    internal static unsafe std.NameIdTupleVectorStorage* ConstructVectorValue(std.NameIdTupleVectorStorage* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -652,21 +652,21 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyRange(std.ayl* self, std.azm* _First, std.azm* _Last)
+    internal static unsafe void DestroyRange(std.SizeNameIdTupleVector* self, std.SizeNameIdTuple* _First, std.SizeNameIdTuple* _Last)
     {
     }
 
-    internal static unsafe std.azn* AllocatorOf(std.ayv* self, std.azn* result)
+    internal static unsafe std.SizeNameIdTupleAllocator* AllocatorOf(std.SizeNameIdTupleVectorValue* self, std.SizeNameIdTupleAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe void Deallocate(std.azn* self, std.azm* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.SizeNameIdTupleAllocator* self, std.SizeNameIdTuple* _Ptr, uint _Count)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.azq* ConstructVectorValue(std.azq* self)
+    internal static unsafe std.SizeNameIdTupleVectorStorage* ConstructVectorValue(std.SizeNameIdTupleVectorStorage* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -674,21 +674,21 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyRange(std.aym* self, std.azr* _First, std.azr* _Last)
+    internal static unsafe void DestroyRange(std.ShortNameIdTupleVector* self, std.ShortNameIdTuple* _First, std.ShortNameIdTuple* _Last)
     {
     }
 
-    internal static unsafe std.azs* AllocatorOf(std.ayx* self, std.azs* result)
+    internal static unsafe std.ShortNameIdTupleAllocator* AllocatorOf(std.ShortNameIdTupleVectorValue* self, std.ShortNameIdTupleAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe void Deallocate(std.azs* self, std.azr* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.ShortNameIdTupleAllocator* self, std.ShortNameIdTuple* _Ptr, uint _Count)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.azv* ConstructVectorValue(std.azv* self)
+    internal static unsafe std.ShortNameIdTupleVectorStorage* ConstructVectorValue(std.ShortNameIdTupleVectorStorage* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -696,21 +696,21 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyRange(std.ayn* self, tagSIZE* _First, tagSIZE* _Last)
+    internal static unsafe void DestroyRange(std.SizeVector* self, tagSIZE* _First, tagSIZE* _Last)
     {
     }
 
-    internal static unsafe std.azw* AllocatorOf(std.ayz* self, std.azw* result)
+    internal static unsafe std.SizeAllocator* AllocatorOf(std.SizeVectorValue* self, std.SizeAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe void Deallocate(std.azw* self, tagSIZE* _Ptr, uint _Count)
+    internal static unsafe void Deallocate(std.SizeAllocator* self, tagSIZE* _Ptr, uint _Count)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.azz* ConstructVectorValue(std.azz* self)
+    internal static unsafe std.SizeVectorStorage* ConstructVectorValue(std.SizeVectorStorage* self)
     {
         *(int*)self = 0;
         *(int*)((byte*)self + 4) = 0;
@@ -718,57 +718,57 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void Deallocate(std.ayq* self, std.azc* _Ptr, uint unused)
+    internal static unsafe void Deallocate(std.WideChars64WrapAllocator* self, std.WideChars64* _Ptr, uint unused)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.azd* SelectOnCopy(std.azd* self)
+    internal static unsafe std.WideChars64Allocator* SelectOnCopy(std.WideChars64Allocator* self)
     {
         return self;
     }
 
-    internal static unsafe void Deallocate(std.ays* self, std.azh* _Ptr, uint unused)
+    internal static unsafe void Deallocate(std.NameIdTupleWrapAllocator* self, std.NameIdTuple* _Ptr, uint unused)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.azi* SelectOnCopy(std.azi* self)
+    internal static unsafe std.NameIdTupleAllocator* SelectOnCopy(std.NameIdTupleAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void Deallocate(std.ayu* self, std.azm* _Ptr, uint unused)
+    internal static unsafe void Deallocate(std.SizeNameIdTupleWrapAllocator* self, std.SizeNameIdTuple* _Ptr, uint unused)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.azn* SelectOnCopy(std.azn* self)
+    internal static unsafe std.SizeNameIdTupleAllocator* SelectOnCopy(std.SizeNameIdTupleAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void Deallocate(std.ayw* self, std.azr* _Ptr, uint unused)
+    internal static unsafe void Deallocate(std.ShortNameIdTupleWrapAllocator* self, std.ShortNameIdTuple* _Ptr, uint unused)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.azs* SelectOnCopy(std.azs* self)
+    internal static unsafe std.ShortNameIdTupleAllocator* SelectOnCopy(std.ShortNameIdTupleAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void Deallocate(std.ayy* self, tagSIZE* _Ptr, uint unused)
+    internal static unsafe void Deallocate(std.SizeWrapAllocator* self, tagSIZE* _Ptr, uint unused)
     {
         Module1.delete((void*)_Ptr);
     }
 
-    internal static unsafe std.azw* SelectOnCopy(std.azw* self)
+    internal static unsafe std.SizeAllocator* SelectOnCopy(std.SizeAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe string[] ToStringArray(std.ayj* native)
+    internal static unsafe string[] ToStringArray(std.WideChars64Vector* native)
     {
         int begin = *(int*)native;
         // Each element is a 128-byte string record, so the byte span between the begin and end
@@ -782,7 +782,7 @@ internal partial class Module1
             int offset = 0;
             do
             {
-                string value = Module1.ggf((std.azc*)(offset + begin));
+                string value = Module1.ggf((std.WideChars64*)(offset + begin));
                 strings[index] = value;
                 index++;
                 offset += 128;
@@ -795,93 +795,93 @@ internal partial class Module1
         return strings;
     }
 
-    internal static unsafe tagPOINTS* GetTupleSecond(std.ayo* _Tuple)
+    internal static unsafe tagPOINTS* GetTupleSecond(std.PointsTuple* _Tuple)
     {
         return (tagPOINTS*)((byte*)_Tuple + 4);
     }
 
-    internal static unsafe tagPOINTS* GetTupleFirst(std.ayo* _Tuple)
+    internal static unsafe tagPOINTS* GetTupleFirst(std.PointsTuple* _Tuple)
     {
         return (tagPOINTS*)_Tuple;
     }
 
-    internal static unsafe void DestroyElements(std.azc* _First, std.azc* _Last, std.azd* _Al)
+    internal static unsafe void DestroyElements(std.WideChars64* _First, std.WideChars64* _Last, std.WideChars64Allocator* _Al)
     {
     }
 
-    internal static unsafe void DestroyElements(std.azh* _First, std.azh* _Last, std.azi* _Al)
+    internal static unsafe void DestroyElements(std.NameIdTuple* _First, std.NameIdTuple* _Last, std.NameIdTupleAllocator* _Al)
     {
     }
 
-    internal static unsafe void DestroyElements(std.azm* _First, std.azm* _Last, std.azn* _Al)
+    internal static unsafe void DestroyElements(std.SizeNameIdTuple* _First, std.SizeNameIdTuple* _Last, std.SizeNameIdTupleAllocator* _Al)
     {
     }
 
-    internal static unsafe void DestroyElements(std.azr* _First, std.azr* _Last, std.azs* _Al)
+    internal static unsafe void DestroyElements(std.ShortNameIdTuple* _First, std.ShortNameIdTuple* _Last, std.ShortNameIdTupleAllocator* _Al)
     {
     }
 
-    internal static unsafe void DestroyElements(tagSIZE* _First, tagSIZE* _Last, std.azw* _Al)
+    internal static unsafe void DestroyElements(tagSIZE* _First, tagSIZE* _Last, std.SizeAllocator* _Al)
     {
     }
 
-    internal static unsafe uint VectorSize(std.ayj* self)
+    internal static unsafe uint VectorSize(std.WideChars64Vector* self)
     {
         return (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 7);
     }
 
-    internal static unsafe std.azc* VectorAt(std.ayj* self, uint _Pos)
+    internal static unsafe std.WideChars64* VectorAt(std.WideChars64Vector* self, uint _Pos)
     {
         // No bounds check is made, so _Pos must be less than VectorSize.
-        return (std.azc*)((int)(_Pos * 128u) + *(int*)self);
+        return (std.WideChars64*)((int)(_Pos * 128u) + *(int*)self);
     }
 
-    internal static unsafe uint VectorSize(std.ayk* self)
+    internal static unsafe uint VectorSize(std.NameIdTupleVector* self)
     {
         // Elements here are 132 bytes: a 128-byte name followed by a uint id at offset 128.
         return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 132);
     }
 
-    internal static unsafe std.azh* VectorAt(std.ayk* self, uint _Pos)
+    internal static unsafe std.NameIdTuple* VectorAt(std.NameIdTupleVector* self, uint _Pos)
     {
-        return (std.azh*)((int)(_Pos * 132u) + *(int*)self);
+        return (std.NameIdTuple*)((int)(_Pos * 132u) + *(int*)self);
     }
 
-    internal static unsafe uint VectorSize(std.ayl* self)
+    internal static unsafe uint VectorSize(std.SizeNameIdTupleVector* self)
     {
         // Elements here are 140 bytes: a tagSIZE at 0, a 128-byte name at 8, and a ushort id at
         // 136.
         return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 140);
     }
 
-    internal static unsafe std.azm* VectorAt(std.ayl* self, uint _Pos)
+    internal static unsafe std.SizeNameIdTuple* VectorAt(std.SizeNameIdTupleVector* self, uint _Pos)
     {
-        return (std.azm*)((int)(_Pos * 140u) + *(int*)self);
+        return (std.SizeNameIdTuple*)((int)(_Pos * 140u) + *(int*)self);
     }
 
-    internal static unsafe uint VectorSize(std.aym* self)
+    internal static unsafe uint VectorSize(std.ShortNameIdTupleVector* self)
     {
         // Elements here are 50 bytes: a 48-byte name followed by a ushort id at offset 48.
         return (uint)((*(int*)((byte*)self + 4) - *(int*)self) / 50);
     }
 
-    internal static unsafe std.azr* VectorAt(std.aym* self, uint _Pos)
+    internal static unsafe std.ShortNameIdTuple* VectorAt(std.ShortNameIdTupleVector* self, uint _Pos)
     {
-        return (std.azr*)((int)(_Pos * 50u) + *(int*)self);
+        return (std.ShortNameIdTuple*)((int)(_Pos * 50u) + *(int*)self);
     }
 
-    internal static unsafe uint VectorSize(std.ayn* self)
+    internal static unsafe uint VectorSize(std.SizeVector* self)
     {
         // The elements are 8-byte tagSIZE values, so the byte span is shifted right by 3.
         return (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 3);
     }
 
-    internal static unsafe tagSIZE* VectorAt(std.ayn* self, uint _Pos)
+    internal static unsafe tagSIZE* VectorAt(std.SizeVector* self, uint _Pos)
     {
         return (tagSIZE*)((int)(_Pos * 8u) + *(int*)self);
     }
 
-    internal static unsafe string WStringToString(std.azc* native)
+    internal static unsafe string WStringToString(std.WideChars64* native)
     {
         return Module1.ggf(native);
     }
@@ -892,43 +892,43 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.azc* first, std.azc* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.WideChars64* first, std.WideChars64* last)
     {
         std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
     }
 
-    internal static unsafe void DestroyElements(std.azc* _First, std.azc* _Last, std.azd* _Al, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyElements(std.WideChars64* _First, std.WideChars64* _Last, std.WideChars64Allocator* _Al, std._Nonscalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.azh* first, std.azh* last)
-    {
-        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
-        return result;
-    }
-
-    internal static unsafe void DestroyElements(std.azh* _First, std.azh* _Last, std.azi* _Al, std._Nonscalar_ptr_iterator_tag category)
-    {
-    }
-
-    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.azm* first, std.azm* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.NameIdTuple* first, std.NameIdTuple* last)
     {
         std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
     }
 
-    internal static unsafe void DestroyElements(std.azm* _First, std.azm* _Last, std.azn* _Al, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyElements(std.NameIdTuple* _First, std.NameIdTuple* _Last, std.NameIdTupleAllocator* _Al, std._Nonscalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.azr* first, std.azr* last)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.SizeNameIdTuple* first, std.SizeNameIdTuple* last)
     {
         std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
     }
 
-    internal static unsafe void DestroyElements(std.azr* _First, std.azr* _Last, std.azs* _Al, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyElements(std.SizeNameIdTuple* _First, std.SizeNameIdTuple* _Last, std.SizeNameIdTupleAllocator* _Al, std._Nonscalar_ptr_iterator_tag category)
+    {
+    }
+
+    internal static unsafe std._Nonscalar_ptr_iterator_tag PointerCategory(std.ShortNameIdTuple* first, std.ShortNameIdTuple* last)
+    {
+        std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
+        return result;
+    }
+
+    internal static unsafe void DestroyElements(std.ShortNameIdTuple* _First, std.ShortNameIdTuple* _Last, std.ShortNameIdTupleAllocator* _Al, std._Nonscalar_ptr_iterator_tag category)
     {
     }
 
@@ -938,89 +938,89 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyElements(tagSIZE* _First, tagSIZE* _Last, std.azw* _Al, std._Nonscalar_ptr_iterator_tag category)
+    internal static unsafe void DestroyElements(tagSIZE* _First, tagSIZE* _Last, std.SizeAllocator* _Al, std._Nonscalar_ptr_iterator_tag category)
     {
     }
 
-    internal static unsafe IXVEVO.Interop.WinspoolerAgent.SizedItem ToSizedItem(std.azm* native, std.ayd tag)
+    internal static unsafe IXVEVO.Interop.WinspoolerAgent.SizedItem ToSizedItem(std.SizeNameIdTuple* native, std.SizedItemTag tag)
     {
         IXVEVO.Interop.WinspoolerAgent.SizedItem result;
         // The size comes from the two ints of the leading tagSIZE. The layout must match
         // TupleSize, TupleName and TupleId for this element type.
         Size size = new Size((double)(*(int*)native), (double)(*(int*)((byte*)native + 4)));
         result.Id = *(ushort*)((byte*)native + 136);
-        result.Name = Module1.ggf((std.azc*)((byte*)native + 8));
+        result.Name = Module1.ggf((std.WideChars64*)((byte*)native + 8));
         result.Size = size;
         return result;
     }
 
-    internal static unsafe IXVEVO.Interop.WinspoolerAgent.NamedItem ToNamedItem(std.azh* native, std.ayf tag)
+    internal static unsafe IXVEVO.Interop.WinspoolerAgent.NamedItem ToNamedItem(std.NameIdTuple* native, std.NamedItemTag tag)
     {
         IXVEVO.Interop.WinspoolerAgent.NamedItem result;
         result.Id = *(uint*)((byte*)native + 128);
-        result.Name = Module1.ggf((std.azc*)native);
+        result.Name = Module1.ggf((std.WideChars64*)native);
         return result;
     }
 
-    internal static unsafe IXVEVO.Interop.WinspoolerAgent.NamedItem ToNamedItem(std.azr* native, std.ayf tag)
+    internal static unsafe IXVEVO.Interop.WinspoolerAgent.NamedItem ToNamedItem(std.ShortNameIdTuple* native, std.NamedItemTag tag)
     {
         IXVEVO.Interop.WinspoolerAgent.NamedItem result;
         // The ushort id is widened to uint so that both NamedItem sources share one field type.
         result.Id = (uint)(*(ushort*)((byte*)native + 48));
-        result.Name = Module1.ghd((std.baa*)native);
+        result.Name = Module1.ghd((std.WideChars24*)native);
         return result;
     }
 
-    internal static unsafe void DestroyElement(std.azd* self, std.azc* _Ptr)
+    internal static unsafe void DestroyElement(std.WideChars64Allocator* self, std.WideChars64* _Ptr)
     {
     }
 
-    internal static unsafe void DestroyElement(std.azi* self, std.azh* _Ptr)
+    internal static unsafe void DestroyElement(std.NameIdTupleAllocator* self, std.NameIdTuple* _Ptr)
     {
     }
 
-    internal static unsafe void DestroyElement(std.azn* self, std.azm* _Ptr)
+    internal static unsafe void DestroyElement(std.SizeNameIdTupleAllocator* self, std.SizeNameIdTuple* _Ptr)
     {
     }
 
-    internal static unsafe void DestroyElement(std.azs* self, std.azr* _Ptr)
+    internal static unsafe void DestroyElement(std.ShortNameIdTupleAllocator* self, std.ShortNameIdTuple* _Ptr)
     {
     }
 
-    internal static unsafe void DestroyElement(std.azw* self, tagSIZE* _Ptr)
+    internal static unsafe void DestroyElement(std.SizeAllocator* self, tagSIZE* _Ptr)
     {
     }
 
-    internal static unsafe std.ayh* StringBegin(std.azc* self, std.ayh* result)
+    internal static unsafe std.WideChars64Iterator* StringBegin(std.WideChars64* self, std.WideChars64Iterator* result)
     {
         *(int*)result = (int)self;
         return result;
     }
 
-    internal static unsafe std.ayh* StringEnd(std.azc* self, std.ayh* result)
+    internal static unsafe std.WideChars64Iterator* StringEnd(std.WideChars64* self, std.WideChars64Iterator* result)
     {
         *(int*)result = (int)((byte*)self + 128);
         return result;
     }
 
-    internal static unsafe char* StringData(std.azc* self)
+    internal static unsafe char* StringData(std.WideChars64* self)
     {
         return (char*)self;
     }
 
-    internal static unsafe int IteratorDifference(std.ayh* self, std.ayh* _Right)
+    internal static unsafe int IteratorDifference(std.WideChars64Iterator* self, std.WideChars64Iterator* _Right)
     {
         // Iterators hold byte addresses, so the byte difference is halved to count characters.
         return (*(int*)self - *(int*)_Right) / 2;
     }
 
-    internal static unsafe std.ayh* ConstructIterator(std.ayh* self, char* _Parg, uint _Off)
+    internal static unsafe std.WideChars64Iterator* ConstructIterator(std.WideChars64Iterator* self, char* _Parg, uint _Off)
     {
         *(int*)self = (int)((byte*)_Parg + (int)_Off * 2);
         return self;
     }
 
-    internal static unsafe ushort* TupleId(std.azm* _Tuple)
+    internal static unsafe ushort* TupleId(std.SizeNameIdTuple* _Tuple)
     {
         return (ushort*)((byte*)_Tuple + 136);
     }
@@ -1030,17 +1030,17 @@ internal partial class Module1
         return native;
     }
 
-    internal static unsafe std.azc* TupleName(std.azm* _Tuple)
+    internal static unsafe std.WideChars64* TupleName(std.SizeNameIdTuple* _Tuple)
     {
-        return (std.azc*)((byte*)_Tuple + 8);
+        return (std.WideChars64*)((byte*)_Tuple + 8);
     }
 
-    internal static unsafe tagSIZE* TupleSize(std.azm* _Tuple)
+    internal static unsafe tagSIZE* TupleSize(std.SizeNameIdTuple* _Tuple)
     {
         return (tagSIZE*)_Tuple;
     }
 
-    internal static unsafe uint* TupleId(std.azh* _Tuple)
+    internal static unsafe uint* TupleId(std.NameIdTuple* _Tuple)
     {
         return (uint*)((byte*)_Tuple + 128);
     }
@@ -1050,38 +1050,38 @@ internal partial class Module1
         return native;
     }
 
-    internal static unsafe std.azc* TupleName(std.azh* _Tuple)
+    internal static unsafe std.WideChars64* TupleName(std.NameIdTuple* _Tuple)
     {
-        return (std.azc*)_Tuple;
+        return (std.WideChars64*)_Tuple;
     }
 
-    internal static unsafe ushort* TupleId(std.azr* _Tuple)
+    internal static unsafe ushort* TupleId(std.ShortNameIdTuple* _Tuple)
     {
         return (ushort*)((byte*)_Tuple + 48);
     }
 
-    internal static unsafe std.baa* TupleName(std.azr* _Tuple)
+    internal static unsafe std.WideChars24* TupleName(std.ShortNameIdTuple* _Tuple)
     {
-        return (std.baa*)_Tuple;
+        return (std.WideChars24*)_Tuple;
     }
 
-    internal static unsafe void TraitsDestroyElement(std.ayq* _Al, std.azc* _Ptr)
-    {
-    }
-
-    internal static unsafe void TraitsDestroyElement(std.ays* _Al, std.azh* _Ptr)
+    internal static unsafe void TraitsDestroyElement(std.WideChars64WrapAllocator* _Al, std.WideChars64* _Ptr)
     {
     }
 
-    internal static unsafe void TraitsDestroyElement(std.ayu* _Al, std.azm* _Ptr)
+    internal static unsafe void TraitsDestroyElement(std.NameIdTupleWrapAllocator* _Al, std.NameIdTuple* _Ptr)
     {
     }
 
-    internal static unsafe void TraitsDestroyElement(std.ayw* _Al, std.azr* _Ptr)
+    internal static unsafe void TraitsDestroyElement(std.SizeNameIdTupleWrapAllocator* _Al, std.SizeNameIdTuple* _Ptr)
     {
     }
 
-    internal static unsafe void TraitsDestroyElement(std.ayy* _Al, tagSIZE* _Ptr)
+    internal static unsafe void TraitsDestroyElement(std.ShortNameIdTupleWrapAllocator* _Al, std.ShortNameIdTuple* _Ptr)
+    {
+    }
+
+    internal static unsafe void TraitsDestroyElement(std.SizeWrapAllocator* _Al, tagSIZE* _Ptr)
     {
     }
 
@@ -1090,29 +1090,29 @@ internal partial class Module1
         return _Val;
     }
 
-    internal static unsafe std.ayi* StringBegin(std.baa* self, std.ayi* result)
+    internal static unsafe std.WideChars24Iterator* StringBegin(std.WideChars24* self, std.WideChars24Iterator* result)
     {
         *(int*)result = (int)self;
         return result;
     }
 
-    internal static unsafe std.ayi* StringEnd(std.baa* self, std.ayi* result)
+    internal static unsafe std.WideChars24Iterator* StringEnd(std.WideChars24* self, std.WideChars24Iterator* result)
     {
         *(int*)result = (int)((byte*)self + 48);
         return result;
     }
 
-    internal static unsafe char* StringData(std.baa* self)
+    internal static unsafe char* StringData(std.WideChars24* self)
     {
         return (char*)self;
     }
 
-    internal static unsafe int IteratorDifference(std.ayi* self, std.ayi* _Right)
+    internal static unsafe int IteratorDifference(std.WideChars24Iterator* self, std.WideChars24Iterator* _Right)
     {
         return (*(int*)self - *(int*)_Right) / 2;
     }
 
-    internal static unsafe std.ayi* ConstructIterator(std.ayi* self, char* _Parg, uint _Off)
+    internal static unsafe std.WideChars24Iterator* ConstructIterator(std.WideChars24Iterator* self, char* _Parg, uint _Off)
     {
         *(int*)self = (int)((byte*)_Parg + (int)_Off * 2);
         return self;
@@ -1140,44 +1140,44 @@ internal partial class Module1
         return current;
     }
 
-    internal static unsafe std.ayh* RewrapIterator(std.ayh* _Iter, char* _Right)
+    internal static unsafe std.WideChars64Iterator* RewrapIterator(std.WideChars64Iterator* _Iter, char* _Right)
     {
         *(int*)_Iter = (int)_Right;
         return _Iter;
     }
 
-    internal static unsafe void AllocatorDestroyElement(std.ayq* self, std.azc* _Ptr)
+    internal static unsafe void AllocatorDestroyElement(std.WideChars64WrapAllocator* self, std.WideChars64* _Ptr)
     {
     }
 
-    internal static unsafe void AllocatorDestroyElement(std.ays* self, std.azh* _Ptr)
+    internal static unsafe void AllocatorDestroyElement(std.NameIdTupleWrapAllocator* self, std.NameIdTuple* _Ptr)
     {
     }
 
-    internal static unsafe void AllocatorDestroyElement(std.ayu* self, std.azm* _Ptr)
+    internal static unsafe void AllocatorDestroyElement(std.SizeNameIdTupleWrapAllocator* self, std.SizeNameIdTuple* _Ptr)
     {
     }
 
-    internal static unsafe void AllocatorDestroyElement(std.ayw* self, std.azr* _Ptr)
+    internal static unsafe void AllocatorDestroyElement(std.ShortNameIdTupleWrapAllocator* self, std.ShortNameIdTuple* _Ptr)
     {
     }
 
-    internal static unsafe void AllocatorDestroyElement(std.ayy* self, tagSIZE* _Ptr)
+    internal static unsafe void AllocatorDestroyElement(std.SizeWrapAllocator* self, tagSIZE* _Ptr)
     {
     }
 
-    internal static unsafe std.ayh* SetIteratorPointer(std.ayh* self, char* _Right)
+    internal static unsafe std.WideChars64Iterator* SetIteratorPointer(std.WideChars64Iterator* self, char* _Right)
     {
         *(int*)self = (int)_Right;
         return self;
     }
 
-    internal static unsafe char* UnwrapIterator(std.ayh* self)
+    internal static unsafe char* UnwrapIterator(std.WideChars64Iterator* self)
     {
         return (char*)*(int*)self;
     }
 
-    internal static unsafe char* FindChar(char* _First, char* _Last, int* _Val, std.uw category)
+    internal static unsafe char* FindChar(char* _First, char* _Last, int* _Val, std.DispatchTag category)
     {
         if (_First != _Last)
         {
@@ -1194,19 +1194,19 @@ internal partial class Module1
         return _First;
     }
 
-    internal static unsafe std.ayi* RewrapIterator(std.ayi* _Iter, char* _Right)
+    internal static unsafe std.WideChars24Iterator* RewrapIterator(std.WideChars24Iterator* _Iter, char* _Right)
     {
         *(int*)_Iter = (int)_Right;
         return _Iter;
     }
 
-    internal static unsafe std.ayi* SetIteratorPointer(std.ayi* self, char* _Right)
+    internal static unsafe std.WideChars24Iterator* SetIteratorPointer(std.WideChars24Iterator* self, char* _Right)
     {
         *(int*)self = (int)_Right;
         return self;
     }
 
-    internal static unsafe char* UnwrapIterator(std.ayi* self)
+    internal static unsafe char* UnwrapIterator(std.WideChars24Iterator* self)
     {
         return (char*)*(int*)self;
     }

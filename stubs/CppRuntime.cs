@@ -43,7 +43,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::string::_Tidy(true, 0): size at 16, capacity at 20, inline buffer of 16.</summary>
-    internal static void cfj(std.ef* self, bool built, uint newSize)
+    internal static void cfj(std.NarrowString* self, bool built, uint newSize)
     {
         if (built && 16U <= *(uint*)((byte*)self + 20))
         {
@@ -55,7 +55,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::wstring::_Tidy(true, 0): size at 16, capacity at 20, inline buffer of 8.</summary>
-    internal static void cpe(std.fz* self, bool built, uint newSize)
+    internal static void cpe(std.WideString* self, bool built, uint newSize)
     {
         if (built && 8U <= *(uint*)((byte*)self + 20))
         {
@@ -67,7 +67,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::string::compare(off, n0, ptr, count).</summary>
-    internal static int cue(std.ef* self, uint off, uint n0, sbyte* ptr, uint count)
+    internal static int cue(std.NarrowString* self, uint off, uint n0, sbyte* ptr, uint count)
     {
         uint size = *(uint*)((byte*)self + 16);
         if (size < off)
@@ -90,9 +90,9 @@ internal unsafe partial class Module1
     /// <summary>
     /// _Tree_val::_Buyheadnode: a 20-byte node (left, parent, right, color, isnil) linked to itself.
     /// </summary>
-    internal static std.acn* czi(std.aco* self)
+    internal static std.UIntTreeNode* czi(std.UIntTreeNodes* self)
     {
-        std.acn* node = (std.acn*)@new(20U);
+        std.UIntTreeNode* node = (std.UIntTreeNode*)@new(20U);
         *(int*)node = (int)node;
         *(int*)((byte*)node + 4) = (int)node;
         *(int*)((byte*)node + 8) = (int)node;
@@ -102,9 +102,9 @@ internal unsafe partial class Module1
     }
 
     /// <summary>_Tree_val::_Buynode(val): a red, unlinked node holding the value at 16.</summary>
-    internal static std.acn* ddj(std.ack* self, uint* val)
+    internal static std.UIntTreeNode* ddj(std.UIntTreeStorage* self, uint* val)
     {
-        std.acn* node = (std.acn*)@new(20U);
+        std.UIntTreeNode* node = (std.UIntTreeNode*)@new(20U);
         *(int*)node = 0;
         *(int*)((byte*)node + 4) = 0;
         *(int*)((byte*)node + 8) = 0;
@@ -114,29 +114,29 @@ internal unsafe partial class Module1
         return node;
     }
 
-    internal static std.acn* ddk(std.ack* self, uint* val)
+    internal static std.UIntTreeNode* ddk(std.UIntTreeStorage* self, uint* val)
     {
         return ddj(self, val);
     }
 
     /// <summary>Stand-in for the tree assignment.</summary>
-    internal static void cvo(std.acc* self, std.acc* right)
+    internal static void cvo(std.UIntTree* self, std.UIntTree* right)
     {
     }
 
     /// <summary>Stand-in for the tree iterator step.</summary>
-    internal static void cwb(std.acq* self)
+    internal static void cwb(std.UIntTreeConstIterator* self)
     {
     }
 
     /// <summary>Tree const_iterator default constructor.</summary>
-    internal static void dbg(std.acq* self)
+    internal static void dbg(std.UIntTreeConstIterator* self)
     {
         *(int*)self = 0;
     }
 
     /// <summary>Stand-in for _Tree::_Insert_nohint; it inserts nothing.</summary>
-    internal static std.acb* dab(std.acc* self, std.acb* result, bool leftish, uint* val, std._Nil nil)
+    internal static std.UIntTreeInsertResult* dab(std.UIntTree* self, std.UIntTreeInsertResult* result, bool leftish, uint* val, std._Nil nil)
     {
         return result;
     }
@@ -150,24 +150,24 @@ internal unsafe partial class Module1
         return node;
     }
 
-    internal static std.age* czb(std.afy* self, std.age* next, std.age* prev)
+    internal static std.AuxListNode* czb(std.AuxListNodes* self, std.AuxListNode* next, std.AuxListNode* prev)
     {
-        return (std.age*)BuyListNode(16U, next, prev);
+        return (std.AuxListNode*)BuyListNode(16U, next, prev);
     }
 
-    internal static std.agc* czf(std.aga* self, std.agc* next, std.agc* prev)
+    internal static std.FontListNode* czf(std.FontListNodes* self, std.FontListNode* next, std.FontListNode* prev)
     {
-        return (std.agc*)BuyListNode(32U, next, prev);
+        return (std.FontListNode*)BuyListNode(32U, next, prev);
     }
 
-    internal static std.aic* dma(std.aia* self, std.aic* next, std.aic* prev)
+    internal static std.DjStringListNode* dma(std.DjStringListNodes* self, std.DjStringListNode* next, std.DjStringListNode* prev)
     {
-        return (std.aic*)BuyListNode(12U, next, prev);
+        return (std.DjStringListNode*)BuyListNode(12U, next, prev);
     }
 
-    internal static std.aif* dmb(std.aid* self, std.aif* next, std.aif* prev)
+    internal static std.AnalyzerListNode* dmb(std.AnalyzerListNodes* self, std.AnalyzerListNode* next, std.AnalyzerListNode* prev)
     {
-        return (std.aif*)BuyListNode(12U, next, prev);
+        return (std.AnalyzerListNode*)BuyListNode(12U, next, prev);
     }
 
     internal static std.RollListNode* dyy(std.RollListValue* self, std.RollListNode* next, std.RollListNode* prev)
@@ -196,22 +196,22 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 4) = 0;
     }
 
-    internal static void cxs(std.afp* self)
+    internal static void cxs(std.AuxList* self)
     {
         TidyList(self);
     }
 
-    internal static void cxv(std.afq* self)
+    internal static void cxv(std.FontList* self)
     {
         TidyList(self);
     }
 
-    internal static void diu(std.aho* self)
+    internal static void diu(std.DjStringList* self)
     {
         TidyList(self);
     }
 
-    internal static void dix(std.ahp* self)
+    internal static void dix(std.AnalyzerList* self)
     {
         TidyList(self);
     }
@@ -222,18 +222,18 @@ internal unsafe partial class Module1
     }
 
     /// <summary>Destructor of the base holding the node tree; it owns nothing of its own.</summary>
-    internal static void fym(std.aws* self)
+    internal static void fym(std.TreeBase* self)
     {
     }
 
     /// <summary>Reads a fixed wchar_t[64] up to its first null character.</summary>
-    internal static string ggf(std.azc* native)
+    internal static string ggf(std.WideChars64* native)
     {
         return ReadWideChars((char*)native, 64);
     }
 
     /// <summary>Reads a fixed wchar_t[24] up to its first null character.</summary>
-    internal static string ghd(std.baa* native)
+    internal static string ghd(std.WideChars24* native)
     {
         return ReadWideChars((char*)native, 24);
     }

@@ -44,23 +44,23 @@ namespace IXVEVO.Interop.Tests
             byte* block = stackalloc byte[140];
             WriteChars((char*)block, "Roll 1");
             *(uint*)(block + 128) = 70000U;
-            WinspoolerAgent.NamedItem named = Module1.ToNamedItem((std.azh*)block, default(std.ayf));
+            WinspoolerAgent.NamedItem named = Module1.ToNamedItem((std.NameIdTuple*)block, default(std.NamedItemTag));
             Assert.Equal(70000U, named.Id);
             Assert.Equal("Roll 1", named.Name);
 
             *(ushort*)(block + 48) = 7;
-            named = Module1.ToNamedItem((std.azr*)block, default(std.ayf));
+            named = Module1.ToNamedItem((std.ShortNameIdTuple*)block, default(std.NamedItemTag));
             Assert.Equal(7U, named.Id);
             Assert.Equal("Roll 1", named.Name);
             WriteChars((char*)block, new string('x', 24));
             *(ushort*)(block + 48) = 7;
-            Assert.Equal(new string('x', 24), Module1.ToNamedItem((std.azr*)block, default(std.ayf)).Name);
+            Assert.Equal(new string('x', 24), Module1.ToNamedItem((std.ShortNameIdTuple*)block, default(std.NamedItemTag)).Name);
 
             *(int*)block = 2100;
             *(int*)(block + 4) = 2970;
             WriteChars((char*)(block + 8), "A4");
             *(ushort*)(block + 136) = 9;
-            WinspoolerAgent.SizedItem sized = Module1.ToSizedItem((std.azm*)block, default(std.ayd));
+            WinspoolerAgent.SizedItem sized = Module1.ToSizedItem((std.SizeNameIdTuple*)block, default(std.SizedItemTag));
             Assert.Equal((ushort)9, sized.Id);
             Assert.Equal("A4", sized.Name);
             Assert.Equal(new Size(2100, 2970), sized.Size);
