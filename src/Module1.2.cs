@@ -244,7 +244,7 @@ internal unsafe partial class Module1
 
 	internal static void DestroyWideString(std.WideString* self)
 	{
-		cpe(self, true, 0U);
+		TidyString(self, true, 0U);
 	}
 
 	internal static std.WideCharWrapAllocator* InitWideCharAllocator(std.WideCharWrapAllocator* self)
@@ -507,7 +507,7 @@ internal unsafe partial class Module1
 		// and the fields already read zero.
 		if (0 != (*(int*)self))
 		{
-			gkl((std._Container_base0*)self);
+			OrphanAll((std._Container_base0*)self);
 			// All three pointers are cleared after the delete so a second tidy or destroy does
 			// nothing.
 			delete((void*)*(int*)(((byte*)self) + 0));
@@ -622,12 +622,12 @@ internal unsafe partial class Module1
 
 	internal static void DestroyPairString(std.IdStringPairSource* self)
 	{
-		glj((DjString*)(((byte*)self) + 4));
+		DestroyDjString((DjString*)(((byte*)self) + 4));
 	}
 
 	internal static void DestroyPairString(std.IdStringPair* self)
 	{
-		glj((DjString*)(((byte*)self) + 4));
+		DestroyDjString((DjString*)(((byte*)self) + 4));
 	}
 
 	internal static int CompareToCString(std.NarrowString* self, sbyte* _Ptr)
@@ -650,27 +650,27 @@ internal unsafe partial class Module1
 
 		// The length is counted up to the terminating zero, so _Ptr must be non-null and
 		// terminated; the string's own length comes from offset 16.
-		return cue(self, 0U, ((uint)(*(int*)(((byte*)self) + 16))), _Ptr, length);
+		return Compare(self, 0U, ((uint)(*(int*)(((byte*)self) + 16))), _Ptr, length);
 	}
 
 	internal static std.UIntSet* InitUIntSet(std.UIntSet* self)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czi((std.UIntTreeNodes*)self);
+		*(int*)(((byte*)self) + 0) = (int)BuyTreeHeadNode((std.UIntTreeNodes*)self);
 		return self;
 	}
 
 	internal static std.UIntSet* AssignUIntSet(std.UIntSet* self, std.UIntSet* _Right)
 	{
-		cvo((std.UIntTree*)self, (std.UIntTree*)_Right);
+		AssignTree((std.UIntTree*)self, (std.UIntTree*)_Right);
 		return self;
 	}
 
 	internal static std.UIntTreeInsertResult* InsertIntoUIntSet(std.UIntSet* self, std.UIntTreeInsertResult* result, uint* _Val)
 	{
-		// The false flag and bhm are passed straight through to dab along with the value.
-		dab((std.UIntTree*)self, result, false, _Val, bhm);
+		// The false flag and NilObject are passed straight through to InsertIntoTreeNoHint along with the value.
+		InsertIntoTreeNoHint((std.UIntTree*)self, result, false, _Val, NilObject);
 		return result;
 	}
 
@@ -687,7 +687,7 @@ internal unsafe partial class Module1
 
 	internal static std.UIntTreeIterator* IncrementTreeIterator(std.UIntTreeIterator* self)
 	{
-		cwb((std.UIntTreeConstIterator*)self);
+		IncrementTreeConstIterator((std.UIntTreeConstIterator*)self);
 		return self;
 	}
 
@@ -757,7 +757,7 @@ internal unsafe partial class Module1
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czb((std.AuxListNodes*)self, null, null);
+		*(int*)(((byte*)self) + 0) = (int)BuyListNode((std.AuxListNodes*)self, null, null);
 		return self;
 	}
 
@@ -765,7 +765,7 @@ internal unsafe partial class Module1
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czf((std.FontListNodes*)self, null, null);
+		*(int*)(((byte*)self) + 0) = (int)BuyListNode((std.FontListNodes*)self, null, null);
 		return self;
 	}
 
@@ -811,13 +811,13 @@ internal unsafe partial class Module1
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czi((std.UIntTreeNodes*)self);
+		*(int*)(((byte*)self) + 0) = (int)BuyTreeHeadNode((std.UIntTreeNodes*)self);
 		return self;
 	}
 
 	internal static std.UIntTreeInsertResult* InsertIntoTree(std.UIntTree* self, std.UIntTreeInsertResult* result, uint* _Val)
 	{
-		dab(self, result, false, _Val, bhm);
+		InsertIntoTreeNoHint(self, result, false, _Val, NilObject);
 		return result;
 	}
 
@@ -910,7 +910,7 @@ internal unsafe partial class Module1
 	{
 		if (0 != (*(int*)self))
 		{
-			gkl((std._Container_base0*)self);
+			OrphanAll((std._Container_base0*)self);
 			// The strings are destroyed before their block is deleted, since each may own its own
 			// heap buffer.
 			DestroyStrings(self, (std.NarrowString*)*(int*)(((byte*)self) + 0), (std.NarrowString*)*(int*)(((byte*)self) + 4));
@@ -971,14 +971,14 @@ internal unsafe partial class Module1
 
 	internal static void DestroyAuxList(std.AuxList* self)
 	{
-		cxs(self);
+		TidyList(self);
 	}
 
 	internal static std.AuxListValue* InitAuxListValue(std.AuxListValue* self, std.AuxListAllocator* _Al)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czb((std.AuxListNodes*)self, null, null);
+		*(int*)(((byte*)self) + 0) = (int)BuyListNode((std.AuxListNodes*)self, null, null);
 		return self;
 	}
 
@@ -994,14 +994,14 @@ internal unsafe partial class Module1
 
 	internal static void DestroyFontList(std.FontList* self)
 	{
-		cxv(self);
+		TidyList(self);
 	}
 
 	internal static std.FontListValue* InitFontListValue(std.FontListValue* self, std.FontListAllocator* _Al)
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czf((std.FontListNodes*)self, null, null);
+		*(int*)(((byte*)self) + 0) = (int)BuyListNode((std.FontListNodes*)self, null, null);
 		return self;
 	}
 
@@ -1056,7 +1056,7 @@ internal unsafe partial class Module1
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czi((std.UIntTreeNodes*)self);
+		*(int*)(((byte*)self) + 0) = (int)BuyTreeHeadNode((std.UIntTreeNodes*)self);
 		return self;
 	}
 
@@ -1119,7 +1119,7 @@ internal unsafe partial class Module1
 		{
 			do
 			{
-				cfj(current, true, 0U);
+				TidyString(current, true, 0U);
 				// Steps by the 24-byte element size; _First and _Last must belong to the same
 				// block so the loop reaches _Last exactly.
 				current = ((std.NarrowString*)(((byte*)current) + 24));
@@ -1160,7 +1160,7 @@ internal unsafe partial class Module1
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czb(self, null, null);
+		*(int*)(((byte*)self) + 0) = (int)BuyListNode(self, null, null);
 		return self;
 	}
 
@@ -1173,7 +1173,7 @@ internal unsafe partial class Module1
 	{
 		*(int*)(((byte*)self) + 0) = 0;
 		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)czf(self, null, null);
+		*(int*)(((byte*)self) + 0) = (int)BuyListNode(self, null, null);
 		return self;
 	}
 

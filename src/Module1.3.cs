@@ -21,7 +21,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = (int)czi((std.UIntTreeNodes*)self);
+        *(int*)self = (int)BuyTreeHeadNode((std.UIntTreeNodes*)self);
         return self;
     }
 
@@ -53,14 +53,14 @@ internal partial class Module1
         std.IdStringPair* value = (std.IdStringPair*)((nint)_Pnode + 8);
         // The string is destroyed before the node memory is freed. Reversing these two calls would
         // read freed memory.
-        glj((DjString*)((nint)value + 4));
+        DestroyDjString((DjString*)((nint)value + 4));
         delete((void*)_Pnode);
     }
 
     internal static unsafe std.AuxListNode* BuyHeadNode(std.AuxListNodes* self)
     {
         // Null is passed for both link arguments when the head node is created.
-        return czb(self, null, null);
+        return BuyListNode(self, null, null);
     }
 
     internal static unsafe std.AuxListNodeAllocator* GetAllocator(std.AuxListNodes* self, std.AuxListNodeAllocator* result)
@@ -97,15 +97,15 @@ internal partial class Module1
 
     internal static unsafe void FreeNode(std.FontListValue* self, std.FontListNode* _Pnode)
     {
-        // The font attribute at offset 8 is torn down with flag 0, so ddh is not asked to free it.
+        // The font attribute at offset 8 is torn down with flag 0, so DeletingDestructor is not asked to free it.
         // The node block itself is freed on the next line.
-        ddh((IAnalysisManager.SysFontAttrib*)((nint)_Pnode + 8), 0u);
+        DeletingDestructor((IAnalysisManager.SysFontAttrib*)((nint)_Pnode + 8), 0u);
         delete((void*)_Pnode);
     }
 
     internal static unsafe std.FontListNode* BuyHeadNode(std.FontListNodes* self)
     {
-        return czf(self, null, null);
+        return BuyListNode(self, null, null);
     }
 
     internal static unsafe std.FontListNodeAllocator* GetAllocator(std.FontListNodes* self, std.FontListNodeAllocator* result)
@@ -146,7 +146,7 @@ internal partial class Module1
     {
         *(int*)self = 0;
         *(int*)((nint)self + 4) = 0;
-        *(int*)self = (int)czi(self);
+        *(int*)self = (int)BuyTreeHeadNode(self);
         return self;
     }
 
@@ -199,7 +199,7 @@ internal partial class Module1
 
     internal static unsafe std.AuxListNode* Allocate(std.AuxListNodeAllocator* self, uint _Count)
     {
-        // A zero count returns null without calling @new. Null also comes back after gky on an
+        // A zero count returns null without calling @new. Null also comes back after ThrowBadAlloc on an
         // oversize count or a failed @new, so only the count tells the two cases apart.
         void* memory = null;
         if (_Count != 0u)
@@ -209,14 +209,14 @@ internal partial class Module1
             // smaller block.
             if (_Count > 268435455u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             // The bound check above guarantees this product stays below 2^32.
             memory = @new(_Count * 16u);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -237,14 +237,14 @@ internal partial class Module1
             // uint, so the product below cannot wrap.
             if (_Count > 134217727u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             // Safe from wrap because of the 134217727 check.
             memory = @new(_Count * 32u);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -265,14 +265,14 @@ internal partial class Module1
             // and wrap.
             if (_Count > 214748364u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             // Cannot wrap, since _Count is at most 214748364.
             memory = @new(_Count * 20u);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -287,13 +287,13 @@ internal partial class Module1
             // Same 16-byte bound as the other AuxListNode allocators.
             if (_Count > 268435455u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             memory = @new(_Count * 16u);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -308,13 +308,13 @@ internal partial class Module1
             // Same 32-byte bound as the other FontListNode allocators.
             if (_Count > 134217727u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             memory = @new(_Count * 32u);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -329,13 +329,13 @@ internal partial class Module1
             // Same 20-byte bound as the other UIntTreeNode allocators.
             if (_Count > 214748364u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             memory = @new(_Count * 20u);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -353,7 +353,7 @@ internal partial class Module1
     internal static unsafe std.IdStringPair* ConstructPair(std.IdStringPair* self, std.IdStringPairSource* _Right)
     {
         *(int*)self = *(int*)_Right;
-        gli((DjString*)((nint)self + 4), (DjString*)((nint)_Right + 4));
+        CopyDjString((DjString*)((nint)self + 4), (DjString*)((nint)_Right + 4));
         return self;
     }
 
@@ -405,7 +405,7 @@ internal partial class Module1
         // loop steps past it. Equal pointers form an empty range and nothing is destroyed.
         while ((nint)current != (nint)_Last)
         {
-            cfj(current, true, 0u);
+            TidyString(current, true, 0u);
             current = (std.NarrowString*)((nint)current + 24);
         }
     }
@@ -447,7 +447,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Destroy(std.AuxListNodeAllocator* self, std.IdStringPair* _Ptr)
     {
-        glj((DjString*)((nint)_Ptr + 4));
+        DestroyDjString((DjString*)((nint)_Ptr + 4));
     }
 
     internal static unsafe IAnalysisManager.SysFontAttrib* Move(IAnalysisManager.SysFontAttrib* _Val)
@@ -459,7 +459,7 @@ internal partial class Module1
     {
         // Flag 0 tears the attribute down without freeing its storage. The storage belongs to the
         // node.
-        ddh(_Ptr, 0u);
+        DeletingDestructor(_Ptr, 0u);
     }
 
     internal static unsafe void Construct(std.AuxListNodeAllocator* self, std.AuxListNode** _Ptr, std.AuxListNode** value)
@@ -532,13 +532,13 @@ internal partial class Module1
         {
             if (_Count > 268435455u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             memory = @new(_Count * 16u);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -552,13 +552,13 @@ internal partial class Module1
         {
             if (_Count > 134217727u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             memory = @new(_Count * 32u);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -572,13 +572,13 @@ internal partial class Module1
         {
             if (_Count > 214748364u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             memory = @new(_Count * 20u);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -591,7 +591,7 @@ internal partial class Module1
 
     internal static unsafe std.UIntTreeIterator* InitBase(std.UIntTreeIterator* self)
     {
-        dbg((std.UIntTreeConstIterator*)self);
+        InitTreeConstIterator((std.UIntTreeConstIterator*)self);
         return self;
     }
 
@@ -637,7 +637,7 @@ internal partial class Module1
     internal static unsafe std.IdStringPairSource* ConstructPair(std.IdStringPairSource* self, int* _Val1, DjString* _Val2)
     {
         *(int*)self = *_Val1;
-        gli((DjString*)((nint)self + 4), _Val2);
+        CopyDjString((DjString*)((nint)self + 4), _Val2);
         return self;
     }
 
@@ -672,7 +672,7 @@ internal partial class Module1
         // Same 24-byte stride and exact-end rule as the three-argument overload.
         while ((nint)_First != (nint)_Last)
         {
-            cfj(_First, true, 0u);
+            TidyString(_First, true, 0u);
             _First = (std.NarrowString*)((nint)_First + 24);
         }
     }
@@ -692,12 +692,12 @@ internal partial class Module1
 
     internal static unsafe void TraitsDestroy(std.AuxListNodeWrapAllocator* _Al, std.IdStringPair* _Ptr)
     {
-        glj((DjString*)((nint)_Ptr + 4));
+        DestroyDjString((DjString*)((nint)_Ptr + 4));
     }
 
     internal static unsafe void TraitsDestroy(std.FontListNodeWrapAllocator* _Al, IAnalysisManager.SysFontAttrib* _Ptr)
     {
-        ddh(_Ptr, 0u);
+        DeletingDestructor(_Ptr, 0u);
     }
 
     internal static unsafe std.AuxListNode** Forward(std.AuxListNode** _Arg)
@@ -800,7 +800,7 @@ internal partial class Module1
 
     internal static unsafe void Construct(std.AuxListNodeAllocator* self, std.IdStringPair* _Ptr, std.IdStringPair* value)
     {
-        // The int is written before gli copies the string. If gli throws, the int is already in
+        // The int is written before CopyDjString copies the string. If CopyDjString throws, the int is already in
         // place when the finally runs.
         bool constructed = false;
         try
@@ -808,7 +808,7 @@ internal partial class Module1
             if (_Ptr != null)
             {
                 *(int*)_Ptr = *(int*)value;
-                gli((DjString*)((nint)_Ptr + 4), (DjString*)((nint)value + 4));
+                CopyDjString((DjString*)((nint)_Ptr + 4), (DjString*)((nint)value + 4));
             }
             constructed = true;
         }
@@ -823,7 +823,7 @@ internal partial class Module1
 
     internal static unsafe std.UIntTreeNode* BuyNode(std.UIntTree* self, std._Nil nil, uint* _Val)
     {
-        return ddj((std.UIntTreeStorage*)self, _Val);
+        return BuyTreeNode((std.UIntTreeStorage*)self, _Val);
     }
 
     internal static unsafe std.UIntTreeIterator* Forward(std.UIntTreeIterator* _Arg)
@@ -852,7 +852,7 @@ internal partial class Module1
     {
         // Only the uint at offset 16 of the source node is passed on. The tags and the int
         // argument are ignored.
-        return ddk((std.UIntTreeStorage*)self, (uint*)((nint)_Rootnode + 16));
+        return BuyTreeNodeCopy((std.UIntTreeStorage*)self, (uint*)((nint)_Rootnode + 16));
     }
 
     internal static unsafe void Destroy(std.UIntTreeNodeWrapAllocator* self, uint* _Ptr)
@@ -865,9 +865,9 @@ internal partial class Module1
 
     internal static unsafe void Destroy(std.StringAllocator* self, std.NarrowString* _Ptr)
     {
-        // cfj is passed true and 0. The element's own memory is not freed here; DestroyRange
+        // TidyString is passed true and 0. The element's own memory is not freed here; DestroyRange
         // relies on that when it walks an array.
-        cfj(_Ptr, true, 0u);
+        TidyString(_Ptr, true, 0u);
     }
 
     internal static unsafe void Destroy(std.AuxListNodeWrapAllocator* self, std.AuxListNode** _Ptr)
@@ -880,12 +880,12 @@ internal partial class Module1
 
     internal static unsafe void Destroy(std.AuxListNodeWrapAllocator* self, std.IdStringPair* _Ptr)
     {
-        glj((DjString*)((nint)_Ptr + 4));
+        DestroyDjString((DjString*)((nint)_Ptr + 4));
     }
 
     internal static unsafe void Destroy(std.FontListNodeWrapAllocator* self, IAnalysisManager.SysFontAttrib* _Ptr)
     {
-        ddh(_Ptr, 0u);
+        DeletingDestructor(_Ptr, 0u);
     }
 
     internal static unsafe void Construct(std.AuxListNodeWrapAllocator* self, std.AuxListNode** _Ptr, std.AuxListNode** value)
@@ -950,7 +950,7 @@ internal partial class Module1
 
     internal static unsafe void* DeletingDestructor(std.IdStringPair* self, uint flags)
     {
-        glj((DjString*)((nint)self + 4));
+        DestroyDjString((DjString*)((nint)self + 4));
         // Only bit 0 of flags decides whether the memory is released, and the string is destroyed
         // either way. When bit 0 is set, the returned pointer no longer refers to live memory.
         if ((flags & 1u) != 0u)
@@ -968,7 +968,7 @@ internal partial class Module1
             if (_Ptr != null)
             {
                 *(int*)_Ptr = *(int*)value;
-                gli((DjString*)((nint)_Ptr + 4), (DjString*)((nint)value + 4));
+                CopyDjString((DjString*)((nint)_Ptr + 4), (DjString*)((nint)value + 4));
             }
             constructed = true;
         }
@@ -983,7 +983,7 @@ internal partial class Module1
 
     internal static unsafe void TraitsDestroy(std.StringWrapAllocator* _Al, std.NarrowString* _Ptr)
     {
-        cfj(_Ptr, true, 0u);
+        TidyString(_Ptr, true, 0u);
     }
 
     internal static unsafe void FreeNode(std.UIntTreeStorage* self, std.UIntTreeNode* _Pnode)
@@ -999,7 +999,7 @@ internal partial class Module1
             if (_Ptr != null)
             {
                 *(int*)_Ptr = *(int*)value;
-                gli((DjString*)((nint)_Ptr + 4), (DjString*)((nint)value + 4));
+                CopyDjString((DjString*)((nint)_Ptr + 4), (DjString*)((nint)value + 4));
             }
             constructed = true;
         }
@@ -1059,21 +1059,21 @@ internal partial class Module1
 
     internal static unsafe void Destroy(std.StringWrapAllocator* self, std.NarrowString* _Ptr)
     {
-        cfj(_Ptr, true, 0u);
+        TidyString(_Ptr, true, 0u);
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.IdStringPair* ConstructPair(std.IdStringPair* self, std.IdStringPair* source)
     {
         *(int*)self = *(int*)source;
-        gli((DjString*)((nint)self + 4), (DjString*)((nint)source + 4));
+        CopyDjString((DjString*)((nint)self + 4), (DjString*)((nint)source + 4));
         return self;
     }
 
     internal static unsafe void* DeletingDestructor(std.NarrowString* self, uint flags)
     {
-        cfj(self, true, 0u);
-        // cfj always runs, and bit 0 alone decides whether the block is also freed. Other flag
+        TidyString(self, true, 0u);
+        // TidyString always runs, and bit 0 alone decides whether the block is also freed. Other flag
         // bits have no effect.
         if ((flags & 1u) != 0u)
         {
@@ -1293,8 +1293,8 @@ internal partial class Module1
 
     internal static unsafe void DestroyList(std.DjStringList* self)
     {
-        // diu receives the whole list object. Its head is not freed here.
-        diu(self);
+        // TidyList receives the whole list object. Its head is not freed here.
+        TidyList(self);
     }
 
     internal static unsafe void FreeHead(std.DjStringListNodes* self)
@@ -1309,7 +1309,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyList(std.AnalyzerList* self)
     {
-        dix(self);
+        TidyList(self);
     }
 
     internal static unsafe void FreeHead(std.AnalyzerListNodes* self)
@@ -1365,14 +1365,14 @@ internal partial class Module1
             // byte size fits in a uint.
             if (_Count > 1073741823u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             // << 2 multiplies by 4, the size of each uint, and cannot wrap after the bound check.
             memory = @new(_Count << 2);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -1434,13 +1434,13 @@ internal partial class Module1
             // Same 4-byte element bound as the UIntAllocator.
             if (_Count > 1073741823u)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             memory = @new(_Count << 2);
             if (memory == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
@@ -1450,7 +1450,7 @@ internal partial class Module1
     internal static unsafe void FreeNode(std.DjStringListValue* self, std.DjStringListNode* _Pnode)
     {
         // The string value at offset 8 must be destroyed before its node is deleted.
-        glj((DjString*)((nint)_Pnode + 8));
+        DestroyDjString((DjString*)((nint)_Pnode + 8));
         delete((void*)_Pnode);
     }
 

@@ -10,81 +10,81 @@ internal partial class Module1
     /// <summary>
     /// Stores the node pointer as the iterator's only word. The list argument is not used.
     /// </summary>
-    internal static unsafe std.DjStringListUncheckedIterator* djm(std.DjStringListUncheckedIterator* self, std.DjStringListNode* _Pnode, std.DjStringListReference* _Plist)
+    internal static unsafe std.DjStringListUncheckedIterator* MakeIterator(std.DjStringListUncheckedIterator* self, std.DjStringListNode* _Pnode, std.DjStringListReference* _Plist)
     {
         *(std.DjStringListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe std.AnalyzerListUncheckedIterator* djn(std.AnalyzerListUncheckedIterator* self, std.AnalyzerListNode* _Pnode, std.AnalyzerListReference* _Plist)
+    internal static unsafe std.AnalyzerListUncheckedIterator* MakeIterator(std.AnalyzerListUncheckedIterator* self, std.AnalyzerListNode* _Pnode, std.AnalyzerListReference* _Plist)
     {
         *(std.AnalyzerListNode**)self = _Pnode;
         return self;
     }
 
-    internal static unsafe uint djo(std.UIntWrapAllocator* _Al)
+    internal static unsafe uint TraitsMaxSize(std.UIntWrapAllocator* _Al)
     {
-        // Same 4-byte element limit that dke enforces.
+        // Same 4-byte element limit that Allocate(uint, uint*) enforces.
         return 1073741823u;
     }
 
-    internal static unsafe std.DjStringListNodeAllocator* djp(std.DjStringListNodeAllocator* self)
+    internal static unsafe std.DjStringListNodeAllocator* ConstructAllocator(std.DjStringListNodeAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void djq(std.DjStringListNodeWrapAllocator* self, std.DjStringListNode* _Ptr, uint unused)
+    internal static unsafe void Deallocate(std.DjStringListNodeWrapAllocator* self, std.DjStringListNode* _Ptr, uint unused)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.AnalyzerListNodeAllocator* djr(std.AnalyzerListNodeAllocator* self)
+    internal static unsafe std.AnalyzerListNodeAllocator* ConstructAllocator(std.AnalyzerListNodeAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void djs(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNode* _Ptr, uint unused)
+    internal static unsafe void Deallocate(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNode* _Ptr, uint unused)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe uint djt(std.UIntWrapAllocator* self)
+    internal static unsafe uint MaxSize(std.UIntWrapAllocator* self)
     {
         return 1073741823u;
     }
 
-    internal static unsafe std.DjStringListNodeWrapAllocator* dju(std.DjStringListNodeWrapAllocator* self)
+    internal static unsafe std.DjStringListNodeWrapAllocator* ConstructAllocator(std.DjStringListNodeWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.AnalyzerListNodeWrapAllocator* djv(std.AnalyzerListNodeWrapAllocator* self)
+    internal static unsafe std.AnalyzerListNodeWrapAllocator* ConstructAllocator(std.AnalyzerListNodeWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.DjStringListNode** dka(std.DjStringListNode** _Val)
+    internal static unsafe std.DjStringListNode** AddressOf(std.DjStringListNode** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void dkb(std.DjStringListNodeAllocator* self, std.DjStringListNode** _Ptr)
+    internal static unsafe void Destroy(std.DjStringListNodeAllocator* self, std.DjStringListNode** _Ptr)
     {
     }
 
-    internal static unsafe std.AnalyzerListNode** dkc(std.AnalyzerListNode** _Val)
+    internal static unsafe std.AnalyzerListNode** AddressOf(std.AnalyzerListNode** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void dkd(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNode** _Ptr)
+    internal static unsafe void Destroy(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNode** _Ptr)
     {
     }
 
     /// <summary>
-    /// Allocates _Count 4-byte uints. A zero count returns null without calling gky.
+    /// Allocates _Count 4-byte uints. A zero count returns null without calling ThrowBadAlloc.
     /// </summary>
-    internal static unsafe uint* dke(uint _Count, uint* unused)
+    internal static unsafe uint* Allocate(uint _Count, uint* unused)
     {
         void* _Ptr = null;
 
@@ -94,57 +94,57 @@ internal partial class Module1
             // bits. For example, 1073741823 * 4 = 4294967292.
             if (1073741823u < _Count)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             _Ptr = @new(_Count * 4);
             if (_Ptr == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
         return (uint*)_Ptr;
     }
 
-    internal static unsafe DjString* dkf(DjString* _Val)
+    internal static unsafe DjString* AddressOf(DjString* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void dkg(std.DjStringListNodeAllocator* self, DjString* _Ptr)
+    internal static unsafe void Destroy(std.DjStringListNodeAllocator* self, DjString* _Ptr)
     {
-        glj(_Ptr);
+        DestroyDjString(_Ptr);
     }
 
-    internal static unsafe IAnalyzer** dkh(IAnalyzer** _Val)
+    internal static unsafe IAnalyzer** AddressOf(IAnalyzer** _Val)
     {
         return _Val;
     }
 
-    internal static unsafe void dki(std.AnalyzerListNodeAllocator* self, IAnalyzer** _Ptr)
+    internal static unsafe void Destroy(std.AnalyzerListNodeAllocator* self, IAnalyzer** _Ptr)
     {
     }
 
-    internal static unsafe uint* dko(uint* unused)
+    internal static unsafe uint* NullPointer(uint* unused)
     {
         return null;
     }
 
-    internal static unsafe void dkq(std.DjStringListNodeWrapAllocator* _Al, std.DjStringListNode** _Ptr)
+    internal static unsafe void TraitsDestroy(std.DjStringListNodeWrapAllocator* _Al, std.DjStringListNode** _Ptr)
     {
     }
 
-    internal static unsafe void dkr(std.AnalyzerListNodeWrapAllocator* _Al, std.AnalyzerListNode** _Ptr)
+    internal static unsafe void TraitsDestroy(std.AnalyzerListNodeWrapAllocator* _Al, std.AnalyzerListNode** _Ptr)
     {
     }
 
-    internal static unsafe void dks(std.DjStringListNodeWrapAllocator* _Al, DjString* _Ptr)
+    internal static unsafe void TraitsDestroy(std.DjStringListNodeWrapAllocator* _Al, DjString* _Ptr)
     {
-        glj(_Ptr);
+        DestroyDjString(_Ptr);
     }
 
-    internal static unsafe void dkt(std.AnalyzerListNodeWrapAllocator* _Al, IAnalyzer** _Ptr)
+    internal static unsafe void TraitsDestroy(std.AnalyzerListNodeWrapAllocator* _Al, IAnalyzer** _Ptr)
     {
     }
 
@@ -152,7 +152,7 @@ internal partial class Module1
     /// Writes the same value *_Val into _Count consecutive slots and returns one past the last one
     /// written. A zero count writes nothing and returns _Dest unchanged.
     /// </summary>
-    internal static unsafe uint* dku(uint* _Dest, uint _Count, uint* _Val)
+    internal static unsafe uint* FillN(uint* _Dest, uint _Count, uint* _Val)
     {
         while (_Count > 0)
         {
@@ -163,30 +163,30 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe void dkv(std.DjStringListNodeWrapAllocator* self, std.DjStringListNode** _Ptr)
+    internal static unsafe void Destroy(std.DjStringListNodeWrapAllocator* self, std.DjStringListNode** _Ptr)
     {
     }
 
-    internal static unsafe void dkw(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNode** _Ptr)
+    internal static unsafe void Destroy(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNode** _Ptr)
     {
     }
 
-    internal static unsafe void dkx(std.DjStringListNodeWrapAllocator* self, DjString* _Ptr)
+    internal static unsafe void Destroy(std.DjStringListNodeWrapAllocator* self, DjString* _Ptr)
     {
-        glj(_Ptr);
+        DestroyDjString(_Ptr);
     }
 
-    internal static unsafe void dky(std.AnalyzerListNodeWrapAllocator* self, IAnalyzer** _Ptr)
+    internal static unsafe void Destroy(std.AnalyzerListNodeWrapAllocator* self, IAnalyzer** _Ptr)
     {
     }
 
     /// <summary>
-    /// Destroys the string through glj. Bit 0 of _Flags also frees its storage, so the caller must
+    /// Destroys the string through DestroyDjString. Bit 0 of _Flags also frees its storage, so the caller must
     /// not touch self after passing 1. The pointer is returned either way.
     /// </summary>
-    internal static unsafe void* dkz(DjString* self, uint _Flags)
+    internal static unsafe void* DeletingDestructor(DjString* self, uint _Flags)
     {
-        glj(self);
+        DestroyDjString(self);
         if ((_Flags & 1u) != 0)
         {
             delete(self);
@@ -194,103 +194,103 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std._Container_base0* dla(std._Iterator_base0* self)
+    internal static unsafe std._Container_base0* GetContainer(std._Iterator_base0* self)
     {
         return null;
     }
 
-    internal static unsafe std.DjStringListConstIterator* dhq(std.DjStringList* self, std.DjStringListConstIterator* result)
+    internal static unsafe std.DjStringListConstIterator* CopyIterator(std.DjStringList* self, std.DjStringListConstIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
     /// <summary>
-    /// Zeroes both words before dma runs, so the head is never read uninitialized. The node dma
+    /// Zeroes both words before BuyListNode runs, so the head is never read uninitialized. The node BuyListNode
     /// returns then becomes word 0.
     /// </summary>
-    internal static unsafe std.DjStringListValue* dlm(std.DjStringListValue* self, std.DjStringListAllocator* _Al)
+    internal static unsafe std.DjStringListValue* ConstructList(std.DjStringListValue* self, std.DjStringListAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
-        *(std.DjStringListNode**)self = dma((std.DjStringListNodes*)self, null, null);
+        *(std.DjStringListNode**)self = BuyListNode((std.DjStringListNodes*)self, null, null);
         return self;
     }
 
-    internal static unsafe std.DjStringListNodeAllocator* dln(std.DjStringListNodeAllocator* self, std.DjStringListNodeAllocator* result)
+    internal static unsafe std.DjStringListNodeAllocator* CopyAllocator(std.DjStringListNodeAllocator* self, std.DjStringListNodeAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe std.AnalyzerListConstIterator* dht(std.AnalyzerList* self, std.AnalyzerListConstIterator* result)
+    internal static unsafe std.AnalyzerListConstIterator* CopyIterator(std.AnalyzerList* self, std.AnalyzerListConstIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
     /// <summary>
-    /// Same two-step setup as dlm, using dmb for the second node type.
+    /// Same two-step setup as the DjStringListValue ConstructList, for the second node type.
     /// </summary>
-    internal static unsafe std.AnalyzerListValue* dlo(std.AnalyzerListValue* self, std.AnalyzerListAllocator* _Al)
+    internal static unsafe std.AnalyzerListValue* ConstructList(std.AnalyzerListValue* self, std.AnalyzerListAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
-        *(std.AnalyzerListNode**)self = dmb((std.AnalyzerListNodes*)self, null, null);
+        *(std.AnalyzerListNode**)self = BuyListNode((std.AnalyzerListNodes*)self, null, null);
         return self;
     }
 
-    internal static unsafe std.AnalyzerListNodeAllocator* dlp(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNodeAllocator* result)
+    internal static unsafe std.AnalyzerListNodeAllocator* CopyAllocator(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNodeAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe std.DjStringListNodes* dlq(std.DjStringListNodes* self, std.DjStringListAllocator* _Al)
+    internal static unsafe std.DjStringListNodes* ConstructList(std.DjStringListNodes* self, std.DjStringListAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
-        *(std.DjStringListNode**)self = dma(self, null, null);
+        *(std.DjStringListNode**)self = BuyListNode(self, null, null);
         return self;
     }
 
-    internal static unsafe std.DjStringListNodeAllocator* djp(std.DjStringListNodeAllocator* self, std.DjStringListNodeWrapAllocator* _Right)
+    internal static unsafe std.DjStringListNodeAllocator* ConstructAllocator(std.DjStringListNodeAllocator* self, std.DjStringListNodeWrapAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe std.DjStringListNodeWrapAllocator* dlr(std.DjStringListNodeWrapAllocator* self, std.DjStringListNodeWrapAllocator* _Al)
+    internal static unsafe std.DjStringListNodeWrapAllocator* ConvertAllocator(std.DjStringListNodeWrapAllocator* self, std.DjStringListNodeWrapAllocator* _Al)
     {
         return self;
     }
 
-    internal static unsafe std.AnalyzerListNodes* dls(std.AnalyzerListNodes* self, std.AnalyzerListAllocator* _Al)
+    internal static unsafe std.AnalyzerListNodes* ConstructList(std.AnalyzerListNodes* self, std.AnalyzerListAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
-        *(std.AnalyzerListNode**)self = dmb(self, null, null);
+        *(std.AnalyzerListNode**)self = BuyListNode(self, null, null);
         return self;
     }
 
-    internal static unsafe std.AnalyzerListNodeAllocator* djr(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNodeWrapAllocator* _Right)
+    internal static unsafe std.AnalyzerListNodeAllocator* ConstructAllocator(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNodeWrapAllocator* _Right)
     {
         return self;
     }
 
-    internal static unsafe std.AnalyzerListNodeWrapAllocator* dlt(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNodeWrapAllocator* _Al)
+    internal static unsafe std.AnalyzerListNodeWrapAllocator* ConvertAllocator(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNodeWrapAllocator* _Al)
     {
         return self;
     }
 
-    internal static unsafe std.DjStringListNode* dlu(std.DjStringListNodes* self)
+    internal static unsafe std.DjStringListNode* BuyHeadNode(std.DjStringListNodes* self)
     {
-        return dma(self, null, null);
+        return BuyListNode(self, null, null);
     }
 
-    internal static unsafe std.DjStringListNodeWrapAllocator* dlv(std.DjStringListNodeWrapAllocator* self, std.DjStringListNodeWrapAllocator* result)
+    internal static unsafe std.DjStringListNodeWrapAllocator* CopyAllocator(std.DjStringListNodeWrapAllocator* self, std.DjStringListNodeWrapAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe std.DjStringListNodeWrapAllocator* dju(std.DjStringListNodeWrapAllocator* self, std.DjStringListNodeWrapAllocator* other)
+    internal static unsafe std.DjStringListNodeWrapAllocator* ConstructAllocator(std.DjStringListNodeWrapAllocator* self, std.DjStringListNodeWrapAllocator* other)
     {
         return self;
     }
@@ -298,29 +298,29 @@ internal partial class Module1
     /// <summary>
     /// Empty state for a two-word object: both words are null, and no node is allocated.
     /// </summary>
-    internal static unsafe std.DjStringListReference* dlw(std.DjStringListReference* self)
+    internal static unsafe std.DjStringListReference* InitList(std.DjStringListReference* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
         return self;
     }
 
-    internal static unsafe std.AnalyzerListNode* dlx(std.AnalyzerListNodes* self)
+    internal static unsafe std.AnalyzerListNode* BuyHeadNode(std.AnalyzerListNodes* self)
     {
-        return dmb(self, null, null);
+        return BuyListNode(self, null, null);
     }
 
-    internal static unsafe std.AnalyzerListNodeWrapAllocator* dly(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNodeWrapAllocator* result)
+    internal static unsafe std.AnalyzerListNodeWrapAllocator* CopyAllocator(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNodeWrapAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe std.AnalyzerListNodeWrapAllocator* djv(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNodeWrapAllocator* other)
+    internal static unsafe std.AnalyzerListNodeWrapAllocator* ConstructAllocator(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNodeWrapAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.AnalyzerListReference* dlz(std.AnalyzerListReference* self)
+    internal static unsafe std.AnalyzerListReference* InitList(std.AnalyzerListReference* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -328,10 +328,10 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Allocates room for _Count elements of 12 bytes each. dmd, dme, dmf, dmp and dmq repeat the
-    /// same bound and size, so a change to the element size must be made in all six.
+    /// Allocates room for _Count elements of 12 bytes each. The five other 12-byte Allocate overloads
+    /// repeat the same bound and size, so a change to the element size must be made in all six.
     /// </summary>
-    internal static unsafe std.DjStringListNode* dmc(std.DjStringListNodeAllocator* self, uint _Count)
+    internal static unsafe std.DjStringListNode* Allocate(std.DjStringListNodeAllocator* self, uint _Count)
     {
         void* _Ptr = null;
 
@@ -344,23 +344,23 @@ internal partial class Module1
             // 2^32.
             if (357913941u < _Count)
             {
-                // gky is called before returning null on an oversize request, so an oversize
+                // ThrowBadAlloc is called before returning null on an oversize request, so an oversize
                 // request and an allocation failure both reach the same handler.
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             // The multiplication cannot overflow here because the bound check above runs first.
             _Ptr = @new(_Count * 12u);
             if (_Ptr == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
         return (std.DjStringListNode*)_Ptr;
     }
 
-    internal static unsafe std.AnalyzerListNode* dmd(std.AnalyzerListNodeAllocator* self, uint _Count)
+    internal static unsafe std.AnalyzerListNode* Allocate(std.AnalyzerListNodeAllocator* self, uint _Count)
     {
         void* _Ptr = null;
 
@@ -368,20 +368,20 @@ internal partial class Module1
         {
             if (357913941u < _Count)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             _Ptr = @new(_Count * 12u);
             if (_Ptr == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
         return (std.AnalyzerListNode*)_Ptr;
     }
 
-    internal static unsafe std.DjStringListNode* dme(std.DjStringListNodeWrapAllocator* self, uint _Count)
+    internal static unsafe std.DjStringListNode* Allocate(std.DjStringListNodeWrapAllocator* self, uint _Count)
     {
         void* _Ptr = null;
 
@@ -389,20 +389,20 @@ internal partial class Module1
         {
             if (357913941u < _Count)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             _Ptr = @new(_Count * 12u);
             if (_Ptr == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
         return (std.DjStringListNode*)_Ptr;
     }
 
-    internal static unsafe std.AnalyzerListNode* dmf(std.AnalyzerListNodeWrapAllocator* self, uint _Count)
+    internal static unsafe std.AnalyzerListNode* Allocate(std.AnalyzerListNodeWrapAllocator* self, uint _Count)
     {
         void* _Ptr = null;
 
@@ -410,25 +410,25 @@ internal partial class Module1
         {
             if (357913941u < _Count)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             _Ptr = @new(_Count * 12u);
             if (_Ptr == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
         return (std.AnalyzerListNode*)_Ptr;
     }
 
-    internal static unsafe std.DjStringListAllocator* dmj(std.DjStringListAllocator* self, std.DjStringListNodeWrapAllocator* other)
+    internal static unsafe std.DjStringListAllocator* ConvertAllocator(std.DjStringListAllocator* self, std.DjStringListNodeWrapAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.AnalyzerListAllocator* dml(std.AnalyzerListAllocator* self, std.AnalyzerListNodeWrapAllocator* other)
+    internal static unsafe std.AnalyzerListAllocator* ConvertAllocator(std.AnalyzerListAllocator* self, std.AnalyzerListNodeWrapAllocator* other)
     {
         return self;
     }
@@ -438,7 +438,7 @@ internal partial class Module1
     /// The flag is set only after the store, so the finally block frees the slot only when the copy
     /// throws.
     /// </summary>
-    internal static unsafe void dmn(std.DjStringListNodeAllocator* self, std.DjStringListNode** _Ptr, std.DjStringListNode** value)
+    internal static unsafe void Construct(std.DjStringListNodeAllocator* self, std.DjStringListNode** _Ptr, std.DjStringListNode** value)
     {
         std.DjStringListNode** place = _Ptr;
         bool constructed = false;
@@ -461,7 +461,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dmo(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNode** _Ptr, std.AnalyzerListNode** value)
+    internal static unsafe void Construct(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNode** _Ptr, std.AnalyzerListNode** value)
     {
         std.AnalyzerListNode** place = _Ptr;
         bool constructed = false;
@@ -484,7 +484,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.DjStringListNode* dmp(uint _Count, std.DjStringListNode* unused)
+    internal static unsafe std.DjStringListNode* Allocate(uint _Count, std.DjStringListNode* unused)
     {
         void* _Ptr = null;
 
@@ -492,20 +492,20 @@ internal partial class Module1
         {
             if (357913941u < _Count)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             _Ptr = @new(_Count * 12u);
             if (_Ptr == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
         return (std.DjStringListNode*)_Ptr;
     }
 
-    internal static unsafe std.AnalyzerListNode* dmq(uint _Count, std.AnalyzerListNode* unused)
+    internal static unsafe std.AnalyzerListNode* Allocate(uint _Count, std.AnalyzerListNode* unused)
     {
         void* _Ptr = null;
 
@@ -513,47 +513,47 @@ internal partial class Module1
         {
             if (357913941u < _Count)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
             _Ptr = @new(_Count * 12u);
             if (_Ptr == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return null;
             }
         }
         return (std.AnalyzerListNode*)_Ptr;
     }
 
-    internal static unsafe std.DjStringListUncheckedIterator* dmx(std.DjStringListConstIterator* self, std.DjStringListUncheckedIterator* result)
+    internal static unsafe std.DjStringListUncheckedIterator* UncheckedIterator(std.DjStringListConstIterator* self, std.DjStringListUncheckedIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static unsafe std.AnalyzerListUncheckedIterator* dmz(std.AnalyzerListConstIterator* self, std.AnalyzerListUncheckedIterator* result)
+    internal static unsafe std.AnalyzerListUncheckedIterator* UncheckedIterator(std.AnalyzerListConstIterator* self, std.AnalyzerListUncheckedIterator* result)
     {
         *(void**)result = *(void**)self;
         return result;
     }
 
-    internal static unsafe std.bidirectional_iterator_tag* dne(std.bidirectional_iterator_tag* self, std.DjStringListConstIterator* other)
+    internal static unsafe std.bidirectional_iterator_tag* IteratorCategory(std.bidirectional_iterator_tag* self, std.DjStringListConstIterator* other)
     {
         return self;
     }
 
-    internal static unsafe std.bidirectional_iterator_tag* dng(std.bidirectional_iterator_tag* self, std.AnalyzerListConstIterator* other)
+    internal static unsafe std.bidirectional_iterator_tag* IteratorCategory(std.bidirectional_iterator_tag* self, std.AnalyzerListConstIterator* other)
     {
         return self;
     }
 
-    internal static unsafe std.DjStringListNode** dni(std.DjStringListNode** _Arg)
+    internal static unsafe std.DjStringListNode** Forward(std.DjStringListNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void dnj(std.DjStringListNodeWrapAllocator* _Al, std.DjStringListNode** _Ptr, std.DjStringListNode** value)
+    internal static unsafe void TraitsConstruct(std.DjStringListNodeWrapAllocator* _Al, std.DjStringListNode** _Ptr, std.DjStringListNode** value)
     {
         std.DjStringListNode** place = _Ptr;
         bool constructed = false;
@@ -576,12 +576,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.AnalyzerListNode** dnk(std.AnalyzerListNode** _Arg)
+    internal static unsafe std.AnalyzerListNode** Forward(std.AnalyzerListNode** _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void dnl(std.AnalyzerListNodeWrapAllocator* _Al, std.AnalyzerListNode** _Ptr, std.AnalyzerListNode** value)
+    internal static unsafe void TraitsConstruct(std.AnalyzerListNodeWrapAllocator* _Al, std.AnalyzerListNode** _Ptr, std.AnalyzerListNode** value)
     {
         std.AnalyzerListNode** place = _Ptr;
         bool constructed = false;
@@ -605,19 +605,19 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Reads the node pointer back out of an iterator built by djm.
+    /// Reads the node pointer back out of an iterator built by MakeIterator.
     /// </summary>
-    internal static unsafe std.DjStringListNode* dnq(std.DjStringListUncheckedIterator* self)
+    internal static unsafe std.DjStringListNode* GetNode(std.DjStringListUncheckedIterator* self)
     {
         return *(std.DjStringListNode**)self;
     }
 
-    internal static unsafe std.AnalyzerListNode* dnr(std.AnalyzerListUncheckedIterator* self)
+    internal static unsafe std.AnalyzerListNode* GetNode(std.AnalyzerListUncheckedIterator* self)
     {
         return *(std.AnalyzerListNode**)self;
     }
 
-    internal static unsafe void dnu(std.DjStringListNodeWrapAllocator* self, std.DjStringListNode** _Ptr, std.DjStringListNode** value)
+    internal static unsafe void Construct(std.DjStringListNodeWrapAllocator* self, std.DjStringListNode** _Ptr, std.DjStringListNode** value)
     {
         std.DjStringListNode** place = _Ptr;
         bool constructed = false;
@@ -640,7 +640,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dnv(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNode** _Ptr, std.AnalyzerListNode** value)
+    internal static unsafe void Construct(std.AnalyzerListNodeWrapAllocator* self, std.AnalyzerListNode** _Ptr, std.AnalyzerListNode** value)
     {
         std.AnalyzerListNode** place = _Ptr;
         bool constructed = false;
@@ -664,64 +664,64 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Returns the element limit for 12-byte nodes, matching the bound checked in dmc and its
+    /// Returns the element limit for 12-byte nodes, matching the bound checked in Allocate and its
     /// siblings.
     /// </summary>
-    internal static unsafe uint dny(std.DjStringList* self)
+    internal static unsafe uint MaxSize(std.DjStringList* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint dnz(std.AnalyzerList* self)
+    internal static unsafe uint MaxSize(std.AnalyzerList* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint doa(std.DjStringListNodeAllocator* self)
+    internal static unsafe uint MaxSize(std.DjStringListNodeAllocator* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint dob(std.AnalyzerListNodeAllocator* self)
+    internal static unsafe uint MaxSize(std.AnalyzerListNodeAllocator* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint doc(std.DjStringListNodeWrapAllocator* _Al)
+    internal static unsafe uint TraitsMaxSize(std.DjStringListNodeWrapAllocator* _Al)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint dod(std.AnalyzerListNodeWrapAllocator* _Al)
+    internal static unsafe uint TraitsMaxSize(std.AnalyzerListNodeWrapAllocator* _Al)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint doe(std.DjStringListNodeWrapAllocator* self)
+    internal static unsafe uint MaxSize(std.DjStringListNodeWrapAllocator* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe uint dof(std.AnalyzerListNodeWrapAllocator* self)
+    internal static unsafe uint MaxSize(std.AnalyzerListNodeWrapAllocator* self)
     {
         return 357913941u;
     }
 
-    internal static unsafe DjString* dog(DjString* _Arg)
+    internal static unsafe DjString* ForwardValue(DjString* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe IAnalyzer** doi(IAnalyzer** _Arg)
+    internal static unsafe IAnalyzer** Forward(IAnalyzer** _Arg)
     {
         return _Arg;
     }
 
     /// <summary>
-    /// Same guarded construct as dmn, but copies a DjString through gli. If gli throws, the flag
-    /// stays false and the slot is released.
+    /// Same guarded construct as the node-pointer Construct, but copies a DjString through
+    /// CopyDjString. If CopyDjString throws, the flag stays false and the slot is released.
     /// </summary>
-    internal static unsafe void dok(std.DjStringListNodeAllocator* self, DjString* _Ptr, DjString* value)
+    internal static unsafe void Construct(std.DjStringListNodeAllocator* self, DjString* _Ptr, DjString* value)
     {
         DjString* place = _Ptr;
         bool constructed = false;
@@ -732,7 +732,7 @@ internal partial class Module1
                 constructed = true;
                 return;
             }
-            gli(_Ptr, value);
+            CopyDjString(_Ptr, value);
             constructed = true;
         }
         finally
@@ -744,7 +744,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dol(std.AnalyzerListNodeAllocator* self, IAnalyzer** _Ptr, IAnalyzer** value)
+    internal static unsafe void Construct(std.AnalyzerListNodeAllocator* self, IAnalyzer** _Ptr, IAnalyzer** value)
     {
         IAnalyzer** place = _Ptr;
         bool constructed = false;
@@ -767,7 +767,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dom(std.DjStringListNodeWrapAllocator* _Al, DjString* _Ptr, DjString* value)
+    internal static unsafe void TraitsConstruct(std.DjStringListNodeWrapAllocator* _Al, DjString* _Ptr, DjString* value)
     {
         DjString* place = _Ptr;
         bool constructed = false;
@@ -778,7 +778,7 @@ internal partial class Module1
                 constructed = true;
                 return;
             }
-            gli(_Ptr, value);
+            CopyDjString(_Ptr, value);
             constructed = true;
         }
         finally
@@ -790,7 +790,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void don(std.AnalyzerListNodeWrapAllocator* _Al, IAnalyzer** _Ptr, IAnalyzer** value)
+    internal static unsafe void TraitsConstruct(std.AnalyzerListNodeWrapAllocator* _Al, IAnalyzer** _Ptr, IAnalyzer** value)
     {
         IAnalyzer** place = _Ptr;
         bool constructed = false;
@@ -813,7 +813,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void doo(std.DjStringListNodeWrapAllocator* self, DjString* _Ptr, DjString* value)
+    internal static unsafe void Construct(std.DjStringListNodeWrapAllocator* self, DjString* _Ptr, DjString* value)
     {
         DjString* place = _Ptr;
         bool constructed = false;
@@ -824,7 +824,7 @@ internal partial class Module1
                 constructed = true;
                 return;
             }
-            gli(_Ptr, value);
+            CopyDjString(_Ptr, value);
             constructed = true;
         }
         finally
@@ -836,7 +836,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void dop(std.AnalyzerListNodeWrapAllocator* self, IAnalyzer** _Ptr, IAnalyzer** value)
+    internal static unsafe void Construct(std.AnalyzerListNodeWrapAllocator* self, IAnalyzer** _Ptr, IAnalyzer** value)
     {
         IAnalyzer** place = _Ptr;
         bool constructed = false;
@@ -863,37 +863,37 @@ internal partial class Module1
     /// Default status: the leading byte is cleared, and the int at offset 4 holds the enum value,
     /// starting at 0.
     /// </summary>
-    internal static unsafe PrinterInterface.IInkSystemTypes.InkCartridgeUserReportedStatus* doq(PrinterInterface.IInkSystemTypes.InkCartridgeUserReportedStatus* self)
+    internal static unsafe PrinterInterface.IInkSystemTypes.InkCartridgeUserReportedStatus* InitInkCartridgeStatus(PrinterInterface.IInkSystemTypes.InkCartridgeUserReportedStatus* self)
     {
         *(sbyte*)self = 0;
         ((int*)self)[1] = 0;
         return self;
     }
 
-    internal static unsafe void dor(PrinterInterface.IInkSystemTypes.InkCartridgeUserReportedStatus* self)
+    internal static unsafe void DestroyInkCartridgeStatus(PrinterInterface.IInkSystemTypes.InkCartridgeUserReportedStatus* self)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dos(PrinterInterface.IInkSystemTypes.InkCartridgeUserReportedStatus* self, PrinterInterface.IInkSystemTypes.InkCartridgeUserReportedStatus.enum_name rhs)
+    internal static unsafe bool InkCartridgeStatusEquals(PrinterInterface.IInkSystemTypes.InkCartridgeUserReportedStatus* self, PrinterInterface.IInkSystemTypes.InkCartridgeUserReportedStatus.enum_name rhs)
     {
         // Compares only the enum field at offset 4 and ignores the leading byte.
         return ((int*)self)[1] == (int)rhs;
     }
 
-    internal static unsafe PrinterInterface.IInkSystemTypes.InkGroupUserReportedStatus* dot(PrinterInterface.IInkSystemTypes.InkGroupUserReportedStatus* self)
+    internal static unsafe PrinterInterface.IInkSystemTypes.InkGroupUserReportedStatus* InitInkGroupStatus(PrinterInterface.IInkSystemTypes.InkGroupUserReportedStatus* self)
     {
         *(sbyte*)self = 0;
         ((int*)self)[1] = 0;
         return self;
     }
 
-    internal static unsafe void dou(PrinterInterface.IInkSystemTypes.InkGroupUserReportedStatus* self)
+    internal static unsafe void DestroyInkGroupStatus(PrinterInterface.IInkSystemTypes.InkGroupUserReportedStatus* self)
     {
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dov(PrinterInterface.IInkSystemTypes.InkGroupUserReportedStatus* self, PrinterInterface.IInkSystemTypes.InkGroupUserReportedStatus.enum_name rhs)
+    internal static unsafe bool InkGroupStatusEquals(PrinterInterface.IInkSystemTypes.InkGroupUserReportedStatus* self, PrinterInterface.IInkSystemTypes.InkGroupUserReportedStatus.enum_name rhs)
     {
         return ((int*)self)[1] == (int)rhs;
     }
@@ -901,7 +901,7 @@ internal partial class Module1
     /// <summary>
     /// An empty vector is three null words: first, last and end of storage.
     /// </summary>
-    internal static unsafe std.SlotGroupVector* dow(std.SlotGroupVector* self)
+    internal static unsafe std.SlotGroupVector* InitSlotGroupVector(std.SlotGroupVector* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -909,15 +909,15 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void dox(std.SlotGroupVector* self)
+    internal static unsafe void DestroySlotGroupVector(std.SlotGroupVector* self)
     {
-        dpl(self);
+        TidySlotGroupVector(self);
     }
 
     /// <summary>
     /// Begin iterator, taken from word 0.
     /// </summary>
-    internal static unsafe std.SlotGroupVectorIterator* doy(std.SlotGroupVector* self, std.SlotGroupVectorIterator* result)
+    internal static unsafe std.SlotGroupVectorIterator* GetSlotGroupVectorBegin(std.SlotGroupVector* self, std.SlotGroupVectorIterator* result)
     {
         *(void**)result = ((void**)self)[0];
         return result;
@@ -926,13 +926,13 @@ internal partial class Module1
     /// <summary>
     /// End iterator, taken from word 1.
     /// </summary>
-    internal static unsafe std.SlotGroupVectorIterator* doz(std.SlotGroupVector* self, std.SlotGroupVectorIterator* result)
+    internal static unsafe std.SlotGroupVectorIterator* GetSlotGroupVectorEnd(std.SlotGroupVector* self, std.SlotGroupVectorIterator* result)
     {
         *(void**)result = ((void**)self)[1];
         return result;
     }
 
-    internal static unsafe IInkSystemStatus.ISlotGroup** dpa(std.SlotGroupVectorIterator* self)
+    internal static unsafe IInkSystemStatus.ISlotGroup** GetSlotGroupIteratorValue(std.SlotGroupVectorIterator* self)
     {
         return *(IInkSystemStatus.ISlotGroup***)self;
     }
@@ -940,20 +940,20 @@ internal partial class Module1
     /// <summary>
     /// Steps 4 bytes, one pointer width, so this iterator assumes 32-bit pointers.
     /// </summary>
-    internal static unsafe std.SlotGroupVectorIterator* dpb(std.SlotGroupVectorIterator* self)
+    internal static unsafe std.SlotGroupVectorIterator* IncrementSlotGroupIterator(std.SlotGroupVectorIterator* self)
     {
         *(byte**)self += 4;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpc(std.SlotGroupVectorConstIterator* self, std.SlotGroupVectorConstIterator* _Right)
+    internal static unsafe bool SlotGroupConstIteratorsDiffer(std.SlotGroupVectorConstIterator* self, std.SlotGroupVectorConstIterator* _Right)
     {
         // Iterators are unequal when their raw pointers differ. Only the position is compared.
         return *(void**)self != *(void**)_Right;
     }
 
-    internal static unsafe std.SlotVector* dpd(std.SlotVector* self)
+    internal static unsafe std.SlotVector* InitSlotVector(std.SlotVector* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -961,18 +961,18 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void dpe(std.SlotVector* self)
+    internal static unsafe void DestroySlotVector(std.SlotVector* self)
     {
-        dpt(self);
+        TidySlotVector(self);
     }
 
-    internal static unsafe std.SlotVectorIterator* dpf(std.SlotVector* self, std.SlotVectorIterator* result)
+    internal static unsafe std.SlotVectorIterator* GetSlotVectorBegin(std.SlotVector* self, std.SlotVectorIterator* result)
     {
         *(void**)result = ((void**)self)[0];
         return result;
     }
 
-    internal static unsafe std.SlotVectorIterator* dpg(std.SlotVector* self, std.SlotVectorIterator* result)
+    internal static unsafe std.SlotVectorIterator* GetSlotVectorEnd(std.SlotVector* self, std.SlotVectorIterator* result)
     {
         *(void**)result = ((void**)self)[1];
         return result;
@@ -982,25 +982,25 @@ internal partial class Module1
     /// Clears the vector by setting last equal to first. The storage is kept, so capacity is
     /// unchanged.
     /// </summary>
-    internal static unsafe void dph(std.SlotVector* self)
+    internal static unsafe void ClearSlotVector(std.SlotVector* self)
     {
-        gkl((std._Container_base0*)self);
+        OrphanAll((std._Container_base0*)self);
         ((void**)self)[1] = ((void**)self)[0];
     }
 
-    internal static unsafe IInkSystemStatus.ISlot** dpi(std.SlotVectorIterator* self)
+    internal static unsafe IInkSystemStatus.ISlot** GetSlotIteratorValue(std.SlotVectorIterator* self)
     {
         return *(IInkSystemStatus.ISlot***)self;
     }
 
-    internal static unsafe std.SlotVectorIterator* dpj(std.SlotVectorIterator* self)
+    internal static unsafe std.SlotVectorIterator* IncrementSlotIterator(std.SlotVectorIterator* self)
     {
         *(byte**)self += 4;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpk(std.SlotVectorConstIterator* self, std.SlotVectorConstIterator* _Right)
+    internal static unsafe bool SlotConstIteratorsDiffer(std.SlotVectorConstIterator* self, std.SlotVectorConstIterator* _Right)
     {
         return *(void**)self != *(void**)_Right;
     }
@@ -1009,11 +1009,11 @@ internal partial class Module1
     /// Frees the buffer only when it is non-null, then nulls all three words so that a second call
     /// does nothing.
     /// </summary>
-    internal static unsafe void dpl(std.SlotGroupVector* self)
+    internal static unsafe void TidySlotGroupVector(std.SlotGroupVector* self)
     {
         if (*(void**)self != null)
         {
-            gkl((std._Container_base0*)self);
+            OrphanAll((std._Container_base0*)self);
             delete(*(void**)self);
             ((void**)self)[0] = null;
             ((void**)self)[1] = null;
@@ -1021,12 +1021,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.SlotGroupWrapAllocator* dpm(std.SlotGroupWrapAllocator* self)
+    internal static unsafe std.SlotGroupWrapAllocator* InitSlotGroupWrapAllocator(std.SlotGroupWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.SlotGroupVectorValue* dpn(std.SlotGroupVectorValue* self, std.SlotGroupWrapAllocator* _Al)
+    internal static unsafe std.SlotGroupVectorValue* InitSlotGroupVectorValue(std.SlotGroupVectorValue* self, std.SlotGroupWrapAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -1034,38 +1034,38 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.SlotGroupVectorIterator* dpo(std.SlotGroupVectorIterator* self, IInkSystemStatus.ISlotGroup** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.SlotGroupVectorIterator* InitSlotGroupIterator(std.SlotGroupVectorIterator* self, IInkSystemStatus.ISlotGroup** _Parg, std._Container_base0* _Pvector)
     {
         *(IInkSystemStatus.ISlotGroup***)self = _Parg;
         return self;
     }
 
-    internal static unsafe IInkSystemStatus.ISlotGroup** dpp(std.SlotGroupVectorConstIterator* self)
+    internal static unsafe IInkSystemStatus.ISlotGroup** GetSlotGroupConstIteratorValue(std.SlotGroupVectorConstIterator* self)
     {
         return *(IInkSystemStatus.ISlotGroup***)self;
     }
 
-    internal static unsafe std.SlotGroupVectorConstIterator* dpq(std.SlotGroupVectorConstIterator* self)
+    internal static unsafe std.SlotGroupVectorConstIterator* IncrementSlotGroupConstIterator(std.SlotGroupVectorConstIterator* self)
     {
         *(byte**)self += 4;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpr(std.SlotGroupVectorConstIterator* self, std.SlotGroupVectorConstIterator* _Right)
+    internal static unsafe bool SlotGroupConstIteratorsEqual(std.SlotGroupVectorConstIterator* self, std.SlotGroupVectorConstIterator* _Right)
     {
         return *(void**)self == *(void**)_Right;
     }
 
-    internal static unsafe void dps(std.SlotVector* self, IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last)
+    internal static unsafe void DestroySlotRange(std.SlotVector* self, IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last)
     {
     }
 
-    internal static unsafe void dpt(std.SlotVector* self)
+    internal static unsafe void TidySlotVector(std.SlotVector* self)
     {
         if (*(void**)self != null)
         {
-            gkl((std._Container_base0*)self);
+            OrphanAll((std._Container_base0*)self);
             delete(*(void**)self);
             ((void**)self)[0] = null;
             ((void**)self)[1] = null;
@@ -1073,12 +1073,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.SlotWrapAllocator* dpu(std.SlotWrapAllocator* self)
+    internal static unsafe std.SlotWrapAllocator* InitSlotWrapAllocator(std.SlotWrapAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe std.SlotVectorValue* dpv(std.SlotVectorValue* self, std.SlotWrapAllocator* _Al)
+    internal static unsafe std.SlotVectorValue* InitSlotVectorValue(std.SlotVectorValue* self, std.SlotWrapAllocator* _Al)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -1086,34 +1086,34 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.SlotVectorIterator* dpw(std.SlotVectorIterator* self, IInkSystemStatus.ISlot** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.SlotVectorIterator* InitSlotIterator(std.SlotVectorIterator* self, IInkSystemStatus.ISlot** _Parg, std._Container_base0* _Pvector)
     {
         *(IInkSystemStatus.ISlot***)self = _Parg;
         return self;
     }
 
-    internal static unsafe IInkSystemStatus.ISlot** dpx(std.SlotVectorConstIterator* self)
+    internal static unsafe IInkSystemStatus.ISlot** GetSlotConstIteratorValue(std.SlotVectorConstIterator* self)
     {
         return *(IInkSystemStatus.ISlot***)self;
     }
 
-    internal static unsafe std.SlotVectorConstIterator* dpy(std.SlotVectorConstIterator* self)
+    internal static unsafe std.SlotVectorConstIterator* IncrementSlotConstIterator(std.SlotVectorConstIterator* self)
     {
         *(byte**)self += 4;
         return self;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool dpz(std.SlotVectorConstIterator* self, std.SlotVectorConstIterator* _Right)
+    internal static unsafe bool SlotConstIteratorsEqual(std.SlotVectorConstIterator* self, std.SlotVectorConstIterator* _Right)
     {
         return *(void**)self == *(void**)_Right;
     }
 
-    internal static unsafe void dqa(std.SlotGroupVector* self, IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last)
+    internal static unsafe void DestroySlotGroupRange(std.SlotGroupVector* self, IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last)
     {
     }
 
-    internal static unsafe std.SlotGroupAllocator* dqb(std.SlotGroupVectorValue* self, std.SlotGroupAllocator* result)
+    internal static unsafe std.SlotGroupAllocator* GetSlotGroupAllocator(std.SlotGroupVectorValue* self, std.SlotGroupAllocator* result)
     {
         return result;
     }
@@ -1121,12 +1121,12 @@ internal partial class Module1
     /// <summary>
     /// Frees the block. The count is accepted but plays no part in the release.
     /// </summary>
-    internal static unsafe void dqc(std.SlotGroupAllocator* self, IInkSystemStatus.ISlotGroup** _Ptr, uint _Count)
+    internal static unsafe void DeallocateSlotGroups(std.SlotGroupAllocator* self, IInkSystemStatus.ISlotGroup** _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.SlotGroupVectorStorage* dqd(std.SlotGroupVectorStorage* self)
+    internal static unsafe std.SlotGroupVectorStorage* InitSlotGroupVectorStorage(std.SlotGroupVectorStorage* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -1134,27 +1134,27 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.SlotGroupVectorConstIterator* dqe(std.SlotGroupVectorConstIterator* self, IInkSystemStatus.ISlotGroup** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.SlotGroupVectorConstIterator* InitSlotGroupConstIterator(std.SlotGroupVectorConstIterator* self, IInkSystemStatus.ISlotGroup** _Parg, std._Container_base0* _Pvector)
     {
         *(IInkSystemStatus.ISlotGroup***)self = _Parg;
         return self;
     }
 
-    internal static unsafe void dqf(std.SlotGroupVectorConstIterator* self, std.SlotGroupVectorConstIterator* other)
+    internal static unsafe void VerifySlotGroupIterators(std.SlotGroupVectorConstIterator* self, std.SlotGroupVectorConstIterator* other)
     {
     }
 
-    internal static unsafe std.SlotAllocator* dqg(std.SlotVectorValue* self, std.SlotAllocator* result)
+    internal static unsafe std.SlotAllocator* GetSlotAllocator(std.SlotVectorValue* self, std.SlotAllocator* result)
     {
         return result;
     }
 
-    internal static unsafe void dqh(std.SlotAllocator* self, IInkSystemStatus.ISlot** _Ptr, uint _Count)
+    internal static unsafe void DeallocateSlots(std.SlotAllocator* self, IInkSystemStatus.ISlot** _Ptr, uint _Count)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.SlotVectorStorage* dqi(std.SlotVectorStorage* self)
+    internal static unsafe std.SlotVectorStorage* InitSlotVectorStorage(std.SlotVectorStorage* self)
     {
         ((void**)self)[0] = null;
         ((void**)self)[1] = null;
@@ -1162,62 +1162,62 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.SlotVectorConstIterator* dqj(std.SlotVectorConstIterator* self, IInkSystemStatus.ISlot** _Parg, std._Container_base0* _Pvector)
+    internal static unsafe std.SlotVectorConstIterator* InitSlotConstIterator(std.SlotVectorConstIterator* self, IInkSystemStatus.ISlot** _Parg, std._Container_base0* _Pvector)
     {
         *(IInkSystemStatus.ISlot***)self = _Parg;
         return self;
     }
 
-    internal static unsafe void dqk(std.SlotVectorConstIterator* self, std.SlotVectorConstIterator* other)
+    internal static unsafe void VerifySlotIterators(std.SlotVectorConstIterator* self, std.SlotVectorConstIterator* other)
     {
     }
 
-    internal static unsafe void dql(std.SlotGroupWrapAllocator* self, IInkSystemStatus.ISlotGroup** _Ptr, uint unused)
-    {
-        delete(_Ptr);
-    }
-
-    internal static unsafe std.SlotGroupAllocator* dqm(std.SlotGroupAllocator* self)
-    {
-        return self;
-    }
-
-    internal static unsafe void dqn(std.SlotWrapAllocator* self, IInkSystemStatus.ISlot** _Ptr, uint unused)
+    internal static unsafe void DeallocateSlotGroups(std.SlotGroupWrapAllocator* self, IInkSystemStatus.ISlotGroup** _Ptr, uint unused)
     {
         delete(_Ptr);
     }
 
-    internal static unsafe std.SlotAllocator* dqo(std.SlotAllocator* self)
+    internal static unsafe std.SlotGroupAllocator* InitSlotGroupAllocator(std.SlotGroupAllocator* self)
     {
         return self;
     }
 
-    internal static unsafe void dqs(IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last, std.SlotAllocator* _Al)
+    internal static unsafe void DeallocateSlots(std.SlotWrapAllocator* self, IInkSystemStatus.ISlot** _Ptr, uint unused)
+    {
+        delete(_Ptr);
+    }
+
+    internal static unsafe std.SlotAllocator* InitSlotAllocator(std.SlotAllocator* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void DestroySlotRange(IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last, std.SlotAllocator* _Al)
     {
     }
 
-    internal static unsafe void dqt(IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last, std.SlotGroupAllocator* _Al)
+    internal static unsafe void DestroySlotGroupRange(IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last, std.SlotGroupAllocator* _Al)
     {
     }
 
     /// <summary>
-    /// Returns the scalar-pointer tag, which picks the overload of dqs that takes a tag.
+    /// Returns the scalar-pointer tag, which picks the overload of DestroySlotRange that takes a tag.
     /// </summary>
-    internal static unsafe std._Scalar_ptr_iterator_tag dqz(IInkSystemStatus.ISlot** first, IInkSystemStatus.ISlot** last)
+    internal static unsafe std._Scalar_ptr_iterator_tag GetPointerCategory(IInkSystemStatus.ISlot** first, IInkSystemStatus.ISlot** last)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void dqs(IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last, std.SlotAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroySlotRange(IInkSystemStatus.ISlot** _First, IInkSystemStatus.ISlot** _Last, std.SlotAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
-    internal static unsafe std._Scalar_ptr_iterator_tag dra(IInkSystemStatus.ISlotGroup** first, IInkSystemStatus.ISlotGroup** last)
+    internal static unsafe std._Scalar_ptr_iterator_tag GetPointerCategory(IInkSystemStatus.ISlotGroup** first, IInkSystemStatus.ISlotGroup** last)
     {
         return default(std._Scalar_ptr_iterator_tag);
     }
 
-    internal static unsafe void dqt(IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last, std.SlotGroupAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
+    internal static unsafe void DestroySlotGroupRange(IInkSystemStatus.ISlotGroup** _First, IInkSystemStatus.ISlotGroup** _Last, std.SlotGroupAllocator* _Al, std._Scalar_ptr_iterator_tag tag)
     {
     }
 
@@ -1331,7 +1331,7 @@ internal partial class Module1
         return jobSource;
     }
 
-    internal static unsafe void dtj(IXVEVO.Interop.JobCallbackII* self, JobTicket.IJobTicket* jobTicket, JobManager.JobPhase phase, JobManager.JobPhaseEvent @event, JobManager.JobResult result)
+    internal static unsafe void NotifyJobPhase(IXVEVO.Interop.JobCallbackII* self, JobTicket.IJobTicket* jobTicket, JobManager.JobPhase phase, JobManager.JobPhaseEvent @event, JobManager.JobResult result)
     {
     }
 
@@ -1339,7 +1339,7 @@ internal partial class Module1
     /// Default job-manager settings: the leading byte is 0, the int at offset 4 is 2, and the byte
     /// at offset 8 is 0.
     /// </summary>
-    internal static unsafe JobManager.IJobManager.JobManagerConfig* dub(JobManager.IJobManager.JobManagerConfig* self)
+    internal static unsafe JobManager.IJobManager.JobManagerConfig* InitJobManagerConfig(JobManager.IJobManager.JobManagerConfig* self)
     {
         *(sbyte*)self = 0;
         ((int*)self)[1] = 2;

@@ -661,7 +661,7 @@ internal partial class Module1
         // and tidying it twice is harmless.
         if (*((int*) self) != 0)
         {
-            gkl((_Container_base0*) self);
+            OrphanAll((_Container_base0*) self);
             // The three ints (first, last, end) are cleared after the free so that a later tidy or
             // destroy sees an empty vector and does not free the same block again.
             delete((void*) (*((int*) self)));
@@ -727,9 +727,9 @@ internal partial class Module1
             // overflows to 0.
             if (0x3fffffff < _Count || (_Ptr = @new(_Count << 2)) == null)
             {
-                // On an oversized count or a failed allocation gky is called before returning
+                // On an oversized count or a failed allocation ThrowBadAlloc is called before returning
                 // null; callers must not use the result without checking it.
-                gky();
+                ThrowBadAlloc();
                 return (JobManager.JobStates*) 0;
             }
         }
@@ -764,7 +764,7 @@ internal partial class Module1
         {
             if (0x3fffffff < _Count || (_Ptr = @new(_Count << 2)) == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return (JobManager.JobStates*) 0;
             }
         }
@@ -797,7 +797,7 @@ internal partial class Module1
         {
             if (0x3fffffff < _Count || (_Ptr = @new(_Count << 2)) == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return (JobManager.JobStates*) 0;
             }
         }
@@ -843,7 +843,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void OptionalMetricDistanceDestroy(LayoutManager_2_0.OptionalMetricDistance* self)
     {
-        gmd((MetricDistance*) self);
+        DestroyMetricDistance((MetricDistance*) self);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -954,7 +954,7 @@ internal partial class Module1
     {
         *((int*) self) = 0;
         *((int*) ((byte*) self + 4)) = 0;
-        *((int*) self) = (int) dyy((RollListValue*) self, null, null);
+        *((int*) self) = (int) BuyListNode((RollListValue*) self, null, null);
         return self;
     }
 
@@ -972,14 +972,14 @@ internal partial class Module1
 
     internal static unsafe void RollListDestroy(RollList* self)
     {
-        dym(self);
+        TidyList(self);
     }
 
     internal static unsafe RollListStorage* RollListStorageConstruct(RollListStorage* self, RollAllocator* _Al)
     {
         *((int*) self) = 0;
         *((int*) ((byte*) self + 4)) = 0;
-        *((int*) self) = (int) dyy((RollListValue*) self, null, null);
+        *((int*) self) = (int) BuyListNode((RollListValue*) self, null, null);
         return self;
     }
 
@@ -997,7 +997,7 @@ internal partial class Module1
     {
         *((int*) self) = 0;
         *((int*) ((byte*) self + 4)) = 0;
-        *((int*) self) = (int) dyy(self, null, null);
+        *((int*) self) = (int) BuyListNode(self, null, null);
         return self;
     }
 
@@ -1018,15 +1018,15 @@ internal partial class Module1
     internal static unsafe void RollListStorageFreeNode(RollListStorage* self, RollListNode* _Pnode)
     {
         // The Roll value sits 8 bytes into the node, after the next and previous pointers, and
-        // must be destroyed with dxk before the node memory is freed.
-        dxk((LayoutManager_2_0.IRollSelector.Roll*) ((byte*) _Pnode + 8));
+        // must be destroyed with DestroyRoll before the node memory is freed.
+        DestroyRoll((LayoutManager_2_0.IRollSelector.Roll*) ((byte*) _Pnode + 8));
         delete((void*) _Pnode);
     }
 
     internal static unsafe RollListNode* RollListValueBuyHead(RollListValue* self)
     {
         // Each call creates a fresh head node, so its result must be stored or freed.
-        return dyy(self, null, null);
+        return BuyListNode(self, null, null);
     }
 
     internal static unsafe RollNodeAllocator* RollListValueGetAllocator(RollListValue* self, RollNodeAllocator* allocator)
@@ -1085,14 +1085,14 @@ internal partial class Module1
     {
         var _Ptr = (void*) 0;
         // A zero count returns null without allocating; oversized counts and failed allocations
-        // call gky and also return null.
+        // call ThrowBadAlloc and also return null.
         if (_Count != 0)
         {
             // Each node takes 160 bytes, and 0x1999999 is the largest count whose byte size still
             // fits in 32 bits. Example: 0x1999999 * 160 = 0xFFFFFFF0.
             if (0x1999999 < _Count || (_Ptr = @new(_Count * 160)) == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return (RollListNode*) 0;
             }
         }
@@ -1111,7 +1111,7 @@ internal partial class Module1
         {
             if (0x1999999 < _Count || (_Ptr = @new(_Count * 160)) == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return (RollListNode*) 0;
             }
         }
@@ -1134,7 +1134,7 @@ internal partial class Module1
 
     internal static unsafe void RollDestroy(RollNodeAllocator* self, LayoutManager_2_0.IRollSelector.Roll* _Ptr)
     {
-        dxk(_Ptr);
+        DestroyRoll(_Ptr);
     }
 
     /// <summary>
@@ -1173,7 +1173,7 @@ internal partial class Module1
         {
             if (0x1999999 < _Count || (_Ptr = @new(_Count * 160)) == null)
             {
-                gky();
+                ThrowBadAlloc();
                 return (RollListNode*) 0;
             }
         }
@@ -1219,7 +1219,7 @@ internal partial class Module1
 
     internal static unsafe void RollNodeWrapDestroy(RollNodeWrapAllocator* _Al, LayoutManager_2_0.IRollSelector.Roll* _Ptr)
     {
-        dxk(_Ptr);
+        DestroyRoll(_Ptr);
     }
 
     internal static unsafe RollListNode** RollNodePointerForwardValue(RollListNode** _Arg)

@@ -47,17 +47,17 @@ internal partial class Module1
         {
             // 26843545 is the largest node count accepted. At 160 bytes per node it gives
             // 4294967200 bytes, which still fits in a uint, so the multiplication below cannot
-            // wrap. Larger counts go to gky and return null.
+            // wrap. Larger counts go to ThrowBadAlloc and return null.
             if (26843545u < _Count)
             {
-                Module1.gky();
+                Module1.ThrowBadAlloc();
                 return null;
             }
             // Each node takes 160 bytes, so a count of 3 asks for 480 bytes.
             result = Module1.@new(_Count * 160u);
             if (result == null)
             {
-                Module1.gky();
+                Module1.ThrowBadAlloc();
                 return null;
             }
         }
@@ -116,7 +116,7 @@ internal partial class Module1
 
     internal static unsafe std.TreeHolder* DestroyBase(std.TreeHolder* self)
     {
-        Module1.fym((std.TreeBase*)self);
+        Module1.DestroyBase((std.TreeBase*)self);
         return self;
     }
 
@@ -169,7 +169,7 @@ internal partial class Module1
 
     internal static unsafe std.TreeOwner* DestroyBase(std.TreeOwner* self)
     {
-        Module1.fym((std.TreeBase*)self);
+        Module1.DestroyBase((std.TreeBase*)self);
         return self;
     }
 
@@ -355,7 +355,7 @@ internal partial class Module1
     {
         // The printer handle sits at offset 4 in the adapter and is always freed. The adapter
         // memory itself is deleted only when bit 1 of flags is set.
-        Module1.FreePrinterHandle((ayp*)((byte*)self + 4));
+        Module1.FreePrinterHandle((PrinterHandle*)((byte*)self + 4));
         if ((flags & 1u) != 0u)
         {
             Module1.delete((void*)self);
@@ -367,20 +367,20 @@ internal partial class Module1
     {
         // This releases the same handle as DestroyCallbackAdapter but never deletes the adapter,
         // so calling both frees the handle twice.
-        Module1.FreePrinterHandle((ayp*)((byte*)self + 4));
+        Module1.FreePrinterHandle((PrinterHandle*)((byte*)self + 4));
     }
 
     internal static unsafe void OnAdapterStatusChanged(IXVEVO.Native.AgentCallbackAdapter* self, uint status)
     {
         // The native status value is passed through as a PrintQueueStatus flag set without
         // translation.
-        Module1.GetPrinter((ayp*)((byte*)self + 4)).OnPrinterStatusChanged((PrintQueueStatus)status);
+        Module1.GetPrinter((PrinterHandle*)((byte*)self + 4)).OnPrinterStatusChanged((PrintQueueStatus)status);
     }
 
     internal static unsafe void OnAdapterNameChanged(IXVEVO.Native.AgentCallbackAdapter* self, char* name)
     {
         // name must point to a null-terminated UTF-16 string. It is copied into a managed string.
-        Module1.GetPrinter((ayp*)((byte*)self + 4)).OnPrinterNameChanged(new string(name));
+        Module1.GetPrinter((PrinterHandle*)((byte*)self + 4)).OnPrinterNameChanged(new string(name));
     }
 
     internal static unsafe std.WideChars64Vector* ConstructVector(std.WideChars64Vector* self)
@@ -453,7 +453,7 @@ internal partial class Module1
     /// handle lives in the first 32-bit field, and it must be released exactly once through
     /// FreePrinterHandle.
     /// </summary>
-    internal static unsafe ayp* ConstructPrinterHandle(ayp* self, IXVEVO.Interop.WinspoolerAgent.Printer printer)
+    internal static unsafe PrinterHandle* ConstructPrinterHandle(PrinterHandle* self, IXVEVO.Interop.WinspoolerAgent.Printer printer)
     {
         IntPtr value = (IntPtr)GCHandle.Alloc(printer);
         *(int*)self = (int)value.ToPointer();
@@ -462,7 +462,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void FreePrinterHandle(ayp* self)
+    internal static unsafe void FreePrinterHandle(PrinterHandle* self)
     {
         // This rebuilds the GCHandle from the stored 32-bit value. The slot is zeroed after Free,
         // so the stored value no longer refers to the released handle.
@@ -473,7 +473,7 @@ internal partial class Module1
     }
 
     [SecuritySafeCritical]
-    internal static unsafe IXVEVO.Interop.WinspoolerAgent.Printer GetPrinter(ayp* self)
+    internal static unsafe IXVEVO.Interop.WinspoolerAgent.Printer GetPrinter(PrinterHandle* self)
     {
         // This is only valid while the handle from ConstructPrinterHandle has not been freed.
         IntPtr value = new IntPtr(*(int*)self);
@@ -487,7 +487,7 @@ internal partial class Module1
         // freeing, all three pointers are reset, so a second call does nothing.
         if (*(int*)self != 0)
         {
-            Module1.gkl((std._Container_base0*)self);
+            Module1.OrphanAll((std._Container_base0*)self);
             Module1.delete((void*)*(int*)self);
             *(int*)self = 0;
             *(int*)((byte*)self + 4) = 0;
@@ -512,7 +512,7 @@ internal partial class Module1
     {
         if (*(int*)self != 0)
         {
-            Module1.gkl((std._Container_base0*)self);
+            Module1.OrphanAll((std._Container_base0*)self);
             Module1.delete((void*)*(int*)self);
             *(int*)self = 0;
             *(int*)((byte*)self + 4) = 0;
@@ -537,7 +537,7 @@ internal partial class Module1
     {
         if (*(int*)self != 0)
         {
-            Module1.gkl((std._Container_base0*)self);
+            Module1.OrphanAll((std._Container_base0*)self);
             Module1.delete((void*)*(int*)self);
             *(int*)self = 0;
             *(int*)((byte*)self + 4) = 0;
@@ -562,7 +562,7 @@ internal partial class Module1
     {
         if (*(int*)self != 0)
         {
-            Module1.gkl((std._Container_base0*)self);
+            Module1.OrphanAll((std._Container_base0*)self);
             Module1.delete((void*)*(int*)self);
             *(int*)self = 0;
             *(int*)((byte*)self + 4) = 0;
@@ -587,7 +587,7 @@ internal partial class Module1
     {
         if (*(int*)self != 0)
         {
-            Module1.gkl((std._Container_base0*)self);
+            Module1.OrphanAll((std._Container_base0*)self);
             Module1.delete((void*)*(int*)self);
             *(int*)self = 0;
             *(int*)((byte*)self + 4) = 0;
@@ -782,7 +782,7 @@ internal partial class Module1
             int offset = 0;
             do
             {
-                string value = Module1.ggf((std.WideChars64*)(offset + begin));
+                string value = Module1.ToManagedString((std.WideChars64*)(offset + begin));
                 strings[index] = value;
                 index++;
                 offset += 128;
@@ -883,7 +883,7 @@ internal partial class Module1
 
     internal static unsafe string WStringToString(std.WideChars64* native)
     {
-        return Module1.ggf(native);
+        return Module1.ToManagedString(native);
     }
 
     internal static unsafe Size MarshalSize(tagSIZE* native)
@@ -949,7 +949,7 @@ internal partial class Module1
         // TupleSize, TupleName and TupleId for this element type.
         Size size = new Size((double)(*(int*)native), (double)(*(int*)((byte*)native + 4)));
         result.Id = *(ushort*)((byte*)native + 136);
-        result.Name = Module1.ggf((std.WideChars64*)((byte*)native + 8));
+        result.Name = Module1.ToManagedString((std.WideChars64*)((byte*)native + 8));
         result.Size = size;
         return result;
     }
@@ -958,7 +958,7 @@ internal partial class Module1
     {
         IXVEVO.Interop.WinspoolerAgent.NamedItem result;
         result.Id = *(uint*)((byte*)native + 128);
-        result.Name = Module1.ggf((std.WideChars64*)native);
+        result.Name = Module1.ToManagedString((std.WideChars64*)native);
         return result;
     }
 
@@ -967,7 +967,7 @@ internal partial class Module1
         IXVEVO.Interop.WinspoolerAgent.NamedItem result;
         // The ushort id is widened to uint so that both NamedItem sources share one field type.
         result.Id = (uint)(*(ushort*)((byte*)native + 48));
-        result.Name = Module1.ghd((std.WideChars24*)native);
+        result.Name = Module1.ToManagedString((std.WideChars24*)native);
         return result;
     }
 
@@ -1270,21 +1270,21 @@ internal partial class Module1
 
     internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
     {
-        throw new e.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage)
     {
-        throw new e.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowModuleLoadException(string errorMessage, Exception innerException)
     {
-        throw new e.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void RegisterModuleUninitializer(EventHandler handler)
     {
-        e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 }

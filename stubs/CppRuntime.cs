@@ -1,17 +1,17 @@
 // Stand-in for the C++ runtime and standard library that the original mixed-mode assembly
 // compiled as native code: operator new and delete, std::_Xbad_alloc, the string, list and tree
-// helpers that Module1 calls by their mangled short names, the gcroot holder ayp, and the CRT's
-// <CrtImplementationDetails> classes (namespace e). Layouts are the 32-bit MSVC ones that Module1
+// helpers that Module1 calls, the gcroot holder PrinterHandle, and the CRT's
+// <CrtImplementationDetails> classes. Layouts are the 32-bit MSVC ones that Module1
 // reads: a pointer is kept in 4 bytes, so on a 64-bit process only addresses below 4 GiB survive.
 // The tree copy, insert and iterator step of std::set are plain stand-ins that let callers run.
 using System;
 using System.Runtime.InteropServices;
 
-internal struct ayp { }
+internal struct PrinterHandle { }
 
 internal unsafe partial class Module1
 {
-    internal static std._Nil bhm;
+    internal static std._Nil NilObject;
 
     /// <summary>The reason of the last DllMain call; uint.MaxValue while none was recorded.</summary>
     internal static uint __native_dllmain_reason = uint.MaxValue;
@@ -32,18 +32,18 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::_Xbad_alloc.</summary>
-    internal static void gky()
+    internal static void ThrowBadAlloc()
     {
         throw new OutOfMemoryException("bad allocation");
     }
 
     /// <summary>_Container_base0::_Orphan_all: release builds keep no iterator list.</summary>
-    internal static void gkl(std._Container_base0* self)
+    internal static void OrphanAll(std._Container_base0* self)
     {
     }
 
     /// <summary>std::string::_Tidy(true, 0): size at 16, capacity at 20, inline buffer of 16.</summary>
-    internal static void cfj(std.NarrowString* self, bool built, uint newSize)
+    internal static void TidyString(std.NarrowString* self, bool built, uint newSize)
     {
         if (built && 16U <= *(uint*)((byte*)self + 20))
         {
@@ -55,7 +55,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::wstring::_Tidy(true, 0): size at 16, capacity at 20, inline buffer of 8.</summary>
-    internal static void cpe(std.WideString* self, bool built, uint newSize)
+    internal static void TidyString(std.WideString* self, bool built, uint newSize)
     {
         if (built && 8U <= *(uint*)((byte*)self + 20))
         {
@@ -67,7 +67,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>std::string::compare(off, n0, ptr, count).</summary>
-    internal static int cue(std.NarrowString* self, uint off, uint n0, sbyte* ptr, uint count)
+    internal static int Compare(std.NarrowString* self, uint off, uint n0, sbyte* ptr, uint count)
     {
         uint size = *(uint*)((byte*)self + 16);
         if (size < off)
@@ -90,7 +90,7 @@ internal unsafe partial class Module1
     /// <summary>
     /// _Tree_val::_Buyheadnode: a 20-byte node (left, parent, right, color, isnil) linked to itself.
     /// </summary>
-    internal static std.UIntTreeNode* czi(std.UIntTreeNodes* self)
+    internal static std.UIntTreeNode* BuyTreeHeadNode(std.UIntTreeNodes* self)
     {
         std.UIntTreeNode* node = (std.UIntTreeNode*)@new(20U);
         *(int*)node = (int)node;
@@ -102,7 +102,7 @@ internal unsafe partial class Module1
     }
 
     /// <summary>_Tree_val::_Buynode(val): a red, unlinked node holding the value at 16.</summary>
-    internal static std.UIntTreeNode* ddj(std.UIntTreeStorage* self, uint* val)
+    internal static std.UIntTreeNode* BuyTreeNode(std.UIntTreeStorage* self, uint* val)
     {
         std.UIntTreeNode* node = (std.UIntTreeNode*)@new(20U);
         *(int*)node = 0;
@@ -114,35 +114,35 @@ internal unsafe partial class Module1
         return node;
     }
 
-    internal static std.UIntTreeNode* ddk(std.UIntTreeStorage* self, uint* val)
+    internal static std.UIntTreeNode* BuyTreeNodeCopy(std.UIntTreeStorage* self, uint* val)
     {
-        return ddj(self, val);
+        return BuyTreeNode(self, val);
     }
 
     /// <summary>Stand-in for the tree assignment.</summary>
-    internal static void cvo(std.UIntTree* self, std.UIntTree* right)
+    internal static void AssignTree(std.UIntTree* self, std.UIntTree* right)
     {
     }
 
     /// <summary>Stand-in for the tree iterator step.</summary>
-    internal static void cwb(std.UIntTreeConstIterator* self)
+    internal static void IncrementTreeConstIterator(std.UIntTreeConstIterator* self)
     {
     }
 
     /// <summary>Tree const_iterator default constructor.</summary>
-    internal static void dbg(std.UIntTreeConstIterator* self)
+    internal static void InitTreeConstIterator(std.UIntTreeConstIterator* self)
     {
         *(int*)self = 0;
     }
 
     /// <summary>Stand-in for _Tree::_Insert_nohint; it inserts nothing.</summary>
-    internal static std.UIntTreeInsertResult* dab(std.UIntTree* self, std.UIntTreeInsertResult* result, bool leftish, uint* val, std._Nil nil)
+    internal static std.UIntTreeInsertResult* InsertIntoTreeNoHint(std.UIntTree* self, std.UIntTreeInsertResult* result, bool leftish, uint* val, std._Nil nil)
     {
         return result;
     }
 
     /// <summary>_List_val::_Buynode0(next, prev): a node whose null links point at itself.</summary>
-    private static void* BuyListNode(uint size, void* next, void* prev)
+    private static void* AllocateListNode(uint size, void* next, void* prev)
     {
         void* node = @new(size);
         *(int*)node = (int)(next != null ? next : node);
@@ -150,35 +150,35 @@ internal unsafe partial class Module1
         return node;
     }
 
-    internal static std.AuxListNode* czb(std.AuxListNodes* self, std.AuxListNode* next, std.AuxListNode* prev)
+    internal static std.AuxListNode* BuyListNode(std.AuxListNodes* self, std.AuxListNode* next, std.AuxListNode* prev)
     {
-        return (std.AuxListNode*)BuyListNode(16U, next, prev);
+        return (std.AuxListNode*)AllocateListNode(16U, next, prev);
     }
 
-    internal static std.FontListNode* czf(std.FontListNodes* self, std.FontListNode* next, std.FontListNode* prev)
+    internal static std.FontListNode* BuyListNode(std.FontListNodes* self, std.FontListNode* next, std.FontListNode* prev)
     {
-        return (std.FontListNode*)BuyListNode(32U, next, prev);
+        return (std.FontListNode*)AllocateListNode(32U, next, prev);
     }
 
-    internal static std.DjStringListNode* dma(std.DjStringListNodes* self, std.DjStringListNode* next, std.DjStringListNode* prev)
+    internal static std.DjStringListNode* BuyListNode(std.DjStringListNodes* self, std.DjStringListNode* next, std.DjStringListNode* prev)
     {
-        return (std.DjStringListNode*)BuyListNode(12U, next, prev);
+        return (std.DjStringListNode*)AllocateListNode(12U, next, prev);
     }
 
-    internal static std.AnalyzerListNode* dmb(std.AnalyzerListNodes* self, std.AnalyzerListNode* next, std.AnalyzerListNode* prev)
+    internal static std.AnalyzerListNode* BuyListNode(std.AnalyzerListNodes* self, std.AnalyzerListNode* next, std.AnalyzerListNode* prev)
     {
-        return (std.AnalyzerListNode*)BuyListNode(12U, next, prev);
+        return (std.AnalyzerListNode*)AllocateListNode(12U, next, prev);
     }
 
-    internal static std.RollListNode* dyy(std.RollListValue* self, std.RollListNode* next, std.RollListNode* prev)
+    internal static std.RollListNode* BuyListNode(std.RollListValue* self, std.RollListNode* next, std.RollListNode* prev)
     {
-        return (std.RollListNode*)BuyListNode(160U, next, prev);
+        return (std.RollListNode*)AllocateListNode(160U, next, prev);
     }
 
     /// <summary>
     /// list::_Tidy: frees every node after the head (head at 0, size at 4), then the head itself.
     /// </summary>
-    private static void TidyList(void* self)
+    private static void FreeListNodes(void* self)
     {
         int head = *(int*)self;
         if (head != 0)
@@ -196,44 +196,44 @@ internal unsafe partial class Module1
         *(int*)((byte*)self + 4) = 0;
     }
 
-    internal static void cxs(std.AuxList* self)
+    internal static void TidyList(std.AuxList* self)
     {
-        TidyList(self);
+        FreeListNodes(self);
     }
 
-    internal static void cxv(std.FontList* self)
+    internal static void TidyList(std.FontList* self)
     {
-        TidyList(self);
+        FreeListNodes(self);
     }
 
-    internal static void diu(std.DjStringList* self)
+    internal static void TidyList(std.DjStringList* self)
     {
-        TidyList(self);
+        FreeListNodes(self);
     }
 
-    internal static void dix(std.AnalyzerList* self)
+    internal static void TidyList(std.AnalyzerList* self)
     {
-        TidyList(self);
+        FreeListNodes(self);
     }
 
-    internal static void dym(std.RollList* self)
+    internal static void TidyList(std.RollList* self)
     {
-        TidyList(self);
+        FreeListNodes(self);
     }
 
     /// <summary>Destructor of the base holding the node tree; it owns nothing of its own.</summary>
-    internal static void fym(std.TreeBase* self)
+    internal static void DestroyBase(std.TreeBase* self)
     {
     }
 
     /// <summary>Reads a fixed wchar_t[64] up to its first null character.</summary>
-    internal static string ggf(std.WideChars64* native)
+    internal static string ToManagedString(std.WideChars64* native)
     {
         return ReadWideChars((char*)native, 64);
     }
 
     /// <summary>Reads a fixed wchar_t[24] up to its first null character.</summary>
-    internal static string ghd(std.WideChars24* native)
+    internal static string ToManagedString(std.WideChars24* native)
     {
         return ReadWideChars((char*)native, 24);
     }
@@ -249,7 +249,7 @@ internal unsafe partial class Module1
     }
 }
 
-namespace e
+namespace CrtImplementationDetails
 {
     internal class ModuleLoadException : Exception
     {

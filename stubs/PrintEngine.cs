@@ -245,18 +245,18 @@ namespace IXVEVO.Interop
 internal unsafe partial class Module1
 {
     /// <summary>DjString copy constructor.</summary>
-    internal static DjString* gli(DjString* destination, DjString* source)
+    internal static DjString* CopyDjString(DjString* destination, DjString* source)
     {
         return destination;
     }
 
     /// <summary>DjString destructor.</summary>
-    internal static void glj(DjString* self)
+    internal static void DestroyDjString(DjString* self)
     {
     }
 
     /// <summary>SysFontAttrib scalar deleting destructor: frees the object when bit 1 is set.</summary>
-    internal static void* ddh(IAnalysisManager.SysFontAttrib* self, uint flags)
+    internal static void* DeletingDestructor(IAnalysisManager.SysFontAttrib* self, uint flags)
     {
         if ((flags & 1U) != 0U)
         {
@@ -266,12 +266,12 @@ internal unsafe partial class Module1
     }
 
     /// <summary>IRollSelector::Roll destructor.</summary>
-    internal static void dxk(LayoutManager_2_0.IRollSelector.Roll* self)
+    internal static void DestroyRoll(LayoutManager_2_0.IRollSelector.Roll* self)
     {
     }
 
     /// <summary>MetricDistance destructor.</summary>
-    internal static void gmd(LayoutManager_2_0.MetricDistance* self)
+    internal static void DestroyMetricDistance(LayoutManager_2_0.MetricDistance* self)
     {
     }
 }

@@ -22,7 +22,7 @@ namespace IXVEVO.Interop.Tests
         {
             var printer = new WinspoolerAgent.Printer();
             var adapter = (IXVEVO.Native.AgentCallbackAdapter*)Module1.@new(8U);
-            var handle = (ayp*)((byte*)adapter + 4);
+            var handle = (PrinterHandle*)((byte*)adapter + 4);
             Module1.ConstructPrinterHandle(handle, printer);
             Assert.Same(printer, Module1.GetPrinter(handle));
 
@@ -143,11 +143,11 @@ namespace IXVEVO.Interop.Tests
 
             var inner = new InvalidOperationException("inner");
             var nested = new ArgumentException("nested");
-            var thrown = Assert.Throws<e.ModuleLoadException>(() => Module1.ThrowModuleLoadException("load failed", inner));
+            var thrown = Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Module1.ThrowModuleLoadException("load failed", inner));
             Assert.Equal("load failed", thrown.Message);
             Assert.Same(inner, thrown.InnerException);
-            Assert.Null(Assert.Throws<e.ModuleLoadException>(() => Module1.ThrowModuleLoadException("plain")).InnerException);
-            var handlerFailure = Assert.Throws<e.ModuleLoadExceptionHandlerException>(() => Module1.ThrowNestedModuleLoadException(inner, nested));
+            Assert.Null(Assert.Throws<CrtImplementationDetails.ModuleLoadException>(() => Module1.ThrowModuleLoadException("plain")).InnerException);
+            var handlerFailure = Assert.Throws<CrtImplementationDetails.ModuleLoadExceptionHandlerException>(() => Module1.ThrowNestedModuleLoadException(inner, nested));
             Assert.StartsWith("A nested exception occurred after the primary exception", handlerFailure.Message);
             Assert.Same(inner, handlerFailure.InnerException);
             Assert.Same(nested, handlerFailure.NestedException);
