@@ -11,7 +11,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static PrinterInterface.IDeviceStatusTypes.LegacyUserReportedCategory.enum_name GetLegacyCategoryValue(PrinterInterface.IDeviceStatusTypes.LegacyUserReportedCategory* self)
 	{
-		return (PrinterInterface.IDeviceStatusTypes.LegacyUserReportedCategory.enum_name)(*(int*)(((byte*)self) + 4));
+		return (PrinterInterface.IDeviceStatusTypes.LegacyUserReportedCategory.enum_name)(*(int*)((byte*)self + 4));
 	}
 
 	internal static void DestroyStatusSeverity(PrinterInterface.IDeviceStatusTypes.StatusSeverity* self)
@@ -23,7 +23,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static PrinterInterface.IDeviceStatusTypes.StatusSeverity.enum_name GetStatusSeverityValue(PrinterInterface.IDeviceStatusTypes.StatusSeverity* self)
 	{
-		return (PrinterInterface.IDeviceStatusTypes.StatusSeverity.enum_name)(*(int*)(((byte*)self) + 4));
+		return (PrinterInterface.IDeviceStatusTypes.StatusSeverity.enum_name)(*(int*)((byte*)self + 4));
 	}
 
 	/// <summary>
@@ -32,14 +32,14 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static PrinterInterface.IDeviceStatusTypes.ActivityName* InitActivityName(PrinterInterface.IDeviceStatusTypes.ActivityName* self, PrinterInterface.IDeviceStatusTypes.ActivityName.enum_name value)
 	{
-		*(sbyte*)(self) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
+		*(sbyte*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
 		// Values above 10, including negatives seen as large unsigned numbers, leave the object
 		// with its flag byte 0 and value 0.
-		if ((((uint)value) <= 10U))
+		if ((uint)value <= 10U)
 		{
-			*(int*)(((byte*)self) + 4) = (int)value;
-			*(sbyte*)(self) = 1;
+			*(int*)((byte*)self + 4) = (int)value;
+			*(sbyte*)self = 1;
 		}
 
 		return self;
@@ -54,16 +54,16 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static PrinterInterface.IDeviceStatusTypes.ActivityName.enum_name GetActivityNameValue(PrinterInterface.IDeviceStatusTypes.ActivityName* self)
 	{
-		return (PrinterInterface.IDeviceStatusTypes.ActivityName.enum_name)(*(int*)(((byte*)self) + 4));
+		return (PrinterInterface.IDeviceStatusTypes.ActivityName.enum_name)(*(int*)((byte*)self + 4));
 	}
 
 	internal static void SetActivityNameValue(PrinterInterface.IDeviceStatusTypes.ActivityName* self, PrinterInterface.IDeviceStatusTypes.ActivityName.enum_name value)
 	{
 		// Out-of-range values are ignored, so the previous value and flag stay as they were.
-		if ((((uint)value) <= 10U))
+		if ((uint)value <= 10U)
 		{
-			*(int*)(((byte*)self) + 4) = (int)value;
-			*(sbyte*)(self) = 1;
+			*(int*)((byte*)self + 4) = (int)value;
+			*(sbyte*)self = 1;
 		}
 	}
 
@@ -263,11 +263,11 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static void SetWideStringEnd(std.WideString* self, uint _Newsize)
 	{
-		*(int*)(((byte*)self) + 16) = (int)_Newsize;
+		*(int*)((byte*)self + 16) = (int)_Newsize;
 		char* _Ptr;
 		// A capacity of 8 or more at offset 20 means the characters live in a heap buffer whose
 		// pointer is stored at offset 0; below that they sit inline in the object itself.
-		if (8U <= *(uint*)(((byte*)self) + 20))
+		if (8U <= *(uint*)((byte*)self + 20))
 		{
 			_Ptr = (char*)*(int*)((byte*)self);
 		}
@@ -276,7 +276,7 @@ internal unsafe partial class Module1
 			_Ptr = (char*)self;
 		}
 
-		*(short*)((((byte*)_Ptr) + ((int)((_Newsize) * 2U)))) = 0;
+		*(short*)((byte*)_Ptr + (int)(_Newsize * 2U)) = 0;
 	}
 
 	internal static std.WideCharAllocator* InitWideCharAllocator(std.WideCharAllocator* self)
@@ -317,7 +317,7 @@ internal unsafe partial class Module1
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static PixelFormat* AssignPixelFormat(PixelFormat* self, PixelFormat* Copy)
 	{
-		*(int*)(self) = *(int*)(Copy);
+		*(int*)self = *(int*)Copy;
 		return self;
 	}
 
@@ -437,9 +437,9 @@ internal unsafe partial class Module1
 
 	internal static std.UIntVector* InitUIntVector(std.UIntVector* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 8) = 0;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
 		return self;
 	}
 
@@ -452,34 +452,34 @@ internal unsafe partial class Module1
 	{
 		// The vector holds begin at offset 0, end at 4 and capacity end at 8; the size is the byte
 		// span over 4, e.g. 40 bytes gives 10 elements.
-		return ((uint)(((*(int*)(((byte*)self) + 4)) - (*(int*)(((byte*)self) + 0))) >> (int)(2U)));
+		return (uint)((*(int*)((byte*)self + 4) - *(int*)self) >> 2);
 	}
 
 	internal static uint* GetUIntVectorElement(std.UIntVector* self, uint _Pos)
 	{
 		// No range check is done; _Pos must be below the current size.
-		return (uint*)(((*(int*)(((byte*)self) + 0))) + (int)(((_Pos) * 4U)));
+		return (uint*)(*(int*)self + (int)(_Pos * 4U));
 	}
 
 	internal static uint* GetUIntVectorElementReadOnly(std.UIntVector* self, uint _Pos)
 	{
-		return (uint*)(((*(int*)(((byte*)self) + 0))) + (int)(((_Pos) * 4U)));
+		return (uint*)(*(int*)self + (int)(_Pos * 4U));
 	}
 
 	internal static std.ChangeListIterator* GetChangeListBegin(std.ChangeList* self, std.ChangeListIterator* result)
 	{
-		*(int*)(((byte*)result) + 0) = *(int*)(((byte*)self) + 0);
+		*(int*)result = *(int*)self;
 		return result;
 	}
 
 	internal static uint GetChangeListSize(std.ChangeList* self)
 	{
-		return ((uint)(*(int*)(((byte*)self) + 4)));
+		return (uint)*(int*)((byte*)self + 4);
 	}
 
 	internal static std.ChangeListIterator* InitChangeListIterator(std.ChangeListIterator* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
+		*(int*)self = 0;
 		return self;
 	}
 
@@ -487,13 +487,13 @@ internal unsafe partial class Module1
 	internal static bool ChangeListIteratorsDiffer(std.ChangeListIterator* self, std.ChangeListIterator* _Right)
 	{
 		// True when the two iterators point at different nodes; node identity alone is compared.
-		return (((byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) == (0)) ? (1) : (0)) != 0;
+		return *(int*)self != *(int*)_Right;
 	}
 
 	internal static JobManager.IJobQueueChangesCallback.JobQueueChange* GetChangeListIteratorPointer(std.ChangeListConstIterator* self)
 	{
 		// The stored change lies 8 bytes into a list node, after its next and previous links.
-		return (JobManager.IJobQueueChangesCallback.JobQueueChange*)(((*(int*)(((byte*)self) + 0))) + 8);
+		return (JobManager.IJobQueueChangesCallback.JobQueueChange*)(*(int*)self + 8);
 	}
 
 	internal static std.UIntWrapAllocator* InitUIntAllocator(std.UIntWrapAllocator* self)
@@ -510,18 +510,18 @@ internal unsafe partial class Module1
 			OrphanAll((std._Container_base0*)self);
 			// All three pointers are cleared after the delete so a second tidy or destroy does
 			// nothing.
-			delete((void*)*(int*)(((byte*)self) + 0));
-			*(int*)(((byte*)self) + 0) = 0;
-			*(int*)(((byte*)self) + 4) = 0;
-			*(int*)(((byte*)self) + 8) = 0;
+			delete((void*)*(int*)self);
+			*(int*)self = 0;
+			*(int*)((byte*)self + 4) = 0;
+			*(int*)((byte*)self + 8) = 0;
 		}
 	}
 
 	internal static std.UIntVectorValue* InitUIntVectorValue(std.UIntVectorValue* self, std.UIntWrapAllocator* allocator)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 8) = 0;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
 		return self;
 	}
 
@@ -532,25 +532,25 @@ internal unsafe partial class Module1
 
 	internal static std.ChangeListIterator* InitChangeListIterator(std.ChangeListIterator* self, std.ChangeListNode* _Pnode, std.ChangeListReference* _Plist)
 	{
-		*(int*)(((byte*)self) + 0) = (int)_Pnode;
+		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool ChangeListIteratorsEqual(std.ChangeListIterator* self, std.ChangeListIterator* _Right)
 	{
-		return (byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) != 0;
+		return *(int*)self == *(int*)_Right;
 	}
 
 	internal static std.ChangeListConstIterator* InitChangeListConstIterator(std.ChangeListConstIterator* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
+		*(int*)self = 0;
 		return self;
 	}
 
 	internal static JobManager.IJobQueueChangesCallback.JobQueueChange* GetChangeListIteratorValue(std.ChangeListConstIterator* self)
 	{
-		return (JobManager.IJobQueueChangesCallback.JobQueueChange*)(((*(int*)(((byte*)self) + 0))) + 8);
+		return (JobManager.IJobQueueChangesCallback.JobQueueChange*)(*(int*)self + 8);
 	}
 
 	internal static JobManager.IJobQueueChangesCallback.JobQueueChange* AddressOfJobQueueChange(JobManager.IJobQueueChangesCallback.JobQueueChange* _Val)
@@ -565,9 +565,9 @@ internal unsafe partial class Module1
 
 	internal static std.UIntVectorStorage* InitEmptyVectorStorage(std.UIntVectorStorage* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 8) = 0;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
 		return self;
 	}
 
@@ -582,12 +582,12 @@ internal unsafe partial class Module1
 
 	internal static JobManager.IJobQueueChangesCallback.JobQueueChange* GetChangeListNodeValue(std.ChangeListNode* _Pnode)
 	{
-		return (JobManager.IJobQueueChangesCallback.JobQueueChange*)(((byte*)_Pnode) + 8);
+		return (JobManager.IJobQueueChangesCallback.JobQueueChange*)((byte*)_Pnode + 8);
 	}
 
 	internal static std.ChangeListConstIterator* InitChangeListConstIterator(std.ChangeListConstIterator* self, std.ChangeListNode* _Pnode, std.ChangeListReference* _Plist)
 	{
-		*(int*)(((byte*)self) + 0) = (int)_Pnode;
+		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
@@ -622,12 +622,12 @@ internal unsafe partial class Module1
 
 	internal static void DestroyPairString(std.IdStringPairSource* self)
 	{
-		DestroyDjString((DjString*)(((byte*)self) + 4));
+		DestroyDjString((DjString*)((byte*)self + 4));
 	}
 
 	internal static void DestroyPairString(std.IdStringPair* self)
 	{
-		DestroyDjString((DjString*)(((byte*)self) + 4));
+		DestroyDjString((DjString*)((byte*)self + 4));
 	}
 
 	internal static int CompareToCString(std.NarrowString* self, sbyte* _Ptr)
@@ -650,14 +650,14 @@ internal unsafe partial class Module1
 
 		// The length is counted up to the terminating zero, so _Ptr must be non-null and
 		// terminated; the string's own length comes from offset 16.
-		return Compare(self, 0U, ((uint)(*(int*)(((byte*)self) + 16))), _Ptr, length);
+		return Compare(self, 0U, (uint)*(int*)((byte*)self + 16), _Ptr, length);
 	}
 
 	internal static std.UIntSet* InitUIntSet(std.UIntSet* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)BuyTreeHeadNode((std.UIntTreeNodes*)self);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)BuyTreeHeadNode((std.UIntTreeNodes*)self);
 		return self;
 	}
 
@@ -676,13 +676,13 @@ internal unsafe partial class Module1
 
 	internal static std.UIntTreeIterator* GetTreeBegin(std.UIntTree* self, std.UIntTreeIterator* result)
 	{
-		*(int*)(result) = *(int*)(self);
+		*(int*)result = *(int*)self;
 		return result;
 	}
 
 	internal static uint GetTreeSize(std.UIntTree* self)
 	{
-		return ((uint)(*(int*)(((byte*)self) + 4)));
+		return (uint)*(int*)((byte*)self + 4);
 	}
 
 	internal static std.UIntTreeIterator* IncrementTreeIterator(std.UIntTreeIterator* self)
@@ -694,14 +694,14 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TreeIteratorsDiffer(std.UIntTreeIterator* self, std.UIntTreeIterator* _Right)
 	{
-		return (((byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) == (0)) ? (1) : (0)) != 0;
+		return *(int*)self != *(int*)_Right;
 	}
 
 	internal static std.StringVector* InitStringVector(std.StringVector* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 8) = 0;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
 		return self;
 	}
 
@@ -712,19 +712,19 @@ internal unsafe partial class Module1
 
 	internal static std.StringVectorIterator* GetStringVectorBegin(std.StringVector* self, std.StringVectorIterator* result)
 	{
-		*(int*)(((byte*)result) + 0) = *(int*)(((byte*)self) + 0);
+		*(int*)result = *(int*)self;
 		return result;
 	}
 
 	internal static std.StringVectorIterator* GetStringVectorEnd(std.StringVector* self, std.StringVectorIterator* result)
 	{
-		*(int*)(((byte*)result) + 0) = *(int*)(((byte*)self) + 4);
+		*(int*)result = *(int*)((byte*)self + 4);
 		return result;
 	}
 
 	internal static std.StringVectorIterator* InitStringVectorIterator(std.StringVectorIterator* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
+		*(int*)self = 0;
 		return self;
 	}
 
@@ -743,75 +743,75 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static std.StringVectorIterator* IncrementStringVectorIterator(std.StringVectorIterator* self)
 	{
-		*(int*)(((byte*)self) + 0) = (((*(int*)(((byte*)self) + 0))) + 24);
+		*(int*)self = (*(int*)self + 24);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool StringVectorConstIteratorsDiffer(std.StringVectorConstIterator* self, std.StringVectorConstIterator* _Right)
 	{
-		return (((byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) == (0)) ? (1) : (0)) != 0;
+		return *(int*)self != *(int*)_Right;
 	}
 
 	internal static std.AuxList* InitAuxList(std.AuxList* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)BuyListNode((std.AuxListNodes*)self, null, null);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)BuyListNode((std.AuxListNodes*)self, null, null);
 		return self;
 	}
 
 	internal static std.FontList* InitFontList(std.FontList* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)BuyListNode((std.FontListNodes*)self, null, null);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)BuyListNode((std.FontListNodes*)self, null, null);
 		return self;
 	}
 
 	internal static std.FontListIterator* GetFontListBegin(std.FontList* self, std.FontListIterator* result)
 	{
-		*(int*)(result) = *(int*)(self);
+		*(int*)result = *(int*)self;
 		return result;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool FontIteratorsDiffer(std.FontListConstIterator* self, std.FontListConstIterator* _Right)
 	{
-		return (((byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) == (0)) ? (1) : (0)) != 0;
+		return *(int*)self != *(int*)_Right;
 	}
 
 	internal static IAnalysisManager.SysFontAttrib* GetFontIteratorPointer(std.FontListUncheckedIterator* self)
 	{
 		// Font attributes are stored 8 bytes into each list node, after its two links.
-		return (IAnalysisManager.SysFontAttrib*)(((*(int*)(((byte*)self) + 0))) + 8);
+		return (IAnalysisManager.SysFontAttrib*)(*(int*)self + 8);
 	}
 
 	internal static void FreeTreeValueStorage(std.UIntTreeValue* self)
 	{
-		delete((void*)*(int*)(((byte*)self) + 0));
+		delete((void*)*(int*)self);
 	}
 
 	internal static void FreeAuxListStorage(std.AuxListValue* self)
 	{
-		delete((void*)*(int*)(((byte*)self) + 0));
+		delete((void*)*(int*)self);
 	}
 
 	internal static void FreeFontListStorage(std.FontListValue* self)
 	{
-		delete((void*)*(int*)(((byte*)self) + 0));
+		delete((void*)*(int*)self);
 	}
 
 	internal static void FreeTreeStorage(std.UIntTreeStorage* self)
 	{
-		delete((void*)*(int*)(((byte*)self) + 0));
+		delete((void*)*(int*)self);
 	}
 
 	internal static std.UIntTree* InitTree(std.UIntTree* self, std.UIntLess* _Parg, std.UIntWrapAllocator* _Al)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)BuyTreeHeadNode((std.UIntTreeNodes*)self);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)BuyTreeHeadNode((std.UIntTreeNodes*)self);
 		return self;
 	}
 
@@ -826,19 +826,19 @@ internal unsafe partial class Module1
 		std.UIntTreeNode* _Pnode = _Rootnode;
 		// Byte 13 of a node is its nil flag; recursion descends the right link at offset 8 and the
 		// loop walks the left link at offset 0, so only right subtrees deepen the call stack.
-		if (0 == (*(sbyte*)(((byte*)_Rootnode) + 13))
+		if (0 == (*(sbyte*)((byte*)_Rootnode + 13))
 		)
 		{
 			do
 			{
-				EraseTreeNodes(self, (std.UIntTreeNode*)*(int*)(((byte*)_Pnode) + 8));
+				EraseTreeNodes(self, (std.UIntTreeNode*)*(int*)((byte*)_Pnode + 8));
 				_Pnode = (std.UIntTreeNode*)*(int*)_Pnode;
 				// The node is deleted only after its left link has been read into _Pnode, because
 				// the link lives inside the freed memory.
 				delete(_Rootnode);
 				_Rootnode = _Pnode;
 			}
-			while (0 == (*(sbyte*)(((byte*)_Pnode) + 13)))
+			while (0 == (*(sbyte*)((byte*)_Pnode + 13)))
 				;
 		}
 	}
@@ -852,26 +852,26 @@ internal unsafe partial class Module1
 	internal static std.UIntTreeNode* *GetTreeRightmost(std.UIntTree* self)
 	{
 		// The head node's right link, at offset 8, holds the rightmost node.
-		return (std.UIntTreeNode**)(((*(int*)(((byte*)self) + 0))) + 8);
+		return (std.UIntTreeNode**)(*(int*)self + 8);
 	}
 
 	internal static std.UIntTreeNode* *GetTreeRoot(std.UIntTree* self)
 	{
 		// The head node's parent link, at offset 4, holds the root.
-		return (std.UIntTreeNode**)(((*(int*)(((byte*)self) + 0))) + 4);
+		return (std.UIntTreeNode**)(*(int*)self + 4);
 	}
 
 	internal static uint* GetTreeNodeKey(std.UIntTree* self, std.UIntTreeNode* _Pnode)
 	{
 		// Node keys start at offset 16, after the three links and the color and nil bytes.
-		return (uint*)(((byte*)_Pnode) + 16);
+		return (uint*)((byte*)_Pnode + 16);
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsLess(std.UIntLess* self, uint* _Left, uint* _Right)
 	{
 		// Strict less-than orders the keys, so equal keys never compare as less either way.
-		return (byte)((((*_Left) < (*_Right))) ? (1) : (0)) != 0;
+		return *_Left < *_Right;
 	}
 
 	internal static std.UIntLess* GetTreeComparer(std.UIntTreeValue* self, std.UIntLess* result)
@@ -881,24 +881,24 @@ internal unsafe partial class Module1
 
 	internal static void FreeTreeHeadNode(std.UIntTreeNodes* self)
 	{
-		delete((void*)*(int*)(((byte*)self) + 0));
+		delete((void*)*(int*)self);
 	}
 
 	internal static uint* GetNodeKey(std.UIntTreeNode* _Pnode)
 	{
-		return (uint*)(((byte*)_Pnode) + 16);
+		return (uint*)((byte*)_Pnode + 16);
 	}
 
 	internal static std.UIntTreeIterator* InitTreeIterator(std.UIntTreeIterator* self, std.UIntTreeNode* _Pnode, std.UIntTreeReference* _Plist)
 	{
-		*(int*)(((byte*)self) + 0) = (int)_Pnode;
+		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool TreeIteratorsEqual(std.UIntTreeIterator* self, std.UIntTreeIterator* _Right)
 	{
-		return (byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) != 0;
+		return *(int*)self == *(int*)_Right;
 	}
 
 	internal static std.UIntTreeNode* GetIteratorNode(std.UIntTreeConstIterator* self)
@@ -913,11 +913,11 @@ internal unsafe partial class Module1
 			OrphanAll((std._Container_base0*)self);
 			// The strings are destroyed before their block is deleted, since each may own its own
 			// heap buffer.
-			DestroyStrings(self, (std.NarrowString*)*(int*)(((byte*)self) + 0), (std.NarrowString*)*(int*)(((byte*)self) + 4));
-			delete((void*)*(int*)(((byte*)self) + 0));
-			*(int*)(((byte*)self) + 0) = 0;
-			*(int*)(((byte*)self) + 4) = 0;
-			*(int*)(((byte*)self) + 8) = 0;
+			DestroyStrings(self, (std.NarrowString*)*(int*)self, (std.NarrowString*)*(int*)((byte*)self + 4));
+			delete((void*)*(int*)self);
+			*(int*)self = 0;
+			*(int*)((byte*)self + 4) = 0;
+			*(int*)((byte*)self + 8) = 0;
 		}
 	}
 
@@ -928,21 +928,21 @@ internal unsafe partial class Module1
 
 	internal static std.StringVectorValue* InitStringVectorValue(std.StringVectorValue* self, std.StringWrapAllocator* allocator)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 8) = 0;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
 		return self;
 	}
 
 	internal static std.StringVectorIterator* InitStringVectorIterator(std.StringVectorIterator* self, std.NarrowString* _Parg, std._Container_base0* _Pvector)
 	{
-		*(int*)(((byte*)self) + 0) = (int)_Parg;
+		*(int*)self = (int)_Parg;
 		return self;
 	}
 
 	internal static std.StringVectorConstIterator* InitStringVectorConstIterator(std.StringVectorConstIterator* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
+		*(int*)self = 0;
 		return self;
 	}
 
@@ -953,19 +953,19 @@ internal unsafe partial class Module1
 
 	internal static std.StringVectorConstIterator* IncrementStringVectorConstIterator(std.StringVectorConstIterator* self)
 	{
-		*(int*)(((byte*)self) + 0) = (((*(int*)(((byte*)self) + 0))) + 24);
+		*(int*)self = (*(int*)self + 24);
 		return self;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool StringVectorConstIteratorsEqual(std.StringVectorConstIterator* self, std.StringVectorConstIterator* _Right)
 	{
-		return (byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) != 0;
+		return *(int*)self == *(int*)_Right;
 	}
 
 	internal static std.AuxListIterator* GetAuxListBegin(std.AuxList* self, std.AuxListIterator* result)
 	{
-		*(int*)(result) = *(int*)(self);
+		*(int*)result = *(int*)self;
 		return result;
 	}
 
@@ -976,9 +976,9 @@ internal unsafe partial class Module1
 
 	internal static std.AuxListValue* InitAuxListValue(std.AuxListValue* self, std.AuxListAllocator* _Al)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)BuyListNode((std.AuxListNodes*)self, null, null);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)BuyListNode((std.AuxListNodes*)self, null, null);
 		return self;
 	}
 
@@ -989,7 +989,7 @@ internal unsafe partial class Module1
 
 	internal static void FreeAuxListHead(std.AuxListNodes* self)
 	{
-		delete((void*)*(int*)(((byte*)self) + 0));
+		delete((void*)*(int*)self);
 	}
 
 	internal static void DestroyFontList(std.FontList* self)
@@ -999,9 +999,9 @@ internal unsafe partial class Module1
 
 	internal static std.FontListValue* InitFontListValue(std.FontListValue* self, std.FontListAllocator* _Al)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)BuyListNode((std.FontListNodes*)self, null, null);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)BuyListNode((std.FontListNodes*)self, null, null);
 		return self;
 	}
 
@@ -1012,7 +1012,7 @@ internal unsafe partial class Module1
 
 	internal static void FreeFontListHead(std.FontListNodes* self)
 	{
-		delete((void*)*(int*)(((byte*)self) + 0));
+		delete((void*)*(int*)self);
 	}
 
 	internal static std.FontListNode* *GetFontNodeNext(std.FontListNode* _Pnode)
@@ -1023,17 +1023,17 @@ internal unsafe partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool FontIteratorsEqual(std.FontListConstIterator* self, std.FontListConstIterator* _Right)
 	{
-		return (byte)((((*(int*)(((byte*)self) + 0)) == (*(int*)(((byte*)_Right) + 0)))) ? (1) : (0)) != 0;
+		return *(int*)self == *(int*)_Right;
 	}
 
 	internal static IAnalysisManager.SysFontAttrib* GetFontIteratorValue(std.FontListUncheckedIterator* self)
 	{
-		return (IAnalysisManager.SysFontAttrib*)(((*(int*)(((byte*)self) + 0))) + 8);
+		return (IAnalysisManager.SysFontAttrib*)(*(int*)self + 8);
 	}
 
 	internal static std.FontListIterator* InitFontIterator(std.FontListIterator* self, std.FontListNode* _Pnode, std.FontListReference* _Plist)
 	{
-		*(int*)(((byte*)self) + 0) = (int)_Pnode;
+		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
@@ -1054,9 +1054,9 @@ internal unsafe partial class Module1
 
 	internal static std.UIntTreeValue* InitTreeValue(std.UIntTreeValue* self, std.UIntLess* comparer, std.UIntWrapAllocator* _Al)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)BuyTreeHeadNode((std.UIntTreeNodes*)self);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)BuyTreeHeadNode((std.UIntTreeNodes*)self);
 		return self;
 	}
 
@@ -1088,7 +1088,7 @@ internal unsafe partial class Module1
 	/// </summary>
 	internal static sbyte* GetNodeIsNil(std.UIntTreeNode* _Pnode)
 	{
-		return (sbyte*)(((byte*)_Pnode) + 13);
+		return (sbyte*)((byte*)_Pnode + 13);
 	}
 
 	internal static std.UIntTreeNode* *GetNodeLeft(std.UIntTreeNode* _Pnode)
@@ -1098,17 +1098,17 @@ internal unsafe partial class Module1
 
 	internal static std.UIntTreeNode* *GetNodeParent(std.UIntTreeNode* _Pnode)
 	{
-		return (((std.UIntTreeNode**)_Pnode) + 1);
+		return (std.UIntTreeNode**)_Pnode + 1;
 	}
 
 	internal static std.UIntTreeNode* *GetNodeRight(std.UIntTreeNode* _Pnode)
 	{
-		return (((std.UIntTreeNode**)_Pnode) + 2);
+		return (std.UIntTreeNode**)_Pnode + 2;
 	}
 
 	internal static std.UIntTreeConstIterator* InitTreeConstIterator(std.UIntTreeConstIterator* self, std.UIntTreeNode* _Pnode, std.UIntTreeReference* _Plist)
 	{
-		*(int*)(((byte*)self) + 0) = (int)_Pnode;
+		*(int*)self = (int)_Pnode;
 		return self;
 	}
 
@@ -1122,7 +1122,7 @@ internal unsafe partial class Module1
 				TidyString(current, true, 0U);
 				// Steps by the 24-byte element size; _First and _Last must belong to the same
 				// block so the loop reaches _Last exactly.
-				current = ((std.NarrowString*)(((byte*)current) + 24));
+				current = ((std.NarrowString*)((byte*)current + 24));
 			}
 			while (current != _Last);
 		}
@@ -1140,15 +1140,15 @@ internal unsafe partial class Module1
 
 	internal static std.StringVectorStorage* InitEmptyVectorStorage(std.StringVectorStorage* self)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 8) = 0;
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
 		return self;
 	}
 
 	internal static std.StringVectorConstIterator* InitStringVectorConstIterator(std.StringVectorConstIterator* self, std.NarrowString* _Parg, std._Container_base0* _Pvector)
 	{
-		*(int*)(((byte*)self) + 0) = (int)_Parg;
+		*(int*)self = (int)_Parg;
 		return self;
 	}
 
@@ -1158,9 +1158,9 @@ internal unsafe partial class Module1
 
 	internal static std.AuxListNodes* InitAuxListNodes(std.AuxListNodes* self, std.AuxListAllocator* allocator)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)BuyListNode(self, null, null);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)BuyListNode(self, null, null);
 		return self;
 	}
 
@@ -1171,9 +1171,9 @@ internal unsafe partial class Module1
 
 	internal static std.FontListNodes* InitFontListNodes(std.FontListNodes* self, std.FontListAllocator* allocator)
 	{
-		*(int*)(((byte*)self) + 0) = 0;
-		*(int*)(((byte*)self) + 4) = 0;
-		*(int*)(((byte*)self) + 0) = (int)BuyListNode(self, null, null);
+		*(int*)self = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)self = (int)BuyListNode(self, null, null);
 		return self;
 	}
 
@@ -1184,6 +1184,6 @@ internal unsafe partial class Module1
 
 	internal static IAnalysisManager.SysFontAttrib* GetFontNodeValue(std.FontListNode* _Pnode)
 	{
-		return (IAnalysisManager.SysFontAttrib*)(((byte*)_Pnode) + 8);
+		return (IAnalysisManager.SysFontAttrib*)((byte*)_Pnode + 8);
 	}
 }
