@@ -33,12 +33,12 @@ internal partial class Module1
     internal static unsafe void Deallocate(std.UIntTreeNodeWrapAllocator* self, std.UIntTreeNode* _Ptr, uint count)
     {
         // The count is ignored; the whole block is freed in one call.
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe void Deallocate(std.StringWrapAllocator* self, std.NarrowString* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.StringAllocator* ConstructAllocator(std.StringAllocator* self)
@@ -54,7 +54,7 @@ internal partial class Module1
         // The string is destroyed before the node memory is freed. Reversing these two calls would
         // read freed memory.
         DestroyDjString((DjString*)((nint)value + 4));
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe std.AuxListNode* BuyHeadNode(std.AuxListNodes* self)
@@ -73,7 +73,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void Deallocate(std.AuxListNodeAllocator* self, std.AuxListNode* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.AuxListReference* InitList(std.AuxListReference* self)
@@ -100,7 +100,7 @@ internal partial class Module1
         // The font attribute at offset 8 is torn down with flag 0, so DeletingDestructor is not asked to free it.
         // The node block itself is freed on the next line.
         DeletingDestructor((IAnalysisManager.SysFontAttrib*)((nint)_Pnode + 8), 0u);
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe std.FontListNode* BuyHeadNode(std.FontListNodes* self)
@@ -115,7 +115,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.FontListNodeAllocator* self, std.FontListNode* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.FontListReference* InitList(std.FontListReference* self)
@@ -169,7 +169,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.AuxListNodeWrapAllocator* self, std.AuxListNode* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     /// <summary>
@@ -187,7 +187,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.FontListNodeWrapAllocator* self, std.FontListNode* _Ptr, uint count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.UIntTreeReference* InitList(std.UIntTreeReference* self)
@@ -480,7 +480,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -500,7 +500,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -520,7 +520,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -720,7 +720,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -745,7 +745,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -770,7 +770,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -816,7 +816,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -903,7 +903,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -923,7 +923,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -943,7 +943,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -955,9 +955,9 @@ internal partial class Module1
         // either way. When bit 0 is set, the returned pointer no longer refers to live memory.
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void TraitsConstruct(std.AuxListNodeWrapAllocator* _Al, std.IdStringPair* _Ptr, std.IdStringPair* value)
@@ -976,7 +976,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -988,7 +988,7 @@ internal partial class Module1
 
     internal static unsafe void FreeNode(std.UIntTreeStorage* self, std.UIntTreeNode* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe void Construct(std.AuxListNodeWrapAllocator* self, std.IdStringPair* _Ptr, std.IdStringPair* value)
@@ -1007,7 +1007,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1027,7 +1027,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1052,7 +1052,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1077,9 +1077,9 @@ internal partial class Module1
         // bits have no effect.
         if ((flags & 1u) != 0u)
         {
-            delete((void*)self);
+            delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void TraitsConstruct(std.UIntTreeNodeWrapAllocator* _Al, uint* _Ptr, uint* value)
@@ -1097,7 +1097,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1117,7 +1117,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1137,7 +1137,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1157,7 +1157,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                delete((void*)_Ptr, (void*)_Ptr);
+                delete(_Ptr, _Ptr);
             }
         }
     }
@@ -1389,7 +1389,7 @@ internal partial class Module1
 
     internal static unsafe void FreeNode(std.DjStringListNodes* self, std.DjStringListNode* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe DjString* NodeValue(std.DjStringListNode* _Pnode)
@@ -1400,7 +1400,7 @@ internal partial class Module1
 
     internal static unsafe void FreeNode(std.AnalyzerListNodes* self, std.AnalyzerListNode* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe IAnalyzer** NodeValue(std.AnalyzerListNode* _Pnode)
@@ -1451,7 +1451,7 @@ internal partial class Module1
     {
         // The string value at offset 8 must be destroyed before its node is deleted.
         DestroyDjString((DjString*)((nint)_Pnode + 8));
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe std.DjStringListNodeAllocator* GetAllocator(std.DjStringListNodes* self, std.DjStringListNodeAllocator* result)
@@ -1461,7 +1461,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.DjStringListNodeAllocator* self, std.DjStringListNode* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.DjStringListNode** PrevNode(std.DjStringListNode* _Pnode)
@@ -1471,7 +1471,7 @@ internal partial class Module1
 
     internal static unsafe void FreeNode(std.AnalyzerListValue* self, std.AnalyzerListNode* _Pnode)
     {
-        delete((void*)_Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe std.AnalyzerListNodeAllocator* GetAllocator(std.AnalyzerListNodes* self, std.AnalyzerListNodeAllocator* result)
@@ -1481,7 +1481,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.AnalyzerListNodeAllocator* self, std.AnalyzerListNode* _Ptr, uint _Count)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe std.AnalyzerListNode** PrevNode(std.AnalyzerListNode* _Pnode)

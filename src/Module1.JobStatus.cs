@@ -741,7 +741,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void JobStatesDeallocate(JobStatesAllocator* self, JobManager.JobStates* _Ptr, uint _Count)
     {
-        delete((void*) _Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe JobStatesVectorStorage* JobStatesVectorStorageConstruct(JobStatesVectorStorage* self)
@@ -754,7 +754,7 @@ internal partial class Module1
 
     internal static unsafe void JobStatesWrapDeallocate(JobStatesWrapAllocator* self, JobManager.JobStates* _Ptr, uint count)
     {
-        delete((void*) _Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe JobManager.JobStates* JobStatesWrapAllocate(JobStatesWrapAllocator* self, uint _Count)
@@ -1003,7 +1003,7 @@ internal partial class Module1
 
     internal static unsafe void RollListValueFreeNode(RollListValue* self, RollListNode* _Pnode)
     {
-        delete((void*) _Pnode);
+        delete(_Pnode);
     }
 
     /// <summary>
@@ -1020,7 +1020,7 @@ internal partial class Module1
         // The Roll value sits 8 bytes into the node, after the next and previous pointers, and
         // must be destroyed with DestroyRoll before the node memory is freed.
         DestroyRoll((LayoutManager_2_0.IRollSelector.Roll*) ((byte*) _Pnode + 8));
-        delete((void*) _Pnode);
+        delete(_Pnode);
     }
 
     internal static unsafe RollListNode* RollListValueBuyHead(RollListValue* self)
@@ -1036,7 +1036,7 @@ internal partial class Module1
 
     internal static unsafe void RollNodeDeallocate(RollNodeAllocator* self, RollListNode* _Ptr, uint _Count)
     {
-        delete((void*) _Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe RollListReference* RollListReferenceConstruct(RollListReference* self)
@@ -1073,7 +1073,7 @@ internal partial class Module1
 
     internal static unsafe void RollNodeWrapDeallocate(RollNodeWrapAllocator* self, RollListNode* _Ptr, uint count)
     {
-        delete((void*) _Ptr);
+        delete(_Ptr);
     }
 
     internal static unsafe LayoutManager_2_0.IRollSelector.Roll* RollListNodeValue(RollListNode* _Pnode)
@@ -1161,7 +1161,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*) _Ptr1, (void*) _Ptr);
+                delete(_Ptr1, _Ptr);
             }
         }
     }
@@ -1245,7 +1245,7 @@ internal partial class Module1
         {
             if (!flag)
             {
-                delete((void*) _Ptr1, (void*) _Ptr);
+                delete(_Ptr1, _Ptr);
             }
         }
     }

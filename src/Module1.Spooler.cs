@@ -34,7 +34,7 @@ internal partial class Module1
             {
                 // This cleanup runs only if the assignment throws. On success, constructed is set
                 // to true and nothing is deleted.
-                Module1.delete((void*)target, (void*)_Ptr);
+                Module1.delete(target, _Ptr);
             }
         }
     }
@@ -93,7 +93,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                Module1.delete((void*)target, (void*)_Ptr);
+                Module1.delete(target, _Ptr);
             }
         }
     }
@@ -105,7 +105,7 @@ internal partial class Module1
 
     internal static unsafe void FreeNode(std.TreeNodeStorage* self, std.TreeNode* _Pnode)
     {
-        Module1.delete((void*)_Pnode);
+        Module1.delete(_Pnode);
     }
 
     internal static unsafe std.TreeHolder* InitializeEmpty(std.TreeHolder* self)
@@ -155,7 +155,7 @@ internal partial class Module1
         {
             if (!constructed)
             {
-                Module1.delete((void*)target, (void*)_Ptr);
+                Module1.delete(target, _Ptr);
             }
         }
     }
@@ -358,9 +358,9 @@ internal partial class Module1
         Module1.FreePrinterHandle((PrinterHandle*)((byte*)self + 4));
         if ((flags & 1u) != 0u)
         {
-            Module1.delete((void*)self);
+            Module1.delete(self);
         }
-        return (void*)self;
+        return self;
     }
 
     internal static unsafe void DisposeCallbackAdapter(IXVEVO.Native.AgentCallbackAdapter* self)
@@ -619,7 +619,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.WideChars64Allocator* self, std.WideChars64* _Ptr, uint _Count)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static unsafe std.WideChars64VectorStorage* ConstructVectorValue(std.WideChars64VectorStorage* self)
@@ -641,7 +641,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.NameIdTupleAllocator* self, std.NameIdTuple* _Ptr, uint _Count)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static unsafe std.NameIdTupleVectorStorage* ConstructVectorValue(std.NameIdTupleVectorStorage* self)
@@ -663,7 +663,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.SizeNameIdTupleAllocator* self, std.SizeNameIdTuple* _Ptr, uint _Count)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static unsafe std.SizeNameIdTupleVectorStorage* ConstructVectorValue(std.SizeNameIdTupleVectorStorage* self)
@@ -685,7 +685,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.ShortNameIdTupleAllocator* self, std.ShortNameIdTuple* _Ptr, uint _Count)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static unsafe std.ShortNameIdTupleVectorStorage* ConstructVectorValue(std.ShortNameIdTupleVectorStorage* self)
@@ -707,7 +707,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.SizeAllocator* self, tagSIZE* _Ptr, uint _Count)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static unsafe std.SizeVectorStorage* ConstructVectorValue(std.SizeVectorStorage* self)
@@ -720,7 +720,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.WideChars64WrapAllocator* self, std.WideChars64* _Ptr, uint unused)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static unsafe std.WideChars64Allocator* SelectOnCopy(std.WideChars64Allocator* self)
@@ -730,7 +730,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.NameIdTupleWrapAllocator* self, std.NameIdTuple* _Ptr, uint unused)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static unsafe std.NameIdTupleAllocator* SelectOnCopy(std.NameIdTupleAllocator* self)
@@ -740,7 +740,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.SizeNameIdTupleWrapAllocator* self, std.SizeNameIdTuple* _Ptr, uint unused)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static unsafe std.SizeNameIdTupleAllocator* SelectOnCopy(std.SizeNameIdTupleAllocator* self)
@@ -750,7 +750,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.ShortNameIdTupleWrapAllocator* self, std.ShortNameIdTuple* _Ptr, uint unused)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static unsafe std.ShortNameIdTupleAllocator* SelectOnCopy(std.ShortNameIdTupleAllocator* self)
@@ -760,7 +760,7 @@ internal partial class Module1
 
     internal static unsafe void Deallocate(std.SizeWrapAllocator* self, tagSIZE* _Ptr, uint unused)
     {
-        Module1.delete((void*)_Ptr);
+        Module1.delete(_Ptr);
     }
 
     internal static unsafe std.SizeAllocator* SelectOnCopy(std.SizeAllocator* self)
