@@ -6,22 +6,22 @@ internal partial class Module1
     /// </summary>
     internal static IXVEVO.Interop.AlertSeverity ConvertSeverity(PrinterInterface.IAlertSnapshot.Severity severity)
 {
-IXVEVO.Interop.AlertSeverity rhs;
+IXVEVO.Interop.AlertSeverity result;
 if (severity != PrinterInterface.IAlertSnapshot.Severity.Info)
     if (severity == PrinterInterface.IAlertSnapshot.Severity.Warning)
-        rhs = IXVEVO.Interop.AlertSeverity.Warning;
+        result = IXVEVO.Interop.AlertSeverity.Warning;
     else
     {
         // Unrecognised severities fall through to Error.
         if (severity == PrinterInterface.IAlertSnapshot.Severity.Error)
-            rhs = IXVEVO.Interop.AlertSeverity.Error;
+            result = IXVEVO.Interop.AlertSeverity.Error;
         else if (severity == PrinterInterface.IAlertSnapshot.Severity.Critical)
-            rhs = IXVEVO.Interop.AlertSeverity.Critical;
+            result = IXVEVO.Interop.AlertSeverity.Critical;
         else
-            rhs = IXVEVO.Interop.AlertSeverity.Error;
+            result = IXVEVO.Interop.AlertSeverity.Error;
     }
 else
-    rhs = IXVEVO.Interop.AlertSeverity.Info;
-return rhs;
+    result = IXVEVO.Interop.AlertSeverity.Info;
+return result;
 }
 }
