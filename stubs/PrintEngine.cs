@@ -241,7 +241,7 @@ namespace IXVEVO.Interop
     }
 }
 
-/// <summary>The engine's constructors and destructors that Module1 calls by mangled names.</summary>
+/// <summary>The engine's constructors and destructors that Module1 calls.</summary>
 internal unsafe partial class Module1
 {
     /// <summary>DjString copy constructor.</summary>
